@@ -1,0 +1,103 @@
+namespace Obrotro.ICA.CdmPolicies
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics.CodeAnalysis;
+    using Obrotro.GroupPolicy.Utilities;
+    using Obrotro.GroupPolicy.Utilities.Transactions;
+
+    #region AutoConnectDrives
+    
+
+    /// <summary>
+    /// Class AutoConnectDrives.
+    /// </summary>
+    [SettingDataObjectAttribute()]
+    public sealed class AutoConnectDrives : INotifyPropertyChanged
+    {
+        /// <summary>The _properties</summary>
+        private readonly TransactionalPropertyBag _properties;
+
+        /// <summary>
+        /// Initializes a new instance of the AutoConnectDrives class.
+        /// </summary>
+        public AutoConnectDrives()
+        {
+            // The bag takes this object as its owner, and the PropertyChanged add and remove
+            // accessors also pass this.
+            _properties = new TransactionalPropertyBag(this);
+            // Validate runs whenever the bag raises Preparing, so any check added to Validate is
+            // applied before a change goes through.
+            _properties.Preparing += (s, e) =>
+            {
+                Validate();
+            };
+        }
+
+        
+        /// <summary>
+        /// Gets or sets the value of the Enabled/Disabled setting.
+        /// </summary>
+        /// <value>The state.</value>
+        [SettingParameterAttribute()]
+        public State State
+        {
+            // The "State" key must match the key used by the setter, or a value that is written
+            // will not be read back.
+            get { return _properties.Get<State>("State"); }
+            set { _properties.Set<State>("State", value); }
+        }
+        
+
+        /// <summary>
+        /// Occurs when one of this object's properties is changed.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            // Handlers are stored in the property bag instead of a field-backed event, so
+            // notifications come from the bag's own change tracking.
+            add { _properties.AddPropertyChangedHandler(this, value); }
+            remove { _properties.RemovePropertyChangedHandler(this, value); }
+        }
+
+        /// <summary>
+        /// Validates the state of this object.
+        /// </summary>
+        public void Validate()
+        {
+        }
+
+        /// <summary>
+        /// Returns metadata about this Data Object to be stored in the registry.
+        /// </summary>
+        /// <returns>The Data Object's metadata.</returns>
+        [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        public static Dictionary<string, string> ReadMetadata()
+        {
+            // Keys are compared case-insensitively, so adding a key that differs from an existing
+            // one only by case throws ArgumentException.
+            Dictionary<string, string> metadata = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            // The doubled backslash in the string literal produces a single backslash in the
+            // category path.
+            metadata.Add("ObrotroCategory", "ICA\\FileRedirection");
+            // This is stored as the text "true", not as a bool.
+            metadata.Add("default", "true");
+            // The key is added with an empty value; only its presence is recorded.
+            metadata.Add("UI_EnabledDisabled", "");
+            metadata.Add("sv", "P=XA;P=XD,*,*,B;");
+            // The entries are separated by semicolons and name the other settings linked to this
+            // one.
+            metadata.Add("RelatedSettings", "AllowDriveRedir;AllowFloppyDrives;AllowCdromDrives;AllowFixedDrives;AllowNetworkDrives;AllowRemoveableDrives");
+            metadata.Add("Template.Parameter.phase", "$cpt:Phase.User");
+            // The path and name parameters together identify this setting in the template.
+            metadata.Add("Template.Parameter.path", "CdmPolicies");
+            metadata.Add("Template.Parameter.name", "AutoConnectDrives");
+            metadata.Add("Template.EditUI", "Obrotro.GroupPolicy.Schema.SimpleAllowProhibitEdit");
+            metadata.Add("Template.InternalName", "AutoConnectDrives");
+            return metadata;
+        }
+    }
+    
+    #endregion // AutoConnectDrives
+}

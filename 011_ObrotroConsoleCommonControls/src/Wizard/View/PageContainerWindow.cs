@@ -1,0 +1,15 @@
+using System;
+using Obrotro.Console.CommonControls.Wizard.ViewModel;
+
+namespace Obrotro.Console.CommonControls.Wizard.View
+{
+    /// <summary>
+    /// Shared base for wizard and property-page windows.
+    /// </summary>
+    public abstract class PageContainerWindow : WindowBase
+    {
+        protected PageContainerWindow()
+        {
+        }
+    }
+}

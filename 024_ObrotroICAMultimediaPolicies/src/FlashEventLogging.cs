@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Obrotro.GroupPolicy.Utilities;
+using Obrotro.GroupPolicy.Utilities.Transactions;
+
+namespace Obrotro.ICA.MultimediaPolicies
+{
+  // SETTING DATA OBJECT -- DO NOT EDIT THIS COMMENT
+
+  [SettingDataObject]
+  public sealed class FlashEventLogging : INotifyPropertyChanged
+  {
+    private readonly TransactionalPropertyBag _properties;
+
+    public FlashEventLogging()
+    {
+      _properties = new TransactionalPropertyBag(this);
+      _properties.Preparing += delegate { Validate(); };
+    }
+        
+    [SettingParameter]
+    public State State
+    {
+      get { return _properties.Get<State>(); }
+      set { _properties.Set(value); }
+    }
+
+    public event PropertyChangedEventHandler PropertyChanged
+    {
+      add {_properties.AddPropertyChangedHandler(this, value);}
+      remove {_properties.RemovePropertyChangedHandler(this, value);}
+    }
+    
+    public void Validate()
+    {
+    }
+
+    // START OF READER HELPERS SECTION -- DO NOT EDIT THIS COMMENT
+    public static Dictionary<string, string> ReadMetadata()
+    {
+      return new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+      {{"ObrotroCategory", "ICA\\AdobeFlashDelivery\\HDXMediaStreamForFlash"},{"LegacyName0", "ICA\\Multimedia\\HDXMediaStreamForFlash\\FlashEventLogging"},{"default", "true"},{"UI_EnabledDisabled", string.Empty},{"ExternalName", "FlashEventLogging"},{"sv", "P=XA,6.0,6.0;P=XD,5.0,5.0"},{"RelatedSettings", "HDXFlashDefaultBehavior"},{"Template.Parameter.phase", "$cpt:Phase.User"},{"Template.Parameter.path", "MultimediaPolicies"},{"Template.Parameter.name", "HDXFlashEnableLogging"},{"Template.EditUI", "Obrotro.GroupPolicy.Schema.SimpleAllowProhibitEdit"},{"Template.InternalName", "HDXFlashEnableLogging"}};
+    }
+}
+}

@@ -1,0 +1,79 @@
+using System;
+using System.ComponentModel;
+using Obrotro.GroupPolicy.Utilities;
+using Obrotro.GroupPolicy.Utilities.Transactions;
+
+namespace Obrotro.ICA.VCPolicies
+{
+	/// <summary>
+	/// Parallel port bandwidth as a percentage. The allowed range is 0 to 100 inclusive, and the
+	/// default is 0.
+	/// </summary>
+	[SettingDataObject]
+    public sealed class LptBandwidthLimitPercent : INotifyPropertyChanged
+    {
+        public LptBandwidthLimitPercent()
+        {
+            _properties = new TransactionalPropertyBag(this);
+            // Validate is empty here, so the setter's bounds are the only check applied on
+            // prepare.
+            _properties.Preparing += (s, e) => Validate();
+        }
+
+        public StateDefault State
+        {
+            get { return _properties.Get<StateDefault>("State"); }
+            set { _properties.Set("State", value); }
+        }
+        
+        [SettingParameter()]
+        public int Value
+        {
+            get { return _properties.Get<int>("Value"); }
+            set
+            {
+                // Both bounds are inclusive: 0 and 100 pass, while -1 and 101 throw without
+                // changing the stored value.
+                if (value < 0 || value > 100)
+                {
+                    throw new InvalidOperationException(Obrotro.ICA.Properties.Resources.Percentage_ValidationMessage);
+                }
+                _properties.Set("Value", value);
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add { _properties.AddPropertyChangedHandler(this, value);}
+            remove { _properties.RemovePropertyChangedHandler(this, value);}
+        }
+        
+        public void Validate()
+        {
+        }
+    
+        /// <summary>
+        /// ValidationMin and ValidationMax must match the setter's 0 and 100 bounds. The sv value
+        /// is the same as the LptBandwidthLimit entry.
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, string> ReadMetadata()
+        {
+            return new System.Collections.Generic.Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase){
+				{"ObrotroCategory", @"ICA\Bandwidth"}, 
+				{"default", @"0"}, 
+				{"ValidationMin", @"0"}, 
+				{"ValidationMax", @"100"}, 
+				{"ValidationMessage", @"Obrotro.ICA.Properties.Resources.Percentage_ValidationMessage"}, 
+				{"ExternalName", @"LptBandwidthLimitPercent"}, 
+				{"sv", @"P=XA;P=XD,5.0,5.6;P=XD,7.9,*"}, 
+				{"RelatedSettings", @"LimitLptBw;LimitOverallBw;AllowLptPortRedirection"}, 
+				{"Template.Parameter.phase", @"$t:Phase.User"}, 
+				{"Template.Parameter.path", @"VCPolicies"}, 
+				{"Template.Parameter.name", @"LimitLptBwPercent"}, 
+				{"Template.EditUI", @"Obrotro.GroupPolicy.Schema.SimpleNumericEdit"}, 
+				{"Template.InternalName", @"LimitLptBwPercent"}
+			};
+        }
+        private readonly TransactionalPropertyBag _properties;
+    }
+}
