@@ -49,5 +49,27 @@ namespace Obrotro.Console.Common
                 }
             }
         }        
+
+        /// <summary>
+        /// Splits the sequence into arrays of at most size items; the last one holds the rest.
+        /// </summary>
+        public static IEnumerable<T[]> Chunk<T>(this IEnumerable<T> source, int size)
+        {
+            var chunk = new List<T>(size);
+            foreach (var item in source)
+            {
+                chunk.Add(item);
+                if (chunk.Count == size)
+                {
+                    yield return chunk.ToArray();
+                    chunk.Clear();
+                }
+            }
+
+            if (chunk.Count > 0)
+            {
+                yield return chunk.ToArray();
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace Obrotro.Console.Common
     using System.Linq;
     using System.Threading;
     using System.Linq.Expressions;
+    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// This class represents a basic property bag which saves its name-value pairs in a dictionary. 
@@ -108,6 +109,23 @@ namespace Obrotro.Console.Common
         public T Get<T>(Expression<Func<T>> expression)
         {
             return Get<T>(ReflectionUtilities.GetPropertyName(expression));
+        }
+
+        /// <summary>
+        /// Gets the property named after the calling property.
+        /// </summary>
+        public T GetAuto<T>([CallerMemberName] string name = null)
+        {
+            return Get<T>(name);
+        }
+
+        /// <summary>
+        /// Sets the property named after the calling property.
+        /// </summary>
+        /// <returns>True if the property's value was changed as a result of the setting operation; false otherwise.</returns>
+        public bool SetAuto<T>(T value, [CallerMemberName] string name = null)
+        {
+            return Set(name, value);
         }
 
         /// <summary>

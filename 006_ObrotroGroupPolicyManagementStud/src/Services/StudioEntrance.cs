@@ -21,7 +21,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Services
         {
             var container = new UnityContainer();
             CommonInitialization.Initialize(container, "GroupPolicy",
-                GetType().Assembly.GetName().Version.ToString(), "XDGP", new NullLog());
+                GetType().Assembly.GetName().Version.ToString(), "XDGP");
             CommonControlsInitialization.Initialize(container, Dispatcher.CurrentDispatcher,
                 CommonWords.GroupPolicy);
             CommonControlsMmcInitialization.Initialize(container);
