@@ -225,7 +225,7 @@ namespace Obrotro.ConfigMgr.XenAppPolicy
                 // passes and "1:00" does not.
                 if (!Regex.IsMatch(value, "^\\s*?(([0-9]?[0-9]?[0-9])\\.)?([0-1]?[0-9]|2[0-3]):[0-5]?[0-9](:[0-5]?[0-9])\\s*$"))
                 {
-                    throw new InvalidOperationException(Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningPeriodInvalid_ValidationMessage);
+                    throw new InvalidOperationException(Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningFrequencyInvalid_ValidationMessage);
                 }
                 _properties.Set("Value", value);
             }
@@ -242,7 +242,7 @@ namespace Obrotro.ConfigMgr.XenAppPolicy
             // A disabled setting passes without checking Value.
             if ((this.State == StateDefault.Enabled) && !Regex.IsMatch(this.Value, "^\\s*?(([0-9]?[0-9]?[0-9])\\.)?([0-1]?[0-9]|2[0-3]):[0-5]?[0-9](:[0-5]?[0-9])\\s*$"))
             {
-                throw new InvalidOperationException(Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningPeriodInvalid_ValidationMessage);
+                throw new InvalidOperationException(Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningFrequencyInvalid_ValidationMessage);
             }
         }
     
@@ -254,7 +254,7 @@ namespace Obrotro.ConfigMgr.XenAppPolicy
             // One hour, written as 01:00:00.
             metadata.Add("default", "01:00:00");
             metadata.Add("ValidationExpression", "!System.Text.RegularExpressions.Regex.IsMatch(Value, @\"^\\s*?(([0-9]?[0-9]?[0-9])\\.)?([0-1]?[0-9]|2[0-3]):[0-5]?[0-9](:[0-5]?[0-9])\\s*$\")");
-            metadata.Add("ValidationMessage", "Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningPeriodInvalid_ValidationMessage");
+            metadata.Add("ValidationMessage", "Obrotro.ConfigMgr.XenAppPolicy.Properties.Resources.AdvanceWarningFrequencyInvalid_ValidationMessage");
             metadata.Add("sv", "P=XA,6.5,6.5;P=XD,7.1,*,M;");
             metadata.Add("Template.Parameter.phase", "$cpt:Phase.Machine");
             metadata.Add("Template.Parameter.path", "ConfigMgr\\XenApp Agent");

@@ -75,6 +75,9 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
         /// </summary>
         private void OnValidate()
         {
+            // A setting that is not enabled is not checked, like its siblings.
+            if (State != StateDefault.Enabled) return;
+
             string[] parts = Value.Split('/');
             if (parts.Length != 2)
             {

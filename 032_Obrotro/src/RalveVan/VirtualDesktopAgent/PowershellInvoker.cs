@@ -124,6 +124,7 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
         private static Pipeline CreatePipeline(string version = null)
         {
             Runspace runspace;
+            string requested = version ?? string.Empty;
             // Once a runspace has been set up for a version, it is reused and no further snap-in
             // load is needed.
             if (m_runspaces.TryGetValue(version ?? string.Empty, out runspace))
@@ -144,10 +145,6 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
                     throw new InvalidOperationException(Resources.NeedRalveVanSnapin);
                 }
                 version = versions.First();
-
-                // The runspace is also stored under the empty key, so calls that give no version
-                // skip the lookup of versions next time.
-                m_runspaces[string.Empty] = runspace;
             }
             var pipeline = runspace.CreatePipeline();
             var command = new Command("Add-PSSnapin");
@@ -161,6 +158,9 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
                 throw new InvalidOperationException(pipeline.Error.Read().ToString());
             }
             m_runspaces[version] = runspace;
+            // The runspace is also stored under the empty key, so calls that give no version
+            // skip the lookup of versions next time.
+            m_runspaces[requested] = runspace;
             return runspace.CreatePipeline();
         }
     }

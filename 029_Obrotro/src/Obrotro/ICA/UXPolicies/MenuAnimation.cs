@@ -3,7 +3,6 @@ using Obrotro.GroupPolicy.Utilities;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.GroupPolicy.Utilities.Validation;
 using System.Collections.Generic;
-using Obrotro.GroupPolicy.Schema;
 
 namespace Obrotro.ICA.UXPolicies
 {
