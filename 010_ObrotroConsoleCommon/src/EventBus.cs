@@ -74,7 +74,9 @@ namespace Obrotro.Console.Common
             {
                 // Lookup uses T as written at the call site. Broadcast<EventArgs> reaches only
                 // EventArgs subscribers, even with derived args.
-                if (!_eventHandlers.TryGetValue(typeof(T), out foundValue))
+                // Unsubscribing the last handler leaves a null entry, which counts as no
+                // subscriber.
+                if (!_eventHandlers.TryGetValue(typeof(T), out foundValue) || foundValue == null)
                 {
                     return false;
                 }
