@@ -117,7 +117,7 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
                     return new ComputerAccountLookupScript(Container, names).Run();
                 case AccountType.User:
                     return new UserAccountsLookupScript(Container, names).Run();
-                case AccountType.UserWithGroups:
+                case AccountType.UserOrGroup:
                     return new UserAccountsLookupScript(Container, names, true).Run();
                 default:
                     throw new NotSupportedException();
