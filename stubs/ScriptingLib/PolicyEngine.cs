@@ -265,7 +265,8 @@ namespace ScriptingLib
             if (_subsets.TryGetValue(name, out rows))
                 return rows;
 
-            rows = new List<GPFDataSetRow>();
+            // Cached before it is filled, so a subset that selects from itself gets no rows.
+            _subsets[name] = rows = new List<GPFDataSetRow>();
             GPFAttribute attribute = _document.Attribute(name);
             GPFInput input = attribute?.Input;
             if (attribute == null || attribute.Type != GPFObjectTypeInfo.Subset || input == null)
@@ -284,7 +285,6 @@ namespace ScriptingLib
                     });
                 }
             }
-            _subsets[name] = rows;
             return rows;
         }
 
