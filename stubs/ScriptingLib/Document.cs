@@ -68,7 +68,6 @@ namespace ScriptingLib
 
     public interface IGPFSetting
     {
-        string Name { get; }
         IGPFObjectType Type { get; }
         IGPFInputCollection Inputs { get; }
         IGPFMetaDataStringCollection MetaData { get; }
@@ -82,8 +81,6 @@ namespace ScriptingLib
 
     public interface IGPFAttribute
     {
-        string Name { get; }
-        IGPFObjectType Type { get; }
         IGPFInputCollection Inputs { get; }
     }
 
@@ -95,7 +92,6 @@ namespace ScriptingLib
 
     public interface IGPFInput
     {
-        string Name { get; }
         string Source { get; set; }
         IEnumerable Parameters { get; }
         IGPFParameter CreateParameter(string name);
@@ -114,15 +110,13 @@ namespace ScriptingLib
 
     public interface IGPFDataSet
     {
-        string Name { get; }
         IGPFDataSetColumn CreateColumn(string name, string type);
         IGPFDataSetRow CreateRow();
     }
 
+    /// <summary>A column of a data set (its name and type stay with the data set).</summary>
     public interface IGPFDataSetColumn
     {
-        string Name { get; }
-        string Type { get; }
     }
 
     public interface IGPFDataSetRow
