@@ -271,8 +271,11 @@ namespace Obrotro.GroupPolicy.Utilities
     /// </summary>
     public class VersionTokenProduct : VersionTokenSelection
     {
+        private readonly VersionTokenDecoder _decoder;
+
         internal VersionTokenProduct(VersionTokenDecoder decoder, string name)
         {
+            _decoder = decoder;
             Name = name;
             DisplayName = VersionTokenDecoder.ProductDisplayName(name);
             ProductVersions = decoder.CreateVersions(this).ToList().AsReadOnly();
@@ -292,11 +295,7 @@ namespace Obrotro.GroupPolicy.Utilities
         public override bool IsSelected
         {
             get { return ProductVersions.Where(v => v.IsVisible).All(v => v.IsSelected) && IsVisible; }
-            set
-            {
-                foreach (var version in ProductVersions.Where(v => v.IsVisible))
-                    version.IsSelected = value;
-            }
+            set { _decoder.Select(ProductVersions.Where(v => v.IsVisible).Sum(v => v.Mask), value); }
         }
     }
 
@@ -306,15 +305,16 @@ namespace Obrotro.GroupPolicy.Utilities
     public class VersionTokenProductVersion : VersionTokenSelection
     {
         private readonly VersionTokenDecoder _decoder;
-        private readonly int _mask;
 
         internal VersionTokenProductVersion(VersionTokenDecoder decoder, VersionTokenProduct product, int mask, string displayVersion)
         {
             _decoder = decoder;
-            _mask = mask;
+            Mask = mask;
             Product = product;
             DisplayVersion = displayVersion;
         }
+
+        internal int Mask { get; private set; }
 
         public VersionTokenProduct Product { get; private set; }
 
@@ -322,13 +322,13 @@ namespace Obrotro.GroupPolicy.Utilities
 
         public override bool IsVisible
         {
-            get { return _decoder.IsVisible(_mask); }
+            get { return _decoder.IsVisible(Mask); }
         }
 
         public override bool IsSelected
         {
-            get { return _decoder.IsSelected(_mask); }
-            set { _decoder.Select(_mask, value); }
+            get { return _decoder.IsSelected(Mask); }
+            set { _decoder.Select(Mask, value); }
         }
     }
 }
