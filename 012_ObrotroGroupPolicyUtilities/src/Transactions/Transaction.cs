@@ -66,7 +66,7 @@ namespace Obrotro.GroupPolicy.Utilities.Transactions
             }
 
             if (option == TransactionScopeOption.LinkedToMicrosoftTransaction)
-                throw new NotSupportedException();
+                throw new NotSupportedException("Transactions are not linked to System.Transactions.");
 
             var transaction = new Transaction(current);
             if (_active == null)
@@ -100,10 +100,10 @@ namespace Obrotro.GroupPolicy.Utilities.Transactions
             }
 
             if (State != TransactionState.Active)
-                throw new InvalidOperationException();
+                throw new InvalidOperationException("The transaction is not active.");
 
             if (_rollbackOnly)
-                throw new InvalidOperationException();
+                throw new InvalidOperationException("A scope that joined the transaction did not complete.");
 
             // A Preparing handler that throws stops the commit; the scope then rolls back.
             State = TransactionState.Preparing;
