@@ -174,10 +174,10 @@ namespace ScriptingLib
                 return merge.Evaluate(p, row);
             };
             string path = GPFValue.ToStr(parameter("Path"));
-            string name0 = GPFValue.ToStr(parameter("Name"));
+            string valueName = GPFValue.ToStr(parameter("Name"));
             int operation = GPFValue.ToInt(parameter("Operation"));
             Predicate<GPFRsopValue> sameValue = v => string.Equals(v.Path, path, StringComparison.OrdinalIgnoreCase)
-                                                     && string.Equals(v.Name, name0, StringComparison.OrdinalIgnoreCase);
+                                                     && string.Equals(v.Name, valueName, StringComparison.OrdinalIgnoreCase);
             Predicate<GPFRsopValue> sameKey = v => string.Equals(v.Path, path, StringComparison.OrdinalIgnoreCase);
 
             switch (operation)
@@ -190,7 +190,7 @@ namespace ScriptingLib
                     int index = values.FindIndex(sameValue);
                     if (operation == AppendList && index >= 0)
                         data = GPFValue.ToBytes(GPFValue.ToMulti(values[index].Value).Concat(GPFValue.ToMulti(data)).ToArray());
-                    var winner = new GPFRsopValue(path, name0, type, data, operation, policy, documentName);
+                    var winner = new GPFRsopValue(path, valueName, type, data, operation, policy, documentName);
                     if (index >= 0) values[index] = winner;
                     else values.Add(winner);
                     break;
@@ -233,7 +233,7 @@ namespace ScriptingLib
             {
                 action();
             }
-            catch (Exception e) when (e is GPFEvaluationException || e is FormatException)
+            catch (Exception e) when (e is GPFEvaluationException || e is FormatException || e is InvalidCastException || e is OverflowException)
             {
                 _log.Error("Merge failed", what + ": " + e.Message);
             }
