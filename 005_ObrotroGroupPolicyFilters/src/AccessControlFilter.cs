@@ -192,13 +192,13 @@ namespace Obrotro.GroupPolicy.Filters
             {
                 if (IsWithout)
                 {
-                    if (Mode == FilterMode.Allow)
+                    if (Mode == Mode.Allow)
                         return Strings.AccessControlReportingWithoutAllow;
                     return Strings.AccessControlReportingWithoutDeny;
                 }
                 else
                 {
-                    if (Mode == FilterMode.Allow)
+                    if (Mode == Mode.Allow)
                         return Strings.AccessControlReportingWithAllow(AccessGatewayFarm, AccessCondition);
                     return Strings.AccessControlReportingWithDeny(AccessGatewayFarm, AccessCondition);
                 }

@@ -30,7 +30,7 @@ namespace Obrotro.GroupPolicy.Filters
             this.DynamicParameters = typeof(AccessControlParameters);
             this.EditControl = typeof(AccessControlFilterEdit);
             this.ViewControl = typeof(AccessControlFilterEdit);
-            this.Phase = Phase.UserLogon;
+            this.Phase = Phase.User;
             this.SupportedOn = new System.Version("1.0");
             this.HelpFileName = "New-Item-AccessControlFilter.xml";
             // These names must match public or non-public instance properties on

@@ -37,7 +37,7 @@ namespace Obrotro.GroupPolicy.Filters
             // The filter carries no value; the Allow or Deny mode alone decides the wording.
             get
             {
-                if (Mode == FilterMode.Allow)
+                if (Mode == Mode.Allow)
                     return Strings.BranchRepeaterWithBR;
                 return Strings.BranchRepeaterWithoutBR;
             }
@@ -49,7 +49,7 @@ namespace Obrotro.GroupPolicy.Filters
         /// <returns>String to be used to tokenize the filter.</returns>
         public override string DescriptionToken()
         {
-            return FilterStringTable.Tokenize(Mode == FilterMode.Allow ? "BranchRepeaterWithBR" : "BranchRepeaterWithoutBR");
+            return FilterStringTable.Tokenize(Mode == Mode.Allow ? "BranchRepeaterWithBR" : "BranchRepeaterWithoutBR");
         }
 
         ///<summary>Gets description of the filter for GPO reporting.</summary>
@@ -57,7 +57,7 @@ namespace Obrotro.GroupPolicy.Filters
         {
             get
             {
-                if (Mode == FilterMode.Allow)
+                if (Mode == Mode.Allow)
                     return Strings.BranchRepeaterReportingWith;
                 return Strings.BranchRepeaterReportingWithout;
             }
@@ -69,7 +69,7 @@ namespace Obrotro.GroupPolicy.Filters
         /// <returns>The modifier to the result token.</returns>
         protected override string ResultTokenModifier()
         {
-            if (Mode == FilterMode.Allow)
+            if (Mode == Mode.Allow)
             {
                 return "With";
             }

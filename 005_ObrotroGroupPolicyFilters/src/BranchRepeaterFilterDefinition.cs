@@ -32,7 +32,7 @@ namespace Obrotro.GroupPolicy.Filters
             EditControl = typeof(BranchRepeaterFilterEdit);
             ViewControl = typeof(BranchRepeaterFilterEdit);
 
-            Phase = Phase.IdentifySoft;
+            Phase = Phase.User;
             SupportedOn = new Version("1.0");
             DataProperties = new List<string>().AsReadOnly();
             // Only one filter of this kind is expected per policy, as it carries no value.

@@ -29,7 +29,7 @@ namespace Obrotro.GroupPolicy.Filters
             EditControl = typeof(ClientIPFilterEdit);
             ViewControl = typeof(ClientIPFilterEdit);
 
-            Phase = Phase.IdentifySoft;
+            Phase = Phase.User;
             SupportedOn = new Version("1.0");
             DataProperties = new List<string>(new[] { "FilterValue" }).AsReadOnly();
             FilterEvidence = new ReadOnlyDictionary<string, FAByteArray>(new Dictionary<string, FAByteArray>

@@ -28,9 +28,9 @@ namespace Obrotro.GroupPolicy.Filters
             EditControl = typeof(DesktopGroupFilterEdit);
             ViewControl = typeof(DesktopGroupFilterEdit);
 
-            // Unlike the client filters this one is evaluated in the Pending phase, so the
+            // Unlike the client filters this one is evaluated in both phases, so the
             // evidence path includes the session number.
-            Phase = Phase.Pending;
+            Phase = Phase.Both;
             SupportedOn = new Version("1.0");
             // These three properties are what a stored desktop group filter keeps.
             DataProperties = new List<string>(new[] { "Uuid", "AdminAddress", "AdminVersion" }).AsReadOnly();

@@ -26,7 +26,7 @@ namespace Obrotro.GroupPolicy.Filters
             DynamicParameters = typeof(DesktopKindParameters);
             EditControl = typeof(DesktopKindFilterEdit);
             ViewControl = typeof(DesktopKindFilterEdit);
-            Phase = Phase.Deployed;
+            Phase = Phase.Both;
             SupportedOn = new Version("1.0");
             // Only Kind is persisted; FilterValue is derived from it.
             DataProperties = new[] { "Kind" }.ToList().AsReadOnly();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Obrotro.GroupPolicy.Filters.Dialogs.ResourcePicker;
 using Obrotro.GroupPolicy.Filters.Resources;
 using Obrotro.GroupPolicy.Utilities;
 using Obrotro.GroupPolicy.Utilities.Transactions;

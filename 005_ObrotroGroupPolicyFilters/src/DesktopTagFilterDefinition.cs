@@ -22,7 +22,7 @@ namespace Obrotro.GroupPolicy.Filters
             DynamicParameters = typeof(RalveVanFilterParameters);
             EditControl = typeof(DesktopTagFilterEdit);
             ViewControl = typeof(DesktopTagFilterEdit);
-            Phase = Phase.Deployed;
+            Phase = Phase.Both;
             SupportedOn = new System.Version("1.0");
 
             // FilterValue is not persisted. The tag name is re-resolved from Uuid on deserialize,

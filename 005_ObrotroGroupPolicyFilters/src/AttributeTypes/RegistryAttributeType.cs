@@ -72,9 +72,9 @@ namespace Obrotro.GroupPolicy.Filters.AttributeTypes
                 // The doubled backslashes in the C# literal leave two backslash characters in the
                 // expression text.
                 FAString pathString = Expr.LiteralString("Software\\\\Policies\\\\Obrotro\\\\");
-                // Only the IdentifyHard phase reads the machine-wide Evidence key; other phases
+                // Only the Computer phase reads the machine-wide Evidence key; other phases
                 // insert the current session number, e.g. session 3 gives ...\Obrotro\3\Evidence.
-                if (_phase != Phase.IdentifyHard)
+                if (_phase != Phase.Computer)
                 {
                     pathString = Expr.Concat(pathString, Expr.IntToString(Expr.CurrentSession()), Expr.LiteralString("\\\\"));
                 }

@@ -9,7 +9,7 @@ using Obrotro.Console.CommonControls.DialogHost;
 using Obrotro.Win32.ObjectPicker;
 using Obrotro.Windows;
 using Obrotro.GroupPolicy.Utilities.ActiveDirectory;
-using Obrotro.Windows.Input;
+using Obrotro.Console.CommonControls.Commands;
 using Microsoft.Practices.Unity;
 
 namespace Obrotro.GroupPolicy.Filters.ViewModel

@@ -9,7 +9,7 @@ using Obrotro.GroupPolicy.Filters.Dialogs;
 using Obrotro.GroupPolicy.Filters.Dialogs.WorkerGroupBrowser;
 using Obrotro.GroupPolicy.Filters.Resources;
 using Obrotro.Windows;
-using Obrotro.Windows.Input;
+using Obrotro.Console.CommonControls.Commands;
 using Microsoft.Practices.Unity;
 
 namespace Obrotro.GroupPolicy.Filters.ViewModel

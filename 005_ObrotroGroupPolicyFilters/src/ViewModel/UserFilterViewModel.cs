@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Obrotro.Win32.ObjectPicker;
 using Obrotro.GroupPolicy.Utilities.ActiveDirectory;
-using Obrotro.Windows.Input;
+using Obrotro.Console.CommonControls.Commands;
 
 namespace Obrotro.GroupPolicy.Filters.ViewModel
 {

@@ -348,7 +348,7 @@ namespace Obrotro.GroupPolicy.Filters.Dialogs.WorkerGroupBrowser
                 messageBox.Caption = Strings.Main_MessageBoxCaption;
                 messageBox.Icon = Obrotro.Windows.CtxMessageBoxIcon.Error;
                 messageBox.Text = errorMessage;
-                messageBox.Buttons = Obrotro.Windows.CtxMessageBoxButton.Ok;
+                messageBox.Buttons = Obrotro.Windows.CtxMessageBoxButton.OK;
 
                 messageBox.Show(_windowHandle);
                 return;
