@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
+using Obrotro.Console.Common.IconConverter;
 using SysDraw = System.Drawing;
 
 namespace Obrotro.Console.CommonControls
@@ -33,6 +34,18 @@ namespace Obrotro.Console.CommonControls
             finally
             {
                 NativeMethods.DeleteObject(hBitmap);
+            }
+        }
+
+        /// <summary>
+        /// Converts icon file data to a <see cref="BitmapSource"/> of the given size and colour
+        /// depth, choosing the icon image as the mode says.
+        /// </summary>
+        public static BitmapSource ToBitmapSource(this byte[] iconData, SysDraw.Size size, short bpp, ConversionMode mode)
+        {
+            using (var bitmap = global::Obrotro.IconConverter.IconFile.ToBitmap(iconData, size, bpp, mode))
+            {
+                return bitmap.ToBitmapSource();
             }
         }
     }

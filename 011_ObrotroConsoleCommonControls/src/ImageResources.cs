@@ -16,7 +16,7 @@ namespace Obrotro.Console.CommonControls
         /// Pack URI into the assembly's Images folder; each file name below must match a resource
         /// there exactly or ConvertFrom throws.
         /// </summary>
-        private static string _uriRoot = @"pack://application:,,,/Obrotro.GroupPolicy.StudioSdk.Controls;Component/Images/";
+        private static string _uriRoot = @"pack://application:,,,/CommonControls;component/Images/";
 
         /// <summary>
         /// Property names repeat the file names, including their size suffix.

@@ -170,7 +170,7 @@ namespace Obrotro.Console.CommonControls
         /// Windows Forms common dialogs go straight to the dialog host and skip the message dialog.
         /// Any handling the message dialog applies to other dialogs does not apply here.
         /// </summary>
-        public static bool Show(this IUsesUnityContainer container, CommonDialog dialog)
+        public static bool Show(this IUsesUnityContainer container, System.Windows.Forms.CommonDialog dialog)
         {
             return GetDialogHost(container).ShowDialog(dialog);
         }

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 namespace Obrotro.Console.CommonControls
 {

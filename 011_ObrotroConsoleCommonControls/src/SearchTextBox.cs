@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Obrotro.Console.CommonControls.CommonControlsImages;
 
 namespace Obrotro.Console.CommonControls
 {

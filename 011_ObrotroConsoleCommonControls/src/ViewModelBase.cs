@@ -14,6 +14,7 @@ namespace Obrotro.Console.CommonControls
 	using System.Windows.Threading;
 	using Obrotro.Console.Common;
 	using Obrotro.Console.Common.ServiceOperation;
+	using Obrotro.Console.CommonControls.Commands;
 	using Obrotro.Console.CommonControls.DialogHost;
 	using Obrotro.Console.CommonControls.PropertyChangedSupport;
 	using Obrotro.Console.CommonControls.Services;
@@ -1192,6 +1193,23 @@ namespace Obrotro.Console.CommonControls
 			Action backgroundTask)
 		{
 			RunBackgroundTask(backgroundTask, null, null, null);
+		}
+
+		/// <summary>
+		/// Creates a command that runs the action.
+		/// </summary>
+		protected SimpleCommand NewSimpleCommand(Action execute)
+		{
+			return new SimpleCommand(execute);
+		}
+
+		/// <summary>
+		/// Creates a command owned by this view model: a failure of the action is shown as an
+		/// error message.
+		/// </summary>
+		protected DelegateCommand NewDelegateCommand(Action<object> execute, Predicate<object> canExecute = null)
+		{
+			return new DelegateCommand(this, execute, canExecute);
 		}
 
 		#region Property Change Support 

@@ -12,6 +12,7 @@ namespace Obrotro.Console.CommonControls.Commands
     {
         private readonly Action<object> _execute;
         private readonly Predicate<object> _canExecute;
+        private readonly IUsesUnityContainer _owner;
 
         public DelegateCommand(Action<object> execute)
             : this(execute, null)
@@ -27,6 +28,21 @@ namespace Obrotro.Console.CommonControls.Commands
 
             _execute = execute;
             _canExecute = canExecute;
+        }
+
+        /// <summary>
+        /// A command whose failures are shown as error messages through the owner's container
+        /// instead of reaching the caller.
+        /// </summary>
+        public DelegateCommand(IUsesUnityContainer owner, Action<object> execute, Predicate<object> canExecute)
+            : this(execute, canExecute)
+        {
+            if (owner == null)
+            {
+                throw new ArgumentNullException("owner");
+            }
+
+            _owner = owner;
         }
 
         #region Public methods
@@ -59,7 +75,20 @@ namespace Obrotro.Console.CommonControls.Commands
             // throws.
             using (Log.NewLogScope("DelegateCommand.Execute:" + _execute.GetDisplayName()))
             {
-                _execute(parameter);
+                if (_owner == null)
+                {
+                    _execute(parameter);
+                    return;
+                }
+
+                try
+                {
+                    _execute(parameter);
+                }
+                catch (Exception ex)
+                {
+                    _owner.ShowErrorMessage(ex);
+                }
             }
         }
 

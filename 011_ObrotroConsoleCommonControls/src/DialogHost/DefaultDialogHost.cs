@@ -125,7 +125,7 @@ namespace Obrotro.Console.CommonControls.DialogHost
                    || dialogResult == DialogResult.Yes;
         }
 
-        public bool ShowDialog(CommonDialog dialog)
+        public bool ShowDialog(System.Windows.Forms.CommonDialog dialog)
         {
             if (dialog == null)
             {

@@ -53,7 +53,7 @@ namespace Obrotro.Console.CommonControls.DialogHost
             return DialogHost.ShowDialog(dialog);
         }
 
-        public bool ShowDialog(CommonDialog dialog)
+        public bool ShowDialog(System.Windows.Forms.CommonDialog dialog)
         {
             return DialogHost.ShowDialog(dialog);
         }

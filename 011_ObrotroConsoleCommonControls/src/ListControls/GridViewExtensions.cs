@@ -16,7 +16,7 @@ namespace Obrotro.Console.CommonControls.ListControls
 			"CellMargins", typeof(Thickness), typeof(GridViewExtensions),
 				new UIPropertyMetadata(_nullThickness));
 
-		public static Thickness GetCellMargins(DependencyObject obj)
+		public static Thickness GetCellMargins(this DependencyObject obj)
 		{
 			return (Thickness)obj.GetValue(CellMarginsProperty);
 		}
@@ -41,7 +41,7 @@ namespace Obrotro.Console.CommonControls.ListControls
 		/// <summary>
 		/// Left is the default alignment for cell text.
 		/// </summary>
-		public static TextAlignment GetTextAlignment(DependencyObject obj)
+		public static TextAlignment GetTextAlignment(this DependencyObject obj)
 		{
 			return (TextAlignment)obj.GetValue(TextAlignmentProperty);
 		}
@@ -59,7 +59,7 @@ namespace Obrotro.Console.CommonControls.ListControls
 		/// <summary>
 		/// Cell text is trimmed with an ellipsis unless set otherwise.
 		/// </summary>
-		public static TextTrimming GetTextTrimming(DependencyObject obj)
+		public static TextTrimming GetTextTrimming(this DependencyObject obj)
 		{
 			return (TextTrimming)obj.GetValue(TextTrimmingProperty);
 		}
@@ -79,7 +79,7 @@ namespace Obrotro.Console.CommonControls.ListControls
 							typeof(GridViewExtensions),
 							new UIPropertyMetadata(TextWrapping.NoWrap));
 
-		public static TextWrapping GetTextWrapping(DependencyObject obj)
+		public static TextWrapping GetTextWrapping(this DependencyObject obj)
 		{
 			return (TextWrapping)obj.GetValue(TextWrappingProperty);
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
-using Obrotro.Console.CommonControls.ViewModels;
 
 using Microsoft.Practices.Unity;
 using System.Windows;

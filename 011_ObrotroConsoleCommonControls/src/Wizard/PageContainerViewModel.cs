@@ -191,7 +191,7 @@ namespace Obrotro.Console.CommonControls.Wizard
             var messageDialog = Container.Resolve<IMessageDialog>();
             // errors is read after this call returns, so the delegate is assumed to have finished
             // by then.
-            messageDialog.ShowProgressWindow(DialogHost, delegate
+            messageDialog.ShowProgressWindow(DialogHost, (Action)delegate
             {
                 try
                 {

@@ -1,7 +1,5 @@
 using System.Windows;
 
-using Obrotro.Console.CommonControls.Utilities;
-using Obrotro.Console.CommonControls.Wizard.ViewModel;
 
 namespace Obrotro.Console.CommonControls.Wizard.View
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 
-using Obrotro.Console.CommonControls.Utilities;
-using Obrotro.Console.CommonControls.Wizard.ViewModel;
 
 namespace Obrotro.Console.CommonControls.Wizard.View
 {

@@ -1,5 +1,4 @@
 using System;
-using Obrotro.Console.CommonControls.Wizard.ViewModel;
 
 namespace Obrotro.Console.CommonControls.Wizard.View
 {

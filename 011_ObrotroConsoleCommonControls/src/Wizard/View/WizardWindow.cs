@@ -1,4 +1,3 @@
-using Obrotro.Console.CommonControls.Wizard.ViewModel;
 
 namespace Obrotro.Console.CommonControls.Wizard.View
 {
