@@ -46,10 +46,10 @@ namespace Obrotro.ICAPolicies
             CGPPort1PriorityOptions.Add(new PortPriority(low, MultiPortPolicyPriority.Low));
 
             InitCgpPriorityOptions(CGPPort2PriorityOptions, CGPPort1PriorityOptions, CGPPort1PrioritySelected);
-            CGPPort2PrioritySelected = CGPPort2PriorityOptions[0];
+            CGPPort2PrioritySelected = CGPPort2PriorityOptions.FirstOrDefault();
 
             InitCgpPriorityOptions(CGPPort3PriorityOptions, CGPPort2PriorityOptions, CGPPort2PrioritySelected);
-            CGPPort3PrioritySelected = CGPPort3PriorityOptions[0];
+            CGPPort3PrioritySelected = CGPPort3PriorityOptions.FirstOrDefault();
 
             // These are recomputed from the stored priorities after the selections above. Those
             // selections also set the port 2 and port 3 flags through their setters, and these
@@ -174,7 +174,7 @@ namespace Obrotro.ICAPolicies
                 // example, VeryHigh here leaves Medium and Low for port 2, and Medium there leaves
                 // only Low for port 3.
                 InitCgpPriorityOptions(CGPPort2PriorityOptions, CGPPort1PriorityOptions, value);
-                CGPPort2PrioritySelected = CGPPort2PriorityOptions[0];
+                CGPPort2PrioritySelected = CGPPort2PriorityOptions.FirstOrDefault();
                 CGPPort2Enabled = value != null;
             }
         }
@@ -189,7 +189,7 @@ namespace Obrotro.ICAPolicies
                 CGPPort3Enabled = value != null;
 
                 InitCgpPriorityOptions(CGPPort3PriorityOptions, CGPPort2PriorityOptions, value);
-                CGPPort3PrioritySelected = CGPPort3PriorityOptions[0];
+                CGPPort3PrioritySelected = CGPPort3PriorityOptions.FirstOrDefault();
             }
         }
 

@@ -39,7 +39,7 @@ namespace Obrotro.ICAPolicies
                 // and 65536 throw before Set, leaving the stored value as it was.
                 if (value < 0 || value > 65535)
                 {
-                    throw new InvalidOperationException(Resources.NegativeValues_ValidationMessage);
+                    throw new InvalidOperationException(Resources.TCPPort_ValidationMessage);
                 }
                 _properties.Set("Value", value);
             }
@@ -65,7 +65,7 @@ namespace Obrotro.ICAPolicies
                        {"default", "2598"},
                        {"ValidationMin", "0"},
                        {"ValidationMax", "65535"},
-                       {"ValidationMessage", "Obrotro.ICAPolicies.Properties.Resources.NegativeValues_ValidationMessage"},
+                       {"ValidationMessage", "Obrotro.ICAPolicies.Properties.Resources.TCPPort_ValidationMessage"},
                        {"sv", "P=XA;P=XD,*,*,B;"},
                        {"RelatedSettings", "AcceptSessionReliabilityConnections"},
                        {"Template.Parameter.phase", "$t:Phase.Machine"},

@@ -164,10 +164,9 @@ namespace Obrotro.ICAPolicies
                             break;
                         case NotifyCollectionChangedAction.Reset:
                             System.Diagnostics.Trace.WriteLine("_displayValues_CollectionChanged: Reset");
-                            // Values is cleared before the loop, so the loop finds nothing and a
-                            // reset of DisplayValues leaves Values empty.
+                            // Values is rebuilt from the names now in DisplayValues.
                             this.Values.Clear();
-                            foreach (string item in this.Values)
+                            foreach (string item in this._displayValues)
                             {
                                 string converted = Obrotro.GroupPolicy.Utilities.NativeMethods.ConvertName2SidString(item);
                                 this.Values.Add(converted);

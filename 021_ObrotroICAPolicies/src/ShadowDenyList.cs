@@ -100,10 +100,9 @@ namespace Obrotro.ICAPolicies
                             break;
                         case NotifyCollectionChangedAction.Reset:
                             System.Diagnostics.Trace.WriteLine("_displayValues_CollectionChanged: Reset");
-                            // Because Values is cleared first, the loop that follows adds nothing
-                            // and Values ends up empty.
+                            // Values is rebuilt from the names now in DisplayValues.
                             this.Values.Clear();
-                            foreach (string item in this.Values)
+                            foreach (string item in this._displayValues)
                             {
                                 string converted = Obrotro.GroupPolicy.Utilities.NativeMethods.ConvertName2SidString(item);
                                 this.Values.Add(converted);

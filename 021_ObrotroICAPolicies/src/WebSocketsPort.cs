@@ -25,7 +25,7 @@ namespace Obrotro.ICAPolicies
         public StateDefault State { get { return _properties.Get<StateDefault>("State"); } set { _properties.Set<StateDefault>("State", value); } }
 
         [SettingParameter]
-        public int Value { get { return _properties.Get<int>("Value"); } set { if ((value < 0) || (value > 65535)) throw new System.InvalidOperationException(Resources.NegativeValues_ValidationMessage); _properties.Set<int>("Value", value); } }
+        public int Value { get { return _properties.Get<int>("Value"); } set { if ((value < 0) || (value > 65535)) throw new System.InvalidOperationException(Resources.TCPPort_ValidationMessage); _properties.Set<int>("Value", value); } }
 
         public event PropertyChangedEventHandler PropertyChanged { add { _properties.AddPropertyChangedHandler(this, value); } remove { _properties.RemovePropertyChangedHandler(this, value); } }
 
@@ -42,7 +42,7 @@ namespace Obrotro.ICAPolicies
             // both places together.
             metaInfo.Add("ValidationMin", "0");
             metaInfo.Add("ValidationMax", "65535");
-            metaInfo.Add("ValidationMessage", "Obrotro.ICAPolicies.Properties.Resources.NegativeValues_ValidationMessage");
+            metaInfo.Add("ValidationMessage", "Obrotro.ICAPolicies.Properties.Resources.TCPPort_ValidationMessage");
             metaInfo.Add("sv", "P=XA,6.5;P=XD,7.0,*,B;");
             // Lists the other two WebSocket settings, separated by a semicolon.
             metaInfo.Add("RelatedSettings", "AcceptWebSocketsConnections;WSTrustedOriginServerList");
