@@ -17,7 +17,7 @@ namespace Obrotro.ICA.MultimediaPolicies
     {
       _properties = new TransactionalPropertyBag(this);
       _properties.Preparing += delegate { Validate(); };
-      _properties.Set(initialValues);
+      _properties.Set("Values", initialValues);
     }
 
     public StateDefault State

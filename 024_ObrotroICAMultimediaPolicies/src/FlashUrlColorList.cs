@@ -19,7 +19,7 @@ namespace Obrotro.ICA.MultimediaPolicies
     {
       _properties = new TransactionalPropertyBag(this);
       _properties.Preparing += delegate { Validate(); };
-      _properties.Set(initialValues);
+      _properties.Set("Values", initialValues);
     }
     public StateDefault State
     {
@@ -43,7 +43,7 @@ namespace Obrotro.ICA.MultimediaPolicies
     {
       if (State == StateDefault.Enabled)
       {
-        if (Values.Any(s => !Regex.IsMatch(s, @"([^\s]+)\s+[(0-9)|(a-f)|(A-F)]{6}\b")))
+        if (Values.Any(s => !Regex.IsMatch(s, @"([^\s]+)\s+[0-9a-fA-F]{6}\b")))
         {
           throw new InvalidOperationException(Obrotro.ICA.MultimediaPolicies.Properties.Resources.HDXFlashUrlColorList_ValidationMessage);
         }
@@ -54,7 +54,7 @@ namespace Obrotro.ICA.MultimediaPolicies
     public static Dictionary<string, string> ReadMetadata()
     {
       return new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-      {{"ObrotroCategory", "ICA\\AdobeFlashDelivery\\HDXMediaStreamForFlash"},{"default", ""},{"ExternalName", "FlashUrlColorList"},{"ValidationRegex", @"([^\s]+)\s+[(0-9)|(a-f)|(A-F)]{6}\b"},{"ValidationMessage", "Obrotro.ICA.MultimediaPolicies.Properties.Resources.HDXFlashUrlColorList_ValidationMessage"},{"sv", "P=XA,6.5;P=XD,5.2,*,B;"},{"Template.Parameter.phase", "$cpt:Phase.User"},{"Template.Parameter.path", "MultimediaPolicies"},{"Template.Parameter.name", "HDXFlashPerURLColorList"},{"Template.EditUI", "Obrotro.GroupPolicy.Schema.SimpleMultiStringEdit"},{"Template.InternalName", "HDXFlashUrlColorList"}};
+      {{"ObrotroCategory", "ICA\\AdobeFlashDelivery\\HDXMediaStreamForFlash"},{"default", ""},{"ExternalName", "FlashUrlColorList"},{"ValidationRegex", @"([^\s]+)\s+[0-9a-fA-F]{6}\b"},{"ValidationMessage", "Obrotro.ICA.MultimediaPolicies.Properties.Resources.HDXFlashUrlColorList_ValidationMessage"},{"sv", "P=XA,6.5;P=XD,5.2,*,B;"},{"Template.Parameter.phase", "$cpt:Phase.User"},{"Template.Parameter.path", "MultimediaPolicies"},{"Template.Parameter.name", "HDXFlashPerURLColorList"},{"Template.EditUI", "Obrotro.GroupPolicy.Schema.SimpleMultiStringEdit"},{"Template.InternalName", "HDXFlashUrlColorList"}};
     }
 }
 }
