@@ -188,8 +188,8 @@ namespace Obrotro.GroupPolicy.DataModel
                     State = new KeyValuePair<int, int>(start.State, end.State);
                 // The reference check skips the element-by-element comparison when both sides
                 // share one array, and it also avoids calling SequenceEqual when both values are
-                // null. If exactly one side is null, SequenceEqual is still reached.
-                if (start.Value != end.Value && !start.Value.SequenceEqual(end.Value))
+                // null.
+                if (start.Value != end.Value && (start.Value == null || end.Value == null || !start.Value.SequenceEqual(end.Value)))
                     Data = new KeyValuePair<byte[], byte[]>(start.Value, end.Value);
             }
 
@@ -488,7 +488,7 @@ namespace Obrotro.GroupPolicy.DataModel
         /// <summary>
         /// Also lazy and unlocked, so concurrent first use may fetch the container more than once.
         /// </summary>
-        private static Microsoft.Practices.Unity.IUnityContainer Container
+        private static IUnityContainer Container
         {
             get
             {
@@ -533,6 +533,6 @@ namespace Obrotro.GroupPolicy.DataModel
         }
 
         private static DataContractSerializer _serializer;
-        private static Microsoft.Practices.Unity.IUnityContainer _container;
+        private static IUnityContainer _container;
     }
 }

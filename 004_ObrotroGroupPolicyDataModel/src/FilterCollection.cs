@@ -19,6 +19,11 @@ namespace Obrotro.GroupPolicy.DataModel
     {
         private readonly IUnityContainer _container;
 
+        public FilterCollection(IUnityContainer container)
+        {
+            _container = container;
+        }
+
         public IEnumerable<FilterDefinition> AvailableFilters
         {
             get

@@ -60,7 +60,7 @@ namespace Obrotro.GroupPolicy.DataModel
         {
             get
             {
-                return (_filter.Mode == Mode.Include ? Strings.Allow : Strings.Deny);
+                return (_filter.Mode == Mode.Allow ? Strings.Allow : Strings.Deny);
             }
         }
 
@@ -139,7 +139,8 @@ namespace Obrotro.GroupPolicy.DataModel
                 Exception result = ex;
 
                 //exceptions thrown by our code through the unity container are wrapped in ResolutionFailedExceptions
-                while (result is ResolutionFailedException)
+                //and, around a constructor, in TargetInvocationExceptions
+                while (result is ResolutionFailedException || result is System.Reflection.TargetInvocationException)
                 {
                     result = result.InnerException;
                 }

@@ -89,7 +89,7 @@ namespace Obrotro.GroupPolicy.DataModel
 
 		internal virtual IGPFDocument CreateDocument(IGPF gpf, Phase target)
 		{
-			return gpf.CreateDocument(target == Phase.Machine ? GPFDocumentTarget.GroupMachine : GPFDocumentTarget.GroupUser);
+			return gpf.CreateDocument(target == Phase.Computer ? GPFDocumentTarget.GroupMachine : GPFDocumentTarget.GroupUser);
 		}
 
 		internal virtual void Load(IGPFDocument doc)
@@ -97,19 +97,21 @@ namespace Obrotro.GroupPolicy.DataModel
 			// The object returned by Load is released right away, since only the document's own
 			// state is kept.
 			if (doc != null)
-				Marshal.ReleaseComObject(doc.Load(this.Location, this.FileName, this.DocumentFlags));
+				using (var com = new ComDisposer())
+					com.Add(doc.Load(this.Location, this.FileName, this.DocumentFlags));
 		}
 
 		internal virtual void Save(IGPFDocument doc)
 		{
 			if (doc != null)
+			using (var com = new ComDisposer())
 			{
 				// Local and domain GPOs are written to a temporary file first, so the live file is
 				// not truncated by a failed save.
 				if (GpoType == GpoType.DomainGpo || GpoType == GpoType.LocalGpo)
-					Marshal.ReleaseComObject(doc.Save(this.Location, TempFile, this.DocumentFlags));
+					com.Add(doc.Save(this.Location, TempFile, this.DocumentFlags));
 				else
-					Marshal.ReleaseComObject(doc.Save(this.Location, this.FileName, this.DocumentFlags));
+					com.Add(doc.Save(this.Location, this.FileName, this.DocumentFlags));
 			}
 		}
 

@@ -228,10 +228,10 @@ namespace Obrotro.GroupPolicy.DataModel
         {
             switch( type )
             {
-                case GPFParameterValueType.GPFParameterValue_UnmanagedBinary: return (byte[])value;
-                case GPFParameterValueType.GPFParameterValue_Bool: return BitConverter.GetBytes((bool)value);
-                case GPFParameterValueType.GPFParameterValue_Dword: return BitConverter.GetBytes( (int)value );
-                case GPFParameterValueType.GPFParameterValue_String: return Encoding.Unicode.GetBytes( (string) value );
+                case GPFParameterValueType.ByteArray: return (byte[])value;
+                case GPFParameterValueType.Boolean: return BitConverter.GetBytes((bool)value);
+                case GPFParameterValueType.Numeric: return BitConverter.GetBytes( (int)value );
+                case GPFParameterValueType.String: return Encoding.Unicode.GetBytes( (string) value );
             }
             return new byte[0];
         }

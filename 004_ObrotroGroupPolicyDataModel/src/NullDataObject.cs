@@ -28,7 +28,7 @@ namespace Obrotro.GroupPolicy.DataModel
             {
                 // Any move between two configured states is refused. Setting NotConfigured, or
                 // configuring from NotConfigured, is allowed.
-                if (this.State != Utilities.State.NotConfigured && value != Utilities.State.NotConfigured)
+                if (this.State != State.NotConfigured && value != State.NotConfigured)
                     throw new ArgumentException(Strings.ErrorModifyingUninstalledSetting);
                 _propertyBag.Set("State", value);
             }

@@ -17,7 +17,6 @@ using Obrotro.GroupPolicy.DataModel.Resources;
 using Obrotro.GroupPolicy.Filters;
 using Obrotro.GroupPolicy.Utilities;
 using Obrotro.GroupPolicy.Utilities.ActiveDirectory;
-using Obrotro.GroupPolicy.Utilities.Contract;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.GroupPolicy.DataModel.ContainerData;
 using Microsoft.Practices.Unity;
@@ -699,7 +698,7 @@ namespace Obrotro.GroupPolicy.DataModel
         private static FABoolean ExprFor(IEnumerable<FilterNode> filters)
         {
             var byType = from f in filters
-                         group f by f.Filter.Mode == Mode.Not ?
+                         group f by f.Filter.Mode == Mode.Deny ?
                                         null :
                                         f.Definition.Name;
 

@@ -42,7 +42,7 @@ namespace Obrotro.GroupPolicy.DataModel
 
         // For an encoded name, "ctxgroup_01_6869", the encoded portion would be decoded
         // to the actual setting value "hi". Always in UTF8.
-        internal static string DecodeName(string encoded)
+        internal static string DecodeName(this string encoded)
         {
             // For Env vars, we prefix 'P'.
             var hex = encoded.Substring(encoded.LastIndexOf('_') + 1);
@@ -56,6 +56,12 @@ namespace Obrotro.GroupPolicy.DataModel
             // Everything after the last underscore is taken as the payload, so the depth field
             // never reaches the decoder.
             return Encoding.UTF8.GetString(FromHex(hex));
+        }
+
+        // Encodes a name at depth 0, e.g. "mo" gives "ctxgroup_00_6d6f".
+        internal static string EncodeName(this string name)
+        {
+            return EncodeName(name, 0);
         }
 
         // Takes a given name ("mo"), places it according to a depth (2), and encodes the name in Hex

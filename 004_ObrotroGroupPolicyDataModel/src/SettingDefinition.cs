@@ -28,12 +28,12 @@ namespace Obrotro.GroupPolicy.DataModel
 		const string TemplateParameterPrefix = "TEMPLATE.PARAMETER.";
 
 		const string EditUIMetaData = "EDITUI";
-		const string SupportedVersionMetaData = "SV";
+		internal const string SupportedVersionMetaData = "SV";
 		const string RelatedSettingsMetaData = "RelatedSettings";
 		const string EnumMetaData = "ENUMERATIONTYPE";
 		const string DefaultMetaData = "DEFAULT";
 		const string PhaseMetaData = TemplateParameterPrefix + "PHASE";
-		const string CategoryMetaData = "CITRIXCATEGORY";
+		const string CategoryMetaData = "OBROTROCATEGORY";
 
 		const string InternalNameMetaData = "TEMPLATE.INTERNALNAME";
 		const string DisplayNameResxToken = "Name";
@@ -103,7 +103,9 @@ namespace Obrotro.GroupPolicy.DataModel
 					 };
 			// Null definitions apply to every version, since nothing is known about where they are
 			// supported.
-			definition.SupportedVersions.EnableAll();
+			var allVersions = new VersionToken();
+			allVersions.EnableAll();
+			definition._supportedVersions = allVersions;
 			return definition;
 		}
 
@@ -381,9 +383,9 @@ namespace Obrotro.GroupPolicy.DataModel
 		{
 			get
 			{
-				// Undetermined is the unset marker; null definitions set the phase in
+				// None is the unset marker; null definitions set the phase in
 				// CreateNullDefinition and never read metadata.
-				if(_phase == Phase.Undetermined)
+				if(_phase == Phase.None)
 				{
 					string phaseString = Metadata.ValueOrDefault(PhaseMetaData);
 					// Only the text after the last '.' counts, so "Phase.User" and "User" both
@@ -395,7 +397,7 @@ namespace Obrotro.GroupPolicy.DataModel
 							_phase = Phase.User;
 							break;
 						case "Machine":
-							_phase = Phase.Machine;
+							_phase = Phase.Computer;
 							break;
 						default:
 							throw new InvalidOperationException("Could not determine phase for " + Name);
@@ -409,7 +411,7 @@ namespace Obrotro.GroupPolicy.DataModel
 		{
 			get
 			{
-				return Phase == Phase.Machine ? Strings.Phase_Computer : Strings.Phase_User;
+				return Phase == Phase.Computer ? Strings.Phase_Computer : Strings.Phase_User;
 			}
 		}
 
@@ -478,11 +480,11 @@ namespace Obrotro.GroupPolicy.DataModel
 				if (!_registryOperation.HasValue)
 				{
 					string registryOpString = Metadata.ValueOrDefault("RegistryOperation");
-					// The operation name is parsed without regard to case and defaults to Write;
+					// The operation name is parsed without regard to case and defaults to SetValue;
 					// an unknown name throws.
 					_registryOperation = registryOpString != null
 						? (RegistryOperation)System.Enum.Parse(typeof(RegistryOperation), registryOpString, true)
-						: RegistryOperation.Write;
+						: RegistryOperation.SetValue;
 				}
 				return _registryOperation.Value;
 			}

@@ -30,8 +30,8 @@ namespace Obrotro.GroupPolicy.DataModel.Reporting
         internal static IDisposable CreateModels(IGPFDocument computer, IGPFDocument user)
         {
             // A null document leaves the previous model in place rather than clearing it.
-            if (computer != null) ComputerModel = new Scope(new DocumentLocation(computer), Phase.Phase1);
-            if (user != null) UserModel = new Scope(new DocumentLocation(user), Phase.Phase2);
+            if (computer != null) ComputerModel = new Scope(new DocumentLocation(computer), Phase.Computer);
+            if (user != null) UserModel = new Scope(new DocumentLocation(user), Phase.User);
             return new ModelDisposer();
         }
 

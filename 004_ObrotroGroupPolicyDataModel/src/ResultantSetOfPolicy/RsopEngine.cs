@@ -195,8 +195,8 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                         var gpoAsCOMStream = new ComStream(fileStream);
                         var newDocument =
                             disposer.Add(gpfFactoryClass.CreateDocument((section == RsopSection.Computer
-                                                                             ? GPFDocumentTarget.gpfComputerTarget
-                                                                             : GPFDocumentTarget.gpfUserTarget)));
+                                                                             ? GPFDocumentTarget.GroupMachine
+                                                                             : GPFDocumentTarget.GroupUser)));
 
                         // The target flag must match the section passed to CreateDocument. The
                         // binary format is assumed for every SYSVOL policy file.

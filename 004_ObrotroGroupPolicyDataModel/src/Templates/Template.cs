@@ -32,7 +32,7 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
             LoadFrom(data);
         }
 
-        internal Template(IUnityContainer container) : base(container, Phase.Final)
+        internal Template(IUnityContainer container) : base(container, Phase.Both)
         {
             FileName = "templates.gpt";
         }
@@ -277,7 +277,7 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
                 _prereqControlTypeName = data.PrereqControlType;
                 _prereqControlType = null;
             }
-            ReplaceSettings(data.Settings, requireKnown: true);
+            ReplaceSettings(data.Settings, includeUnavailable: false);
         }
 
         private string FindLocalizedResource(string resourceName)
@@ -285,7 +285,7 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
             // Resource keys take the form Name_ResourceName, for example "Foo_Description" for a
             // template named Foo.
             return _assembly != null 
-                ? Container.Resolve<ExtensionResources>()[_assembly].GetString(Name + "_" + resourceName)
+                ? Container.Resolve<IExtensionResources>()[_assembly].GetString(Name + "_" + resourceName)
                 : null;
         }
 

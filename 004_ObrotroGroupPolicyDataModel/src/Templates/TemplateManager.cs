@@ -195,9 +195,14 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
         public static Template Create(string name, FilterSetBase[] filterSets, Func<Template, CollisionAction> collisionAction)
         {
             // The first policy set gives the template its name and full contents, and any clash is
-            // handled there. A null result from Stop is not checked before merging. An empty array
-            // throws when First is called.
+            // handled there; Stop gives null, and nothing is merged. An empty array throws when
+            // First is called.
             var template = Create(name, filterSets.First(), collisionAction);
+            if (template == null)
+            {
+                return null;
+            }
+
             foreach (var filterSet in filterSets.Skip(1))
             {
                 MergeSettingsFrom(template, filterSet);

@@ -117,7 +117,8 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
             // Cached documents are released and cleared so each file is read again from disk
             // below.
             foreach (var doc in _documents.Values)
-                Marshal.ReleaseComObject(doc);
+                if (Marshal.IsComObject(doc))
+                    Marshal.ReleaseComObject(doc);
 
             _documents.Clear();
 
@@ -275,7 +276,8 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
             // Files cached earlier but no longer holding any template are deleted from disk.
             foreach (var name in _documents.Keys.Except(groups.Select(g => g.Key)).ToArray())
             {
-                Marshal.ReleaseComObject(_documents[name]);
+                if (Marshal.IsComObject(_documents[name]))
+                    Marshal.ReleaseComObject(_documents[name]);
                 _documents.Remove(name);
                 File.Delete(Path.Combine(TemplateDirectory, name));
             }
@@ -295,7 +297,8 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
                 var existing = _documents.ValueOrDefault(file);
                 if (existing != null)
                 {
-                    Marshal.ReleaseComObject(existing);
+                    if (Marshal.IsComObject(existing))
+                        Marshal.ReleaseComObject(existing);
                     // Set to null so LoadDocument below creates a new document rather than
                     // returning the released one.
                     _documents[file] = null;
