@@ -33,7 +33,7 @@ namespace Obrotro.Console.CommonControls.Services
             }
             catch (Win32Exception ex)
             {
-                throw new InvalidOperationException(ControlResources.ErrorViewModel_LaunchErrorArticle_CouldntLaunchBrowser, ex);
+                throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, ControlResources.ErrorViewModel_LaunchErrorArticle_CouldntLaunchBrowser, uri), ex);
             }
         }
 
