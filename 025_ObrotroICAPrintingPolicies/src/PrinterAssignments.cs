@@ -65,9 +65,9 @@ namespace Obrotro.ICA.PrintingPolicies
 
         private void OnStateChanged()
         {
-            // When the setting becomes Unconfigured, existing assignments are cleared. The bag is
+            // When the setting becomes NotConfigured, existing assignments are cleared. The bag is
             // checked first so that a collection is not created only to empty it.
-            if (State == StateDefault.Unconfigured &&
+            if (State == StateDefault.NotConfigured &&
                 _properties.Get(() => Assignments, (TransactionalCollection<PrinterAssignment>)null) != null)
             {
                 Assignments.Clear();

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
+using Obrotro.Console.CommonControls.Commands;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.ICA.PrintingPolicies.Properties;
 using Obrotro.ICA.PrintingPolicies.ViewModel;

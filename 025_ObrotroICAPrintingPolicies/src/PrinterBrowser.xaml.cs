@@ -5,7 +5,6 @@ namespace Obrotro.ICA.PrintingPolicies {
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Documents;
-    using System.Windows.Forms;
     using System.Windows.Media;
     
 

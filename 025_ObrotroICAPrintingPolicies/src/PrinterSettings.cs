@@ -435,6 +435,7 @@ namespace Obrotro.ICA.PrintingPolicies
             // form name that only repeats the chosen size from one that replaces it.
             if (OverridePaperSize || OverrideFormName)
             {
+                PrintPaperSize size = PaperSize;
                 if (OverridePaperSize)
                 {
                     sb.AppendFormat(",paperSize={0}", (int)PaperSize);
@@ -453,14 +454,14 @@ namespace Obrotro.ICA.PrintingPolicies
                     if (paperSize.Value != null)
                     {
                         sb.AppendFormat(",paperSize={0}", (int)paperSize.Key);
-                        this.PaperSize = paperSize.Key;
+                        size = paperSize.Key;
                     }
                 }
 
-                // A form name matching the table name for PaperSize, ignoring case, is written
+                // A form name matching the table name for the size, ignoring case, is written
                 // with the table's spelling. Any other name is written as entered.
                 string formName;
-                if (Printers.PrinterPaperSizes.TryGetValue(PaperSize, out formName) &&
+                if (Printers.PrinterPaperSizes.TryGetValue(size, out formName) &&
                     formName.Equals(FormName, StringComparison.CurrentCultureIgnoreCase))
                 {
                     sb.AppendFormat(",formName={0}", formName);

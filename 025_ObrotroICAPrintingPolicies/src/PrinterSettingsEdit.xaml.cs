@@ -59,7 +59,11 @@ namespace Obrotro.ICA.PrintingPolicies
         /// </summary>
         private void PrinterSettingsEditUI_Closed(object sender, EventArgs e)
         {
-            ((PrinterSettingsViewModel)DataContext).Closed();
+            var viewModel = DataContext as PrinterSettingsViewModel;
+            if (viewModel != null)
+            {
+                viewModel.Closed();
+            }
         }
 
         /// <summary>

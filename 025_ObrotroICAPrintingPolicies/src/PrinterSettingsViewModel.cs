@@ -1,3 +1,4 @@
+using Obrotro.Console.CommonControls.Commands;
 using Obrotro.ICA.PrintingPolicies.Properties;
 using System;
 using System.Collections.Generic;

@@ -13,8 +13,8 @@ namespace Obrotro.ICA.PrintingPolicies
 
         private PrinterAssignmentsViewModel _viewModel;
 
-        private Microsoft.Windows.Controls.DataGrid _filterDG;
-        private Microsoft.Windows.Controls.DataGrid _mainDG;
+        private System.Windows.Controls.DataGrid _filterDG;
+        private System.Windows.Controls.DataGrid _mainDG;
 
         public PrinterAssignmentsEdit(PrinterAssignmentsViewModel viewModel)
         {
@@ -24,11 +24,11 @@ namespace Obrotro.ICA.PrintingPolicies
             this.DataContext = _viewModel = viewModel;
         }
 
-        private void DataGrid_BeginningEdit(object sender, Microsoft.Windows.Controls.DataGridBeginningEditEventArgs e)
+        private void DataGrid_BeginningEdit(object sender, System.Windows.Controls.DataGridBeginningEditEventArgs e)
         {
             // Tracks whichever filter grid in a row's details last started editing or got focus;
             // the filter button commits that grid only.
-            _filterDG = sender as Microsoft.Windows.Controls.DataGrid;
+            _filterDG = sender as System.Windows.Controls.DataGrid;
         }
 
         private void FilterButton_Click(object sender, RoutedEventArgs e)
@@ -58,7 +58,7 @@ namespace Obrotro.ICA.PrintingPolicies
             // Scroll into selected items, if any (for better visual feedback).
             if (e.AddedItems != null && e.AddedItems.Count > 0)
             {
-                var dataGrid = sender as Microsoft.Windows.Controls.DataGrid;
+                var dataGrid = sender as System.Windows.Controls.DataGrid;
                 // UpdateLayout runs before ScrollIntoView so newly realized rows and row details
                 // are measured; otherwise the scroll can land on stale positions.
                 dataGrid.UpdateLayout();
@@ -97,13 +97,13 @@ namespace Obrotro.ICA.PrintingPolicies
             }
 
             // Otherwise we initiate edit mode by typing on the current cell.
-            var dataGrid = sender as Microsoft.Windows.Controls.DataGrid;
+            var dataGrid = sender as System.Windows.Controls.DataGrid;
             dataGrid.BeginEdit();
         }
 
         private void DataGrid_GotFocus(object sender, RoutedEventArgs e)
         {
-            _filterDG = sender as Microsoft.Windows.Controls.DataGrid;
+            _filterDG = sender as System.Windows.Controls.DataGrid;
         }
 
         private void HintTextBox_GotFocus(object sender, RoutedEventArgs e)
@@ -119,7 +119,7 @@ namespace Obrotro.ICA.PrintingPolicies
 
         private void MainDataGrid_GotFocus(object sender, RoutedEventArgs e)
         {
-            _mainDG = sender as Microsoft.Windows.Controls.DataGrid;
+            _mainDG = sender as System.Windows.Controls.DataGrid;
         }
     }
 
