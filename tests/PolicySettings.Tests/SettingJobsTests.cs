@@ -34,6 +34,10 @@ namespace PolicySettings.Tests
                 typeof(Obrotro.ICA.VCPolicies.AudioBandwidthPercent),
                 typeof(Obrotro.XenAppPolicy.VirtualIP.EnhancedCompatibilityPrograms),
                 typeof(Obrotro.RalveVan.VirtualDesktopAgent.ControllerRegistrationPort),
+                typeof(Obrotro.RalveVan.ProGraphics.ProGraphicsObj),
+                typeof(Obrotro.ICAPolicies.IcaListenerPortNumber),
+                typeof(Obrotro.ICA.MultimediaPolicies.AudioQuality),
+                typeof(Obrotro.ICA.PrintingPolicies.DefaultClientPrinter),
             }.Select(t => new object[] { t });
         }
 
@@ -121,6 +125,12 @@ namespace PolicySettings.Tests
         [InlineData("Obrotro.XenAppPolicy.VirtualIP", "Obrotro.XenAppPolicy.VirtualIP.Properties.Resources")]
         [InlineData("Obrotro.RalveVan.VirtualDesktopAgent", "Obrotro.RalveVan.VirtualDesktopAgent.Properties.Resources")]
         [InlineData("Obrotro.RalveVan.VirtualDesktopAgent", "Obrotro.RalveVan.VirtualDesktopAgent.Properties.AppvResources")]
+        [InlineData("Obrotro.RalveVan.ProGraphics", "Obrotro.RalveVan.ProGraphics.Properties.Resources")]
+        [InlineData("Obrotro.ICAPolicies", "Obrotro.ICAPolicies.Properties.Resources")]
+        [InlineData("Obrotro.ICA.MultimediaPolicies", "Obrotro.ICA.MultimediaPolicies.Properties.Resources")]
+        [InlineData("Obrotro.ICA.PrintingPolicies", "Obrotro.ICA.PrintingPolicies.Properties.Strings")]
+        [InlineData("Obrotro.ICA.PrintingPolicies", "Obrotro.ICA.PrintingPolicies.Properties.PrinterPaperStrings")]
+        [InlineData("Obrotro.ICA.PrintingPolicies.PrintServers", "Obrotro.ICA.PrintingPolicies.Properties.Resources")]
         public void EveryTextOfAResourceClassIsEmbedded(string assemblyName, string resourceClass)
         {
             Type designer = Assembly.Load(assemblyName).GetType(resourceClass, true);

@@ -1,7 +1,10 @@
 using System;
+using System.Linq;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Xunit;
 using ConfigMgr = Obrotro.ConfigMgr.XenAppPolicy;
+using Ica = Obrotro.ICAPolicies;
+using Media = Obrotro.ICA.MultimediaPolicies;
 using Load = Obrotro.GroupPolicy.Components.LoadManagement;
 using Vda = Obrotro.RalveVan.VirtualDesktopAgent;
 using VC = Obrotro.ICA.VCPolicies;
@@ -94,6 +97,13 @@ namespace PolicySettings.Tests
         [InlineData(typeof(VC.AudioBandwidthLimit), 0, int.MaxValue, "NegativeValues_ValidationMessage")]
         [InlineData(typeof(Vda.ControllerRegistrationPort), 0, 65535, "ControllerRegistrationPort_Validation")]
         [InlineData(typeof(Vda.CPUUsageMonitoring_Threshold), 0, 100, "Validation_InvalidPercentage")]
+        [InlineData(typeof(Ica.ConcurrentLogOnLimit), 0, int.MaxValue, "NegativeValues_ValidationMessage")]
+        [InlineData(typeof(Ica.IcaKeepAliveTimeout), 1, 3600, "KeepAliveTimeout_ValidationMessage")]
+        [InlineData(typeof(Ica.IcaListenerPortNumber), 0, 65535, "TCPPort_ValidationMessage")]
+        [InlineData(typeof(Ica.SessionReliabilityPort), 0, 65535, "TCPPort_ValidationMessage")]
+        [InlineData(typeof(Ica.WebSocketsPort), 0, 65535, "TCPPort_ValidationMessage")]
+        [InlineData(typeof(Media.FlashLatencyThreshold), 0, 5000, "HDXFlashLatencyThreshold_ValidationMessage")]
+        [InlineData(typeof(Media.MultimediaAccelerationDefaultBufferSize), 1, 10, "RAVEBufferSize_ValidationMessage")]
         public void NumbersStayWithinTheirInclusiveRange(Type type, int min, int max, string messageKey)
         {
             object setting = Activator.CreateInstance(type);
@@ -130,6 +140,8 @@ namespace PolicySettings.Tests
         [InlineData(typeof(Obrotro.ICA.GraphicsPolicies.FramehawkDisplayChannelPortRange), "3224,3324", true)]
         [InlineData(typeof(Obrotro.ICA.GraphicsPolicies.FramehawkDisplayChannelPortRange), "3224-3324", false)]
         [InlineData(typeof(Obrotro.ICA.GraphicsPolicies.FramehawkDisplayChannelPortRange), "123456,1", false)]
+        [InlineData(typeof(Media.RtpAudioPortRange), "16500,16509", true)]
+        [InlineData(typeof(Media.RtpAudioPortRange), "16500:16509", false)]
         public void PortRangesAreTwoNumbersSeparatedByAComma(Type type, string text, bool accepted)
         {
             object setting = Activator.CreateInstance(type);
@@ -139,7 +151,7 @@ namespace PolicySettings.Tests
             }
             else
             {
-                AssertRejected(type, "FramehawkDisplayChannelPortRange_ValidationMessage", () => Setting.Set(setting, "Value", text));
+                AssertRejected(type, type.Name + "_ValidationMessage", () => Setting.Set(setting, "Value", text));
             }
         }
 
@@ -206,12 +218,92 @@ namespace PolicySettings.Tests
         [InlineData(typeof(Obrotro.XenAppPolicy.VirtualIP.VirtualLoopbackPrograms))]
         [InlineData(typeof(Obrotro.AppV.AppVServers))]
         [InlineData(typeof(Obrotro.AppLibrary.IsolationGroup))]
+        [InlineData(typeof(Ica.ShadowAllowList))]
+        [InlineData(typeof(Media.FlashUrlColorList))]
+        [InlineData(typeof(Media.FlashServerSideContentFetchingWhitelist))]
         public void AListSettingKeepsTheCollectionItIsGiven(Type type)
         {
             var values = new TransactionalCollection<string> { "one" };
             object setting = Activator.CreateInstance(type, values);
 
             Assert.Same(values, Setting.Get(setting, "Values"));
+        }
+
+        [Theory]
+        [InlineData(100, 0, null)]
+        [InlineData(80, 20, null)]
+        [InlineData(50, 50, null)]
+        [InlineData(101, 0, "Validation_ValueOutOfRange")]
+        [InlineData(100, 101, "Validation_ValueOutOfRange")]
+        [InlineData(-1, 0, "Validation_ValueOutOfRange")]
+        [InlineData(20, 80, "Validation_MinGreaterThanMax")]
+        public void ProGraphicsPacksMaxAndMinPercentagesAndChecksThemInAnyState(int max, int min, string messageKey)
+        {
+            // Max in the high 16 bits, min in the low 16; the default 6553600 is 100 and 0.
+            var setting = new Obrotro.RalveVan.ProGraphics.ProGraphicsObj { Value = (max << 16) | min };
+            if (messageKey == null)
+            {
+                setting.Validate();
+            }
+            else
+            {
+                AssertRejected(setting.GetType(), messageKey, setting.Validate);
+            }
+        }
+
+        [Theory]
+        [InlineData("http://host/error.swf", true)]
+        [InlineData("file:///c:/error.swf", true)]
+        [InlineData("error.swf", false)]
+        public void AFlashErrorMovieIsAUrl(string url, bool accepted)
+        {
+            var setting = new Media.HDXFlashLoadManagementErrorSwf { State = Media.StateDefault.Enabled };
+            if (accepted)
+            {
+                setting.Value = url;
+                setting.Validate();
+            }
+            else
+            {
+                AssertRejected(setting.GetType(), "HDXFlashLoadManagementErrorSwf_ValidationMessage", () => setting.Value = url);
+            }
+        }
+
+        [Theory]
+        [InlineData(true, "http://a.example 00ff00", "www.b.example FFaa01")]
+        [InlineData(false, "http://a.example ||||0a")]
+        [InlineData(false, "http://a.example")]
+        public void FlashColourEntriesAreAUrlAndSixHexDigits(bool accepted, params string[] lines)
+        {
+            var values = new TransactionalCollection<string>();
+            var setting = new Media.FlashUrlColorList(values) { State = Media.StateDefault.Enabled };
+            foreach (string line in lines) values.Add(line);
+
+            if (accepted)
+            {
+                setting.Validate();
+            }
+            else
+            {
+                AssertRejected(setting.GetType(), "HDXFlashUrlColorList_ValidationMessage", setting.Validate);
+            }
+        }
+
+        [Fact]
+        public void MultiPortPrioritiesOpenWhenTheFirstPortHasNone()
+        {
+            // Port 2 chooses from what port 1 leaves; with no priority on port 1 it has no options.
+            var policy = new Ica.MultiPortPolicy { CgpPort1 = 2599, CgpPort1Priority = Ica.MultiPortPolicyPriority.None };
+            var viewModel = new Ica.MultiPortViewModel(policy);
+
+            Assert.Null(viewModel.CGPPort1PrioritySelected);
+            Assert.Empty(viewModel.CGPPort2PriorityOptions);
+            Assert.False(viewModel.CGPPort2Enabled);
+
+            viewModel.CGPPort1PrioritySelected = viewModel.CGPPort1PriorityOptions[0];
+            Assert.Equal(new[] { Ica.MultiPortPolicyPriority.Medium, Ica.MultiPortPolicyPriority.Low }, viewModel.CGPPort2PriorityOptions.Select(p => p.Value).ToArray());
+            Assert.Equal(Ica.MultiPortPolicyPriority.Medium, policy.CgpPort2Priority);
+            Assert.Equal(Ica.MultiPortPolicyPriority.Low, policy.CgpPort3Priority);
         }
     }
 }
