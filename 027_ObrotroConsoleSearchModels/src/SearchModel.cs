@@ -204,7 +204,12 @@ namespace Obrotro.Console.SearchModels
         /// <summary>
         /// Represents a PowerShell Variable does not match in the filter.
         /// </summary>
-        IsNotWithin
+        IsNotWithin,
+
+        /// <summary>
+        /// Represents list search to see if the list has any member at all.
+        /// </summary>
+        AnyMember
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 			FieldInfo hwndSourceField = elementHostType.GetField("_hwndSource", PrivateInstanceFlags);
 			FieldInfo registeredDropTargetCount = typeof(HwndSource).GetField("_registeredDropTargetCount",
 				PrivateInstanceFlags);
-			MethodInfo register = typeof (DragDrop).GetMethod("RegisterDropTarget",
+			MethodInfo register = typeof (System.Windows.DragDrop).GetMethod("RegisterDropTarget",
 				 PrivateStaticFlags);
 			FieldInfo hwndWrapperField = typeof(HwndSource).GetField("_hwndWrapper",
 				 PrivateInstanceFlags);

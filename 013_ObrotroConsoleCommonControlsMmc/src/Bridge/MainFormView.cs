@@ -35,10 +35,9 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 			}
 			catch (Exception e)
 			{
-				// Container is assigned only part-way through OnInitializeInternal, so an
-				// exception thrown before that leaves it null and this Resolve fails.
-				var messageDialog = Container.Resolve<IMessageDialog>();
-				var dialogHost = Container.Resolve<IDialogHost>();
+				var container = Container ?? ((MainFormViewDescriptionTag)ViewDescriptionTag)?.Container;
+				var messageDialog = container.Resolve<IMessageDialog>();
+				var dialogHost = container.Resolve<IDialogHost>();
 				messageDialog.ShowError(dialogHost, e);
 			}
 		}

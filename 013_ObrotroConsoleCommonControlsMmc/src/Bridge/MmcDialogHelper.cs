@@ -140,7 +140,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 			return result == DialogResult.OK || result == DialogResult.Yes;
 		}
 
-		public bool ShowDialog(CommonDialog dialog)
+		public bool ShowDialog(System.Windows.Forms.CommonDialog dialog)
 		{
 			var result = ShowDialogInternal(dialog);
 			return result == DialogResult.OK || result == DialogResult.Yes;
@@ -181,7 +181,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 			return Console.ShowDialog(form);
 		}
 
-		private DialogResult ShowDialogInternal(CommonDialog dialog)
+		private DialogResult ShowDialogInternal(System.Windows.Forms.CommonDialog dialog)
 		{
 			return Console.ShowDialog(dialog);
 		}

@@ -2,10 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using Obrotro.Console.CommonControls.Core;
 using Obrotro.Console.CommonControls.DialogHost;
 using Obrotro.Console.Common;
-using Obrotro.Console.Common.TraceHelpers;
 using Microsoft.ManagementConsole.Advanced;
 using Microsoft.Practices.Unity;
 using Form = System.Windows.Forms.Form;
@@ -42,7 +40,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
             return _isShuttingDown ? false : _helper.ShowDialog(dialog);
         }
 
-        public bool ShowDialog(CommonDialog dialog)
+        public bool ShowDialog(System.Windows.Forms.CommonDialog dialog)
         {
             return _isShuttingDown ? false : _helper.ShowDialog(dialog);
         }

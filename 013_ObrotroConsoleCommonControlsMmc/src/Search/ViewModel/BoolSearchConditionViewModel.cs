@@ -16,7 +16,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         /// Bool fields support only Equal. The base class appends None when searching for null is
         /// allowed.
         /// </summary>
-        private static readonly ReadOnlyCollection<SearchOperator> PossiblePrepositions = new ReadOnlyCollection<SearchOperator>(new[] { SearchOperator.Equal });
+        private static readonly ReadOnlyCollection<SearchOperator> PossiblePrepositions = new ReadOnlyCollection<SearchOperator>(new[] { SearchOperator.Equals });
         private static readonly BoolSearchOperatorLocalizationWrappers BoolSearchOperatorStrings = new BoolSearchOperatorLocalizationWrappers();
 
         /// <summary>

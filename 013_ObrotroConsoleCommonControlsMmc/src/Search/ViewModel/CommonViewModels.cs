@@ -56,7 +56,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
             Add(SearchDateOption.Last24Hours, ControlResources.DateOptionsLocalizationStrings_Last_24_Hours);
             Add(SearchDateOption.Today, ControlResources.DateOptionsLocalizationStrings_Today);
             Add(SearchDateOption.Yesterday, ControlResources.DateOptionsLocalizationStrings_Yesterday);
-            Add(SearchDateOption.LastWeek, ControlResources.DateOptionsLocalizationStrings_Last_Week);
+            Add(SearchDateOption.Last7Days, ControlResources.DateOptionsLocalizationStrings_Last_Week);
             Add(SearchDateOption.LastMonth, ControlResources.DateOptionsLocalizationStrings_Last_Month);
         }
     }

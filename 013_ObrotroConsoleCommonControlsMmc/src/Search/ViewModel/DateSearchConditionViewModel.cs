@@ -7,8 +7,8 @@ using Microsoft.Practices.Unity;
 namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
 {
     /// <summary>
-    /// Search condition for a date field: the operator is one of Before/After, and the value is a
-    /// date option picked by index from the localized option list.
+    /// Search condition for a date field: the operator is one of Is Within/Is Not Within, and the
+    /// value is a date option picked by index from the localized option list.
     /// </summary>
     public class DateSearchConditionViewModel : SearchConditionViewModel
     {
@@ -19,7 +19,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         /// </summary>
         private static readonly ReadOnlyCollection<SearchOperator>
             PossiblePrepositions = new ReadOnlyCollection<SearchOperator>(new[]
-                                                                              {SearchOperator.Before, SearchOperator.After}
+                                                                              {SearchOperator.IsWithin, SearchOperator.IsNotWithin}
                                               );
 
         private static readonly DateSearchOperatorLocalizationWrappers
@@ -50,9 +50,6 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
             // LocalizedDateOptionsValues stay index-aligned.
             _validSearchOptions = new List<SearchDateOption>();
             var localizedDateOptionsValues = new List<string>();
-            // optionIndex counts every enum value, including skipped ones, so it matches the list
-            // position only while no earlier option has been skipped.
-            var optionIndex = 0;
             foreach (SearchDateOption searchDateOption in Enum.GetValues(typeof(SearchDateOption)))
             {
                 var localizedDateOption = DateOptionsStrings.GetLocalizedWrapper(searchDateOption);
@@ -65,11 +62,9 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
                     // If the term's option has no localized wrapper, the index stays at 0.
                     if (searchDateOption == _dateSearchFilterTerm.SearchDateOption)
                     {
-                        SelectDateOptionIndex = optionIndex;
+                        SelectDateOptionIndex = _validSearchOptions.Count - 1;
                     }
                 }
-
-                optionIndex++;
             }
 
             // The property is static, so every instance built replaces the list that all instances
@@ -111,13 +106,13 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
                     return;
                 }
 
-                // -1 is not stored; the UI is told to re-read a property later so the selection is
+                // -1 is not stored; the UI is told to re-read the index later so the selection is
                 // restored.
                 if (value == -1)
                 {
                     // this happens while resetting of LocalizedEnumValues.
                     // inform ui on the index update
-                    Dispatcher.BeginInvoke(new Action(() => OnPropertyChanged(() => SelectedPrepositionIndex)));
+                    Dispatcher.BeginInvoke(new Action(() => OnPropertyChanged(() => SelectDateOptionIndex)));
                     return;
                 }
 

@@ -16,7 +16,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
 
         private static readonly ReadOnlyCollection<SearchOperator> PossibleOperators =
             new ReadOnlyCollection<SearchOperator>(new[]
-                                                       {SearchOperator.Equals, SearchOperator.NotEqual});
+                                                       {SearchOperator.Equals, SearchOperator.NotEquals});
 
         private static readonly EnumSearchOperatorLocalizationWrappers EnumSearchOperatorStrings =
             new EnumSearchOperatorLocalizationWrappers();

@@ -17,7 +17,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
 
         private static readonly ReadOnlyCollection<SearchOperator> PossibleOperators =
             new ReadOnlyCollection<SearchOperator>(new[]
-                                                       {SearchOperator.Equals, SearchOperator.NotEqual,
+                                                       {SearchOperator.Equals, SearchOperator.NotEquals,
                                                            SearchOperator.GreaterThan, SearchOperator.LessThan});
 
         private static readonly IntSearchOperatorLocalizationWrappers IntSearchOperatorStrings =

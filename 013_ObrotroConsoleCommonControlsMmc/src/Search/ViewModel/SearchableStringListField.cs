@@ -23,7 +23,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
             new List<SearchOperator>
                 {
                     SearchOperator.Contains,
-                    SearchOperator.DoesNotContain,
+                    SearchOperator.NotContains,
                     SearchOperator.StartsWith,
                     SearchOperator.EndsWith
                 }.AsReadOnly();

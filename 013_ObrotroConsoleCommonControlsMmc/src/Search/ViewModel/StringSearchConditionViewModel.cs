@@ -15,7 +15,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
     public class StringSearchConditionViewModel : SearchConditionViewModel
     {
         private static readonly ReadOnlyCollection<SearchOperator> PossibleOperators
-            = new ReadOnlyCollection<SearchOperator>( new []{ SearchOperator.Contains, SearchOperator.Is, SearchOperator.StartsWith, SearchOperator.Endswith});
+            = new ReadOnlyCollection<SearchOperator>( new []{ SearchOperator.Contains, SearchOperator.Equals, SearchOperator.StartsWith, SearchOperator.EndsWith});
 
         private static readonly StringSearchOperatorLocalizationWrappers StringSearchOperatorStrings 
             = new StringSearchOperatorLocalizationWrappers();

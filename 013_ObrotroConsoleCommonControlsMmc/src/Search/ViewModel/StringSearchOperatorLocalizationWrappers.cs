@@ -13,9 +13,9 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         public StringSearchOperatorLocalizationWrappers()
         {
             Add(SearchOperator.Contains, ControlResources.SearchOperator_Contains);
-            Add(SearchOperator.Is, ControlResources.SearchOperator_Is);
+            Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
             Add(SearchOperator.StartsWith, ControlResources.SearchOperator_StartsWith);
-            Add(SearchOperator.Endswith, ControlResources.SearchOperator_Endswith);
+            Add(SearchOperator.EndsWith, ControlResources.SearchOperator_Endswith);
             Add(SearchOperator.None, ControlResources.SearchOperator_none);
         }
     }
@@ -24,8 +24,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
     {
         public IntSearchOperatorLocalizationWrappers()
         {
-            Add(SearchOperator.Is, ControlResources.SearchOperator_Is);
-            Add(SearchOperator.IsNot, ControlResources.SearchOperator_Is_Not);
+            Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
+            Add(SearchOperator.NotEquals, ControlResources.SearchOperator_Is_Not);
             Add(SearchOperator.GreaterThan, ControlResources.SearchOperator_GreaterThan);
             Add(SearchOperator.LessThan, ControlResources.SearchOperator_LessThan);
             Add(SearchOperator.None, ControlResources.SearchOperator_none);
@@ -39,17 +39,17 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
             Add(SearchOperator.IsWithin, ControlResources.SearchOperator_IsWithin);
             Add(SearchOperator.IsNotWithin, ControlResources.SearchOperator_IsNotWithin);
             Add(SearchOperator.Contains, ControlResources.SearchOperator_Contains);
-            Add(SearchOperator.Is, ControlResources.SearchOperator_Is);
-            Add(SearchOperator.IsNot, ControlResources.SearchOperator_Is_Not);
+            Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
+            Add(SearchOperator.NotEquals, ControlResources.SearchOperator_Is_Not);
             Add(SearchOperator.StartsWith, ControlResources.SearchOperator_StartsWith);
-            Add(SearchOperator.Endswith, ControlResources.SearchOperator_Endswith);
+            Add(SearchOperator.EndsWith, ControlResources.SearchOperator_Endswith);
             Add(SearchOperator.None, ControlResources.SearchOperator_none);
 
             // any members
             Add(SearchOperator.Any, ControlResources.SearchOperator_Is);
-            Add(SearchOperator.AnyContains, ControlResources.SearchOperator_Contains);
-            Add(SearchOperator.AnyStartsWith, ControlResources.SearchOperator_StartsWith);
-            Add(SearchOperator.AnyEndswith, ControlResources.SearchOperator_Endswith);
+            Add(SearchOperator.ContainsLike, ControlResources.SearchOperator_Contains);
+            Add(SearchOperator.ContainsStartsWith, ControlResources.SearchOperator_StartsWith);
+            Add(SearchOperator.ContainsEndsWith, ControlResources.SearchOperator_Endswith);
             Add(SearchOperator.AnyMember, ControlResources.SearchOperator_Any);
         }
     }
@@ -58,7 +58,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
     {
         public BoolSearchOperatorLocalizationWrappers()
         {
-            Add(SearchOperator.Is, ControlResources.SearchOperator_Is);
+            Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
             Add(SearchOperator.None, ControlResources.SearchOperator_none);
         }
     }
@@ -67,8 +67,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
     {
         public EnumSearchOperatorLocalizationWrappers()
         {
-            Add(SearchOperator.Is, ControlResources.SearchOperator_Is);
-            Add(SearchOperator.IsNot, ControlResources.SearchOperator_Is_Not);
+            Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
+            Add(SearchOperator.NotEquals, ControlResources.SearchOperator_Is_Not);
             Add(SearchOperator.None, ControlResources.SearchOperator_none);
         }
     }

@@ -21,7 +21,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         /// Unlike plain text conditions, None is in the list of operators here.
         /// </summary>
         private static readonly ReadOnlyCollection<SearchOperator> PossibleOperators
-            = new ReadOnlyCollection<SearchOperator>(new[] { SearchOperator.Contains, SearchOperator.Is, SearchOperator.StartsWith, SearchOperator.Endswith, SearchOperator.None });
+            = new ReadOnlyCollection<SearchOperator>(new[] { SearchOperator.Contains, SearchOperator.Equals, SearchOperator.StartsWith, SearchOperator.EndsWith, SearchOperator.None });
 
         private static readonly StringSearchOperatorLocalizationWrappers StringSearchOperatorStrings
             = new StringSearchOperatorLocalizationWrappers();
@@ -76,9 +76,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
                     return;
                 }
                 _userSearchFilter.IncludeGroups = value;
-                // Raises UserName rather than IncludeGroups, so bindings to IncludeGroups get no
-                // notice of this change.
-                OnPropertyChanged(() => UserName);
+                OnPropertyChanged(() => IncludeGroups);
             }
         }
 
