@@ -807,7 +807,7 @@ namespace Obrotro.Console.CommonControls.Mmc
         {
             // This relies on a valid selection; the delete command is enabled only while the index
             // is not -1.
-            if (!ShowQuestionMessage(ControlResources.SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning))
+            if (!ShowQuestionMessage(ControlResources.SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning(_savedAdvancedSearchs[SelectedSavedToExecuteSearchIndex].SearchName)))
             {
                 return;
             }

@@ -112,11 +112,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to delete advanced search: {0}?.
         /// </summary>
-        public static string SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning
-        {
-            get {
-                return ControlResources.Raw.SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning;
-            }
+        public static string SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning (string searchName) {
+            return string.Format(Culture, ControlResources.Raw.SearchNodeResultPageViewModel_DeleteAdvancedSearch_DeleteSearchWarning ,searchName);
         }
         /// <summary>
         ///   Looks up a localized string similar to Search Name.
@@ -139,11 +136,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to overwrite existing advanced search: {0}?.
         /// </summary>
-        public static string SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch
-        {
-            get {
-                return ControlResources.Raw.SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch;
-            }
+        public static string SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch (string searchName) {
+            return string.Format(Culture, ControlResources.Raw.SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch ,searchName);
         }
         /// <summary>
         ///   Looks up a localized string similar to Untitled.
@@ -471,7 +465,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
             return string.Format(Culture, ControlResources.Raw.AdvancedSearchFiltersViewModel_Filters_Concat ,filter1 ,filter2);
         }
         /// <summary>
-        ///   Looks up a localized string similar to Refresh {0} - F5.
+        ///   Looks up a localized string similar to Refresh - F5.
         /// </summary>
         public static string RefreshMenuEntry
         {
@@ -508,7 +502,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
                 }
             }
             /// <summary>
-            ///   Looks up a localized string similar to {0} Selected of {1} {2}.
+            ///   Looks up a localized string similar to {0} Selected of {1}.
             /// </summary>
             public static string NodeResultPageViewModel_SelectionDisplayName_SelectedItems_WithTotal
             {
@@ -940,7 +934,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
                 }
             }
             /// <summary>
-            ///   Looks up a localized string similar to Refresh {0} - F5.
+            ///   Looks up a localized string similar to Refresh - F5.
             /// </summary>
             public static string RefreshMenuEntry
             {

@@ -57,7 +57,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.Dialogs
             SavedSearchName = SavedSearchName.NullSafeTrim();
             if (
                 _existingSavedSearches.Any(savedSearch => string.Equals(savedSearch.SearchName, SavedSearchName)) &&
-                !ShowQuestionMessage(ControlResources.SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch))
+                !ShowQuestionMessage(ControlResources.SearchSaveAsViewModel_OkCommandHandler_OverwriteExistingSearch(SavedSearchName)))
             {
                 // If the user declines to overwrite, the dialog stays open so another name can be
                 // entered.
