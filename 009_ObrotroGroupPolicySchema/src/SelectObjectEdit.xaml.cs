@@ -2,6 +2,7 @@ namespace Obrotro.GroupPolicy.Schema {
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;
+    using System.Management.Automation.Runspaces;
     using System.Windows;
     using System.Windows.Controls;
 
