@@ -17,7 +17,7 @@ namespace Obrotro.GroupPolicy.Schema
     /// </summary>
     public abstract class SettingViewModel : INotifyPropertyChanged
     {
-        internal static readonly StringsInstance Texts = new StringsInstance();
+        private static StringsInstance _texts;
 
         private readonly object _dataObject;
         private readonly PropertyInfo _parameter;
@@ -44,6 +44,14 @@ namespace Obrotro.GroupPolicy.Schema
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Read on first use only: the labels are all that needs the resources.
+        /// </summary>
+        internal static StringsInstance Texts
+        {
+            get { return _texts ?? (_texts = new StringsInstance()); }
+        }
 
         protected IDictionary<string, string> Metadata { get; private set; }
 
