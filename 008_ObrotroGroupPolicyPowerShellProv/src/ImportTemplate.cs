@@ -68,16 +68,16 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         {
             if (NoClobber)
             {
-                // The error is written here because Abort alone would not tell the user why
+                // The error is written here because Stop alone would not tell the user why
                 // nothing was imported.
                 WriteError(new ErrorRecord(new ArgumentException(Strings.ErrorTemplateExists(template.LocalizedName)), "ErrorTemplateExists", ErrorCategory.InvalidArgument, template));
-                return CollisionAction.Abort;
+                return CollisionAction.Stop;
             }
 
             if (Force)
                 return CollisionAction.Overwrite;
 
-            return CollisionAction.Rename;
+            return CollisionAction.CreateNewName;
         }
         #endregion
     }

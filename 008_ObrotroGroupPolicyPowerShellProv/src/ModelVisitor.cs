@@ -58,7 +58,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         public string ShouldProcessAction { get; set; }
         public bool FilterItems { get; set; }
         public bool IncludeHidden { get; set; }
-        public Utilities.VersionToken SupportedVersions { get; set; }
+        public GroupPolicy.Utilities.VersionToken SupportedVersions { get; set; }
         public bool AutoWriteBack { get; set; }
         public Func<object, string, bool> DefaultHandler { get; set; }
         public Action<bool, IEnumerable<KeyValuePair<string, DataModel.IScope>>> FinishedAction { get; set; }

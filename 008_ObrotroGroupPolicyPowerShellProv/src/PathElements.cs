@@ -10,16 +10,16 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         public const string Filters = "Filters";
         public const string Settings = "Settings";
 
-        public static readonly IDictionary<Utilities.Phase, string> PhaseToElement;
-        public static readonly IDictionary<string, Utilities.Phase> ElementToPhase;
+        public static readonly IDictionary<GroupPolicy.Utilities.Phase, string> PhaseToElement;
+        public static readonly IDictionary<string, GroupPolicy.Utilities.Phase> ElementToPhase;
 
         static PathElements()
         {
-            var phaseToElement = new Dictionary<Utilities.Phase, string>();
+            var phaseToElement = new Dictionary<GroupPolicy.Utilities.Phase, string>();
             // Reverse lookups ignore case, so "user" and "USER" both map to the User phase.
-            var elementToPhase = new Dictionary<string, Utilities.Phase>(StringComparer.CurrentCultureIgnoreCase);
-            phaseToElement[Utilities.Phase.User] = User;
-            phaseToElement[Utilities.Phase.Server] = Server;
+            var elementToPhase = new Dictionary<string, GroupPolicy.Utilities.Phase>(StringComparer.CurrentCultureIgnoreCase);
+            phaseToElement[GroupPolicy.Utilities.Phase.User] = User;
+            phaseToElement[GroupPolicy.Utilities.Phase.Computer] = Server;
 
             foreach (var pair in phaseToElement)
             {
@@ -27,8 +27,8 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             }
 
             // Both maps are exposed read-only so callers cannot change the path element names.
-            PhaseToElement = new Utilities.ReadOnlyDictionary<Utilities.Phase, string>(phaseToElement);
-            ElementToPhase = new Utilities.ReadOnlyDictionary<string, Utilities.Phase>(elementToPhase);
+            PhaseToElement = new GroupPolicy.Utilities.ReadOnlyDictionary<GroupPolicy.Utilities.Phase, string>(phaseToElement);
+            ElementToPhase = new GroupPolicy.Utilities.ReadOnlyDictionary<string, GroupPolicy.Utilities.Phase>(elementToPhase);
         }
     }
 }

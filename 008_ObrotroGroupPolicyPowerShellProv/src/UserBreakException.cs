@@ -1,13 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 
-using Obrotro.GroupPolicy.DataModel.UserPackage;
-using Obrotro.GroupPolicy.Commands;
-using Obrotro.GroupPolicy.DataModel.Policy;
-using Obrotro.GroupPolicy.DataModel.Entity;
 using System.Management.Automation;
 using System.Management.Automation.Provider;
-using Obrotro.GroupPolicy.Commands.Localization;
 
 namespace Obrotro.GroupPolicy.PowerShellProvider
 {

@@ -37,7 +37,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             return result;
         }
 
-        public static PSObject AttachProperty<T>(object obj, string name, Func<T> getter, Action<T> setter)
+        public static PSObject AttachProperty<T>(this object obj, string name, Func<T> getter, Action<T> setter)
         {
             PSObject result;
             // Strings and value types cannot carry extra properties usefully, so they are boxed
@@ -61,7 +61,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             return (T)Convert(typeof(T), value);
         }
 
-        public static object Convert(Type destination, object value)
+        public static object Convert(this Type destination, object value)
         {
             // Unwrapped first so that assignability is tested against the real value, not its
             // wrapper. A null result stays null even for value-type targets.
@@ -81,7 +81,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             }
             try
             {
-                var converter = ContainerData.EnumerationMap.GetConverter(destination);
+                var converter = DataModel.ContainerData.EnumerationMap.GetConverter(destination);
                 return converter.ConvertFrom(value);
             }
             catch (FormatException)
@@ -118,7 +118,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             return psValue == null ? value : psValue.BaseObject;
         }
 
-        public static IEnumerable<T> Filter<T>(Queue<string> path,
+        public static IEnumerable<T> Filter<T>(this Queue<string> path,
                                                IEnumerable<KeyValuePair<string, T>> items,
                                                params string[] hiddenFiles) where T : class
         {
@@ -159,7 +159,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             if (!hiddenFiles.Any(s => s.Equals(filter, StringComparison.OrdinalIgnoreCase)))
             {
                 // "file" not found, and it's not a hidden file... throw
-                throw path.Count() > 1 ? new DirectoryNotFoundException() : (Exception)new FileNotFoundException();
+                throw path.Count > 0 ? new DirectoryNotFoundException() : (Exception)new FileNotFoundException();
             }
             return new T[0];
         }
@@ -181,7 +181,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
                 visitor.Process(parentPath, name, modelObject);
             }
         }
-        public static void ResolveUnknownObject(object child, object external, string parentPath, string name, Queue<string> path, ModelVisitor visitor)
+        public static void ResolveUnknownObject(this object child, object external, string parentPath, string name, Queue<string> path, ModelVisitor visitor)
         {
             // IDictionary is both an ICollection and an IEnumerable, so handle it explicitly
             var dictionary = child as IDictionary;
@@ -206,7 +206,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             child.ResolveSettingItem(external, parentPath, name, path, visitor);
         }
 
-        public static bool IsIgnoredType(Type t)
+        public static bool IsIgnoredType(this Type t)
         {
             // Value types and strings are handled as leaf values, not wrapped as objects.
             return t == typeof(string) || t.IsValueType;

@@ -75,9 +75,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.Copy
 
         private static object KeyFor(IDictionary parent, object child)
         {
-            // Found by reference equality; Single throws if the value is absent or stored under
-            // more than one key.
-            return parent.Keys.Cast<object>().Single(k => parent[k] == child);
+            // Found by value equality; Single throws if the value is absent or stored under more
+            // than one key.
+            return parent.Keys.Cast<object>().Single(k => Equals(parent[k], child));
         }
     }
 }

@@ -63,7 +63,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             {
                 if (subObject is CategoryTree subCategory)
                 {
-                    subCategory.ResolvePath(phase, settingPath, path, instances, visitor);
+                    subCategory.ResolvePath(phase, settingPath, new Queue<string>(path), instances, visitor);
                 }
 
                 if (subObject is DataModel.SettingDefinition setDef)
@@ -71,7 +71,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                     // A definition without an instance in the scope is skipped silently.
                     if (instances.TryGetValue(setDef, out var inst))
                     {
-                        inst.ResolvePath(settingPath, setDef.Name, path, visitor);
+                        inst.ResolvePath(settingPath, setDef.Name, new Queue<string>(path), visitor);
                     }
                 }
 
@@ -79,7 +79,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                 {
                     if (instances.TryGetValue(setKeyValue.Value, out var inst))
                     {
-                        inst.ResolvePath(settingPath, setKeyValue.Key, path, visitor);
+                        inst.ResolvePath(settingPath, setKeyValue.Key, new Queue<string>(path), visitor);
                     }
                 }
             }

@@ -33,7 +33,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
             foreach (var child in children)
             {
-                dictionary[child].ResolveUnknownObject(dictionary.ExternalObject(child), currentPath, child.ToString(), path, visitor);
+                dictionary[child].ResolveUnknownObject(dictionary.ExternalObject(child), currentPath, child.ToString(), new Queue<string>(path), visitor);
             }
         }
 
@@ -80,7 +80,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
         public static bool ContainsKey(this IDictionary dictionary, object key)
         {
-            var keyType = dictionary.GetType().GetGenericArguments().FirstOrDefault();
+            var keyType = dictionary.GetKeyType();
             // The key is converted to the dictionary's first generic argument before lookup.
             return dictionary.Contains(keyType.Convert(key));
         }

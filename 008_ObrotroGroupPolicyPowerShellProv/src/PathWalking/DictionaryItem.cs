@@ -34,7 +34,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             get
             {
                 // Single throws when no key or more than one key holds this value.
-                return _dict.Keys.Cast<object>().Single(k => _dict[k] == _item);
+                return _dict.Keys.Cast<object>().Single(k => Equals(_dict[k], _item));
             }
 
             set
@@ -61,10 +61,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
             set
             {
-                // The new value is stored before Key runs, so the lookup looks for the new value,
-                // which the dictionary does not yet hold.
+                var key = Key;
                 _item = value;
-                _dict.ConvertAndAdd(Key, value);
+                _dict.ConvertAndAdd(key, value);
             }
         }
     }

@@ -45,7 +45,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             Diagnostics::Tracer.Provider.Exit(Diagnostics::Accessibility.Internal, "SettingExtensions", "ResolvePath");
         }
 
-        public static void ResolveSettingItem(object obj, Object external, string parentPath, string name, Queue<string> path, ModelVisitor visitor)
+        public static void ResolveSettingItem(this object obj, Object external, string parentPath, string name, Queue<string> path, ModelVisitor visitor)
         {
             Diagnostics::Tracer.Provider.Entry(Diagnostics::Accessibility.Internal, "SettingExtensions", "ResolveSettingItem");
             string fullPath = System.IO.Path.Combine(parentPath, name);
@@ -82,7 +82,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                     Utilities.CreateNamedObject(obj2, property.Name, true),
                     fullPath,
                     property.Name,
-                    path,
+                    new Queue<string>(path),
                     visitor
                 );
             }
@@ -96,9 +96,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             VersionToken supportedVersions,
             Queue<string> path)
         {
-            // Returns true when the given versions do not match the definition's supported
-            // versions; the path queue is not consulted.
-            return !supportedVersions.Match(definition.SupportedVersions);
+            // True when the given versions match the definition's supported versions; the path
+            // queue is not consulted.
+            return supportedVersions.Match(definition.SupportedVersions);
         }
 
 

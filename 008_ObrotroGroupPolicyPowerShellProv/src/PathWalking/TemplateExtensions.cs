@@ -47,7 +47,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             foreach (Template template in path.Filter(from t in scope.Templates
                                                         select new KeyValuePair<string, Template>(t.Name, t)))
             {
-                template.ResolvePath(parentPath, path, visitor);
+                template.ResolvePath(parentPath, new Queue<string>(path), visitor);
             }
         }
 
@@ -66,8 +66,8 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
                 if (visitor.Recurse)
                 { 
-                    template.ResolvePath(Phase.Fixed, newParentPath, path, visitor);
-                    template.ResolvePath(Phase.Preferred, newParentPath, path, visitor);
+                    template.ResolvePath(Phase.Computer, newParentPath, path, visitor);
+                    template.ResolvePath(Phase.User, newParentPath, path, visitor);
                 }
             }
             else
@@ -78,7 +78,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                 foreach (var child in path.Filter(selection))
                 {
                     // Map the matched element name back to its Phase to descend into that phase.
-                    template.ResolvePath(PathElements.ElementToPhase[child], newParentPath, path, visitor);
+                    template.ResolvePath(PathElements.ElementToPhase[child], newParentPath, new Queue<string>(path), visitor);
                 }
             }
         }
@@ -99,10 +99,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
                 if (visitor.Recurse)
                 {
-                    // Settings and filters of this phase both appear as children of the phase
-                    // node.
+                    // A template holds no filters, so only the settings of this phase appear
+                    // below the phase node.
                     template.CategoryTree.ResolvePath(phase, newParentPath, path, template.Settings, visitor);
-                    template.Filters.ResolvePath(newParentPath, path, visitor);
                 }
             }
             else
@@ -115,9 +114,6 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                 {
                     switch (child)
                     {
-                        case "Filters":
-                            template.Filters.ResolvePath(newParentPath, path, visitor);
-                            break;
                         default:
                             template.CategoryTree.ResolvePath(phase, newParentPath, path, template.Settings, visitor);
                             break;
@@ -156,8 +152,8 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                 Phase phase;
                 PathElements.ElementToPhase.TryGetValue(path.Dequeue(), out phase);
                 // TryGetValue leaves phase at its default on a miss, so an unknown element is
-                // rejected here as Invalid.
-                if (phase == Phase.Invalid)
+                // rejected here as None.
+                if (phase == Phase.None)
                 {
                     return false;
                 }
