@@ -42,7 +42,7 @@ namespace Microsoft.ManagementConsole
         }
     }
 
-    public class ScopeNodeCollection : IEnumerable
+    public class ScopeNodeCollection
     {
         private readonly List<ScopeNode> _nodes = new List<ScopeNode>();
 
@@ -64,11 +64,6 @@ namespace Microsoft.ManagementConsole
         public void RemoveAt(int index)
         {
             _nodes.RemoveAt(index);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return _nodes.GetEnumerator();
         }
     }
 
@@ -104,30 +99,18 @@ namespace Microsoft.ManagementConsole
         public string BodyText { get; set; }
     }
 
-    public class ViewDescriptionCollection : IEnumerable
+    /// <summary>
+    /// The result views a node offers; DefaultIndex is the one shown first.
+    /// </summary>
+    public class ViewDescriptionCollection
     {
         private readonly List<ViewDescription> _descriptions = new List<ViewDescription>();
-
-        public int Count
-        {
-            get { return _descriptions.Count; }
-        }
-
-        public ViewDescription this[int index]
-        {
-            get { return _descriptions[index]; }
-        }
 
         public int DefaultIndex { get; set; }
 
         public void Add(ViewDescription description)
         {
             _descriptions.Add(description);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return _descriptions.GetEnumerator();
         }
     }
 
@@ -214,7 +197,6 @@ namespace Microsoft.ManagementConsole
     /// </summary>
     public class SelectionData
     {
-        private string[] _allowedClipboardFormatIdsForPaste = new string[0];
         private int _updateLevel;
 
         public SelectionData()
@@ -251,7 +233,6 @@ namespace Microsoft.ManagementConsole
         {
             if (clipboardFormatIds == null)
                 throw new ArgumentNullException("clipboardFormatIds");
-            _allowedClipboardFormatIdsForPaste = clipboardFormatIds;
         }
 
         /// <summary>
@@ -293,8 +274,6 @@ namespace Microsoft.ManagementConsole
         }
 
         public string ClipboardFormatId { get; private set; }
-
-        protected byte[] Data { get; set; }
     }
 
     /// <summary>
@@ -305,14 +284,10 @@ namespace Microsoft.ManagementConsole
         public WritableSharedDataItem(string clipboardFormatId, bool requiresCallback)
             : base(clipboardFormatId)
         {
-            RequiresCallback = requiresCallback;
         }
-
-        public bool RequiresCallback { get; private set; }
 
         public void SetData(byte[] data)
         {
-            Data = data;
         }
     }
 
