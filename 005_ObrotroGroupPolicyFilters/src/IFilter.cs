@@ -47,8 +47,8 @@ namespace Obrotro.GroupPolicy.Filters
     /// </summary>
     public enum Mode
     {
-        Allow,
-        Deny
+        Deny,
+        Allow
     }
 
     /// <summary>
