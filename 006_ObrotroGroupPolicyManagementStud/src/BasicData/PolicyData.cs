@@ -27,7 +27,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
         private readonly SuperScope _scope;
 
         public PolicyData(IUnityContainer container)
-            : base(container, autoSubscribeOnPropertyChange: true)
+            : base(container, safeForNonDispatcherThread: true)
         {
             _scope = container.Resolve<SuperScope>();
 

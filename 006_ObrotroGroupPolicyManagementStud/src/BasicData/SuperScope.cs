@@ -45,7 +45,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             // Both contexts are writable only when a PolicySaveAction was supplied.
             MachineContext = new ScopeContext
                              {
-                                    Phase = Utilities.Phase.machine,
+                                    Phase = Utilities.Phase.Computer,
                                     IsWritable = _policySaveAction != null,
                                     IsRunningInGPEdit = context.GetValue("IsRunningInGPEdit", false),
                                     IsSummaryView = context.GetValue("IsSummaryView", true),
@@ -60,7 +60,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             // agree on them.
             AccountContext = new ScopeContext
                              {
-                                    Phase = Utilities.Phase.user,
+                                    Phase = Utilities.Phase.User,
                                     IsWritable = _policySaveAction != null,
                                     IsRunningInGPEdit = MachineContext.IsRunningInGPEdit,
                                     IsSummaryView = MachineContext.IsSummaryView,
@@ -100,12 +100,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
                                             new ExternallyControlledLifetimeManager());
 
                 MachineScope = new Scope(new StreamLocation(MachinePolicy) {UseXml = _useXmlDocument},
-                                         Utilities.Phase.machine) {ActiveDirectoryService = adService};
+                                         Utilities.Phase.Computer) {ActiveDirectoryService = adService};
 
                 _container.RegisterInstance("computerScope", MachineScope, new ExternallyControlledLifetimeManager());
 
                 AccountScope = new Scope(new StreamLocation(AccountPolicy) {UseXml = _useXmlDocument},
-                                         Utilities.Phase.user) {ActiveDirectoryService = adService};
+                                         Utilities.Phase.User) {ActiveDirectoryService = adService};
 
                 _container.RegisterInstance("userScope", AccountScope, new ExternallyControlledLifetimeManager());
             }

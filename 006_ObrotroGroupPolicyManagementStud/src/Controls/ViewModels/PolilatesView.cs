@@ -10,7 +10,6 @@ using Obrotro.Console.CommonControls.Wizard;
 using Obrotro.Console.Common;
 using Obrotro.GroupPolicy.DataModel.Templates;
 using Obrotro.GroupPolicy.Gui.ViewModel;
-using Obrotro.GroupPolicy.Management.StudioUI.ActionPanes.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Commands;
 using Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels;

@@ -92,7 +92,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.FilterEditors.ViewModels
         public int ConnectionModeIndex
         {
             get { return ConnectionMode == AccessControlConnectionType.WithAccessGateway ? 0 : 1; }
-            set { ConnectionMode = (value == 0 ? AccessControlConnectionType.WithAccessGateway : AccessControlConnectionType.AnyConnections); }
+            set { ConnectionMode = (value == 0 ? AccessControlConnectionType.WithAccessGateway : AccessControlConnectionType.WithoutAccessGateway); }
         }
 
         public bool IsWithAccessGateway { get { return ConnectionMode == AccessControlConnectionType.WithAccessGateway; } }

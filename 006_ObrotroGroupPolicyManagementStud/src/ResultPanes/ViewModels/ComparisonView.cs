@@ -17,6 +17,8 @@ using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels;
 using Obrotro.GroupPolicy.Utilities;
 using Microsoft.Practices.Unity;
 using System.Windows.Data;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
+using CommandNames = Obrotro.GroupPolicy.Management.StudioUI.Commands.CommandNames;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 {

@@ -183,10 +183,8 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             UpdateSelection = studioContext.ContainsKey("UpdateSelection")
                 ? (Func<IDictionary<string, object>, string, string, bool>)studioContext["UpdateSelection"]
                 : (a, b, c) => { return true; };
-            if (studioContext.ContainsKey("ControllerAddress"))
-            {
-                Container.RegisterInstance("ControllerAddress", (string)studioContext["ControllerAddress"]);
-            }
+            // Modeling and the desktop group filter resolve it always; empty means none.
+            Container.RegisterInstance("ControllerAddress", studioContext.GetValue("ControllerAddress", string.Empty));
 
             if (studioContext.ContainsKey("IsPopupShown") &&
                 (bool)studioContext["IsPopupShown"])

@@ -4,6 +4,7 @@ using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Obrotro.GroupPolicy.DataModel;
 using Obrotro.Console.CommonControls.Wizard;
 using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
+using FiltersView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.FiltersView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels
 {

@@ -8,6 +8,8 @@ using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 
 using Microsoft.Practices.Unity;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
+using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels
 {

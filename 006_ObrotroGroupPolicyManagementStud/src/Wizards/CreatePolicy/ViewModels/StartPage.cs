@@ -4,6 +4,7 @@ using Obrotro.GroupPolicy.DataModel;
 using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels
 {

@@ -7,6 +7,9 @@ using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
+using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
+using FiltersView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.FiltersView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels
 {
@@ -150,6 +153,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
                 CurrentPolicy = _startPage.CurrentPolicy;
                 Description = CurrentPolicy.Description;
                 IsUnfiltered = CurrentPolicy.IsUnfiltered;
+                if (_startPage.IsPolicyEdit) IsEnforced = CurrentPolicy.IsEnforced;
             }
             // Saves the settings page's ShowSelected before the shared view is forced to true
             // below.

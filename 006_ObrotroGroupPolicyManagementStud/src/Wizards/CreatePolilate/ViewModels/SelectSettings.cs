@@ -4,6 +4,7 @@ using Obrotro.Console.CommonControls.Wizard;
 using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
+using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
 {

@@ -3,6 +3,7 @@ using Obrotro.Console.CommonControls.Wizard;
 using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
 {

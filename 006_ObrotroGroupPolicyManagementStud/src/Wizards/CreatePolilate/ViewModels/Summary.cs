@@ -11,6 +11,8 @@ using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
+using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
+using PolilatesView = Obrotro.GroupPolicy.Management.StudioUI.Properties.PolilatesView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
 {
