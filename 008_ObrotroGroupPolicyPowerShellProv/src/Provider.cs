@@ -1059,6 +1059,33 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             if (setting == null)
                 throw new InvalidOperationException(Strings.ErrorPropertyReadOnly(Path.GetFileName(path)));
 
+            // A string or value entry is set through its parent: a dictionary entry's item writes
+            // back to the dictionary, a list entry's Value replaces the entry.
+            if (target.GetType().IsIgnoredType())
+            {
+                var parent = GetMatchingObject(Utilities.GetDirectoryName(path));
+                var dictionary = parent as IDictionary;
+                if (dictionary != null)
+                {
+                    target = dictionary.ExternalObject(dictionary.GetKeyType().Convert(Path.GetFileName(path)));
+                }
+                else
+                {
+                    var list = (IList)parent;
+                    var index = ListExtensions.InternalIndex(Path.GetFileName(path));
+                    foreach (var property in values.Properties)
+                    {
+                        if (!property.Name.Equals("Value", StringComparison.OrdinalIgnoreCase))
+                            throw new ArgumentException(Strings.ErrorPropertyNotFound(property.Name, path));
+
+                        list.RemoveAt(index);
+                        ListExtensions.InsertPSObject(list, index, property.Value);
+                    }
+                    setting.SetConfigured();
+                    return;
+                }
+            }
+
             foreach (var property in values.Properties)
             {
                 SetObjectProperty(target, property.Name, property.Value, path);
