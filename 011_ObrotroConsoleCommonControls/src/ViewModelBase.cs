@@ -1204,12 +1204,11 @@ namespace Obrotro.Console.CommonControls
 		}
 
 		/// <summary>
-		/// Creates a command owned by this view model: a failure of the action is shown as an
-		/// error message.
+		/// Creates a command that runs the action when the predicate allows it.
 		/// </summary>
 		protected DelegateCommand NewDelegateCommand(Action<object> execute, Predicate<object> canExecute = null)
 		{
-			return new DelegateCommand(this, execute, canExecute);
+			return new DelegateCommand(execute, canExecute);
 		}
 
 		#region Property Change Support 

@@ -12,7 +12,6 @@ namespace Obrotro.Console.CommonControls.Commands
     {
         private readonly Action<object> _execute;
         private readonly Predicate<object> _canExecute;
-        private readonly IUsesUnityContainer _owner;
 
         public DelegateCommand(Action<object> execute)
             : this(execute, null)
@@ -31,18 +30,12 @@ namespace Obrotro.Console.CommonControls.Commands
         }
 
         /// <summary>
-        /// A command whose failures are shown as error messages through the owner's container
-        /// instead of reaching the caller.
+        /// A command made by a view model for itself (as the MMC node commands are); the owner
+        /// handles the failures of its own actions.
         /// </summary>
         public DelegateCommand(IUsesUnityContainer owner, Action<object> execute, Predicate<object> canExecute)
             : this(execute, canExecute)
         {
-            if (owner == null)
-            {
-                throw new ArgumentNullException("owner");
-            }
-
-            _owner = owner;
         }
 
         #region Public methods
@@ -75,20 +68,7 @@ namespace Obrotro.Console.CommonControls.Commands
             // throws.
             using (Log.NewLogScope("DelegateCommand.Execute:" + _execute.GetDisplayName()))
             {
-                if (_owner == null)
-                {
-                    _execute(parameter);
-                    return;
-                }
-
-                try
-                {
-                    _execute(parameter);
-                }
-                catch (Exception ex)
-                {
-                    _owner.ShowErrorMessage(ex);
-                }
+                _execute(parameter);
             }
         }
 
