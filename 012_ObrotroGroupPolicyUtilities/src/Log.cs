@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using ScriptingLib;
-using Obrotro.Diagnostics.CodeAnalysis;
 
 namespace Obrotro.GroupPolicy.Utilities
 {

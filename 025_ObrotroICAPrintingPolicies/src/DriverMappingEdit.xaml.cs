@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Obrotro.GroupPolicy.Utilities.Extensions;
 
 namespace Obrotro.ICA.PrintingPolicies
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using Obrotro.GroupPolicy.Utilities;
 using Obrotro.GroupPolicy.Utilities.Transactions;
-using Obrotro.GroupPolicy.Utilities.SupportTypes;
 using System.Collections.Generic;
 
 namespace Obrotro.ICA.VCPolicies {

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Resources;
 
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Metadata;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 
 namespace Obrotro.Receiver.Policies

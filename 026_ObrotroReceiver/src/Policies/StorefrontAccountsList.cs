@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Resources;
 
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Metadata;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 
 using Obrotro.Receiver.Polices.Properties;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Schema;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.RalveVan.VirtualDesktopAgent.Properties;
 

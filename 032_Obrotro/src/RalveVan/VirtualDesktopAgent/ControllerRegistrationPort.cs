@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Schema;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.RalveVan.VirtualDesktopAgent.Properties;
 

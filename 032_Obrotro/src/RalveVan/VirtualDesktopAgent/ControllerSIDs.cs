@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Security.Principal;
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Schema;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.RalveVan.VirtualDesktopAgent.Properties;
 

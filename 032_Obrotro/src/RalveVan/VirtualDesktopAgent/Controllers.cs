@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Obrotro.GroupPolicy.Utilities;
-using Obrotro.GroupPolicy.Utilities.Schema;
 using Obrotro.GroupPolicy.Utilities.Transactions;
 using Obrotro.RalveVan.VirtualDesktopAgent.Properties;
 

@@ -6,8 +6,6 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
     using System.ComponentModel;
     using System.Management;
     using Obrotro.GroupPolicy.Utilities;
-    using Obrotro.GroupPolicy.Utilities.ADMX;
-    using Obrotro.GroupPolicy.Utilities.Filters;
     using Obrotro.GroupPolicy.Utilities.Transactions;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Obrotro.GroupPolicy.Utilities;
 using Obrotro.GroupPolicy.Utilities.Transactions;
-using Obrotro.GroupPolicy.Utilities.Validation;
 using System.Collections.Generic;
 
 namespace Obrotro.ICA.UXPolicies
