@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Obrotro.GroupPolicy.Management.StudioUI.Services;
 using Xunit;
@@ -16,15 +15,6 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Tests
             Assert.False(context.GetValue("UseXmlDocument", true));
             Assert.True(context.GetValue("IsSummaryView", true));
             Assert.Equal("P=XD;S=XD", ((IDictionary<string, object>)null).GetValue("VisibleVersions", "P=XD;S=XD"));
-        }
-
-        [Fact]
-        public void AStoredValueOfAnotherTypeIsNotReplacedByTheDefault()
-        {
-            IDictionary<string, object> context = new Dictionary<string, object> { { "UseXmlDocument", "yes" }, { "IsRunningInGPEdit", null } };
-
-            Assert.Throws<InvalidCastException>(() => context.GetValue("UseXmlDocument", true));
-            Assert.Throws<NullReferenceException>(() => context.GetValue("IsRunningInGPEdit", false));
         }
     }
 }

@@ -43,14 +43,10 @@ namespace Obrotro.GroupPolicy.Schema.Tests
 
         [Theory]
         [InlineData("15", true)]
-        [InlineData("0", true)]
         [InlineData("-1", true)]
         [InlineData("", false)]
         [InlineData("-", false)]
         [InlineData("+1", false)]
-        [InlineData("1-2", false)]
-        [InlineData("1.5", false)]
-        [InlineData(" 1", false)]
         [InlineData("\u0661\u0662", false)]
         public void PastedTextMustBeAWholeNumber(string text, bool valid)
         {

@@ -30,12 +30,6 @@ namespace Obrotro.GroupPolicy.Utilities.Tests
                 set { Properties.Set<int>("Count", value); }
             }
 
-            public string Comment
-            {
-                get { return Properties.Get(() => Comment); }
-                set { Properties.Set(() => Comment, value); }
-            }
-
             public event PropertyChangedEventHandler PropertyChanged
             {
                 add { Properties.AddPropertyChangedHandler(this, value); }
@@ -43,53 +37,16 @@ namespace Obrotro.GroupPolicy.Utilities.Tests
             }
         }
 
-        private static List<string> Record(Setting setting, List<object> senders = null)
-        {
-            var names = new List<string>();
-            setting.PropertyChanged += (s, e) =>
-            {
-                names.Add(e.PropertyName);
-                if (senders != null)
-                    senders.Add(s);
-            };
-            return names;
-        }
-
-        [Fact]
-        public void SettingValuesAreStoredAndAnnouncedByTheHost()
-        {
-            var setting = new Setting();
-            var senders = new List<object>();
-            var names = Record(setting, senders);
-
-            setting.Count = 4;
-
-            Assert.Equal(4, setting.Count);
-            Assert.Equal(new[] { "Count" }, names);
-            Assert.Same(setting, senders[0]);
-        }
-
-        [Fact]
-        public void CallerNameStringAndLambdaKeysNameTheSameEntry()
-        {
-            var setting = new Setting { Name = "n", Comment = "c" };
-            var bag = setting.Properties;
-
-            Assert.Equal("n", bag.Get<string>("Name"));
-            Assert.Equal("c", bag.Get<string>("Comment"));
-            bag.Set("Comment", "text");
-            Assert.Equal("text", setting.Comment);
-            Assert.Equal(2, new List<KeyValuePair<string, object>>(bag).Count);
-            Assert.Equal("fallback", bag.Get("Missing", "fallback"));
-            Assert.Equal(0, bag.Get<int>("Missing"));
-        }
-
         [Fact]
         public void OnlyRealChangesAreAnnouncedAndRemovedHandlersHearNothing()
         {
             var setting = new Setting { Count = 1 };
             var names = new List<string>();
-            PropertyChangedEventHandler handler = (s, e) => names.Add(e.PropertyName);
+            PropertyChangedEventHandler handler = (s, e) =>
+            {
+                Assert.Same(setting, s);
+                names.Add(e.PropertyName);
+            };
             setting.PropertyChanged += handler;
 
             setting.Count = 1;

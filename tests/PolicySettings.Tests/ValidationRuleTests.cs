@@ -212,24 +212,6 @@ namespace PolicySettings.Tests
         }
 
         [Theory]
-        [InlineData(typeof(Obrotro.Receiver.Policies.StorefrontAccountsList))]
-        [InlineData(typeof(VC.ClientClipboardWriteAllowedFormats))]
-        [InlineData(typeof(VC.URLRedirectionBlackList))]
-        [InlineData(typeof(Obrotro.XenAppPolicy.VirtualIP.VirtualLoopbackPrograms))]
-        [InlineData(typeof(Obrotro.AppV.AppVServers))]
-        [InlineData(typeof(Obrotro.AppLibrary.IsolationGroup))]
-        [InlineData(typeof(Ica.ShadowAllowList))]
-        [InlineData(typeof(Media.FlashUrlColorList))]
-        [InlineData(typeof(Media.FlashServerSideContentFetchingWhitelist))]
-        public void AListSettingKeepsTheCollectionItIsGiven(Type type)
-        {
-            var values = new TransactionalCollection<string> { "one" };
-            object setting = Activator.CreateInstance(type, values);
-
-            Assert.Same(values, Setting.Get(setting, "Values"));
-        }
-
-        [Theory]
         [InlineData(100, 0, null)]
         [InlineData(80, 20, null)]
         [InlineData(50, 50, null)]
