@@ -164,6 +164,15 @@ namespace Obrotro.GroupPolicy.Filters
         internal abstract IEnumerable<IAttribute> GetAttributes(Phase phase);
 
         /// <summary>
+        /// Gets the names of the attributes this filter reads; the policy engine looks up the
+        /// filter evidence it is given by these names.
+        /// </summary>
+        public IEnumerable<string> AttributeNames
+        {
+            get { return GetAttributes(this.Phase).Select(attribute => attribute.AttributeName); }
+        }
+
+        /// <summary>
         /// Translates filter evidence into something more readable.
         /// </summary>
         /// <param name="evidence">The evidence to translate.</param>

@@ -122,6 +122,33 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Error no user account.
+        /// </summary>
+        public static string ModelingWizard_ErrorNoUser {
+            get {
+                return CommonWords.Raw.ModelingWizard_ErrorNoUser;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User, computer and filter evidence.
+        /// </summary>
+        public static string ModelingWizard_PageTitle {
+            get {
+                return CommonWords.Raw.ModelingWizard_PageTitle;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Modeling wizard.
+        /// </summary>
+        public static string ModelingWizard_WindowTitle {
+            get {
+                return CommonWords.Raw.ModelingWizard_WindowTitle;
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Policies.
         /// </summary>
         public static string Policies {
@@ -195,6 +222,24 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             public static string Modelling {
                 get {
                     return CommonWords.ResourceManager.GetString("Modelling", CommonWords.Culture);
+                }
+            }
+            
+            public static string ModelingWizard_ErrorNoUser {
+                get {
+                    return CommonWords.ResourceManager.GetString("ModelingWizard_ErrorNoUser", CommonWords.Culture);
+                }
+            }
+            
+            public static string ModelingWizard_PageTitle {
+                get {
+                    return CommonWords.ResourceManager.GetString("ModelingWizard_PageTitle", CommonWords.Culture);
+                }
+            }
+            
+            public static string ModelingWizard_WindowTitle {
+                get {
+                    return CommonWords.ResourceManager.GetString("ModelingWizard_WindowTitle", CommonWords.Culture);
                 }
             }
             

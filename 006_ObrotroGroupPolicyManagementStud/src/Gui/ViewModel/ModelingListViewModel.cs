@@ -2,23 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
-using System.Security.Principal;
 using System.Windows.Input;
 using Obrotro.Console.CommonControls;
 using Obrotro.Console.CommonControls.Commands;
 using Obrotro.Console.CommonControls.Services;
 using Obrotro.GroupPolicy.DataModel;
-using Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy;
-using Obrotro.GroupPolicy.Management.StudioUI.Properties;
-using Obrotro.GroupPolicy.Management.StudioUI.Services;
+using Obrotro.GroupPolicy.Management.StudioUI.Wizards.Modeling.ViewModels;
 using Microsoft.Practices.Unity;
-using ScriptingLib;
 
 namespace Obrotro.GroupPolicy.Gui.ViewModel
 {
     /// <summary>
     /// The modeling reports of this session. A report models the current policies (both policy
-    /// streams) for the current user on this computer; viewing it opens its HTML in the browser.
+    /// streams) for the user, computer and filter evidence given in the modeling wizard; viewing
+    /// it opens its HTML in the browser.
     /// </summary>
     public class ModelingListViewModel : ViewModelBase
     {
@@ -68,47 +65,18 @@ namespace Obrotro.GroupPolicy.Gui.ViewModel
 
         public ICommand DeleteCommand { get; private set; }
 
+        /// <summary>
+        /// The wizard asks whom to model; Cancel, or a model that failed (the wizard shows why),
+        /// adds no report.
+        /// </summary>
         private void LaunchModeling()
         {
-            var user = WindowsIdentity.GetCurrent();
-            var computer = Environment.MachineName;
-            var documentType = Container.Resolve<IDictionary<string, object>>().GetValue("UseXmlDocument", true)
-                                   ? GPFDocumentOptions.GPFDocumentOptions_Xml
-                                   : GPFDocumentOptions.GPFDocumentOptions_Binary;
-            var context = new RsopContext
-                              {
-                                  Format = RsopFormat.Html,
-                                  UserIdentity = user.User,
-                                  ComputerIdentity = new NTAccount(computer + "$")
-                              };
-
-            try
+            var wizard = new StartPage(Container);
+            if (Show(wizard) && wizard.Report != null)
             {
-                string computerResults;
-                string userResults;
-                RsopEngine.GetPlanningModeRsop(new[] { Entry("computerDocument", documentType) },
-                                               new[] { Entry("userDocument", documentType) },
-                                               context, RsopFormat.Html, null, out computerResults, out userResults);
-
-                var report = new ModelingListModel(CommonWords.Format(CommonWords.Modelling, user.Name, computer),
-                                                   user.Name, computer, userResults, computerResults);
-                Reports.Add(report);
-                SelectedReport = report;
+                Reports.Add(wizard.Report);
+                SelectedReport = wizard.Report;
             }
-            catch (Exception ex)
-            {
-                ShowErrorMessage(ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// The streams SuperScope registered for the policies, read from their start.
-        /// </summary>
-        private RsopStreamEntry Entry(string name, GPFDocumentOptions documentType)
-        {
-            var stream = Container.Resolve<Stream>(name);
-            stream.Position = 0;
-            return new RsopStreamEntry { Stream = stream, DocumentType = documentType };
         }
 
         private void ViewReport()

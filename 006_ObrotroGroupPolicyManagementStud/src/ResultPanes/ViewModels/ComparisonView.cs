@@ -215,6 +215,8 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                 defaultColumn.Concat(
                     Targets.Select(x => new ComparisonColumn {Header = x.DisplayName, IsDefault = false, Target = x}))
                     .ToList();
+            // Ticking a column header offers its commands at once.
+            columns.ForEach(c => c.PropertyChanged += (s, e) => UpdateSelection());
 
             // Only settings whose Versions match the visible token are included. Settings from
             // different targets that share a DisplayName form a single row.
