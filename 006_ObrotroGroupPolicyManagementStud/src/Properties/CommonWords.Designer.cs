@@ -122,7 +122,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Error no user account.
+        ///   Looks up a localized string similar to Enter the user account to model..
         /// </summary>
         public static string ModelingWizard_ErrorNoUser {
             get {
