@@ -344,6 +344,15 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
             }
         }
         /// <summary>
+        ///   Looks up a localized string similar to Does Not Contain.
+        /// </summary>
+        public static string SearchOperator_DoesNotContain
+        {
+            get {
+                return ControlResources.Raw.SearchOperator_DoesNotContain;
+            }
+        }
+        /// <summary>
         /// Page x of y
         /// </summary>
         public static string ListViewPagerControl_PageXOfY (int currentPage, int totalPages) {
@@ -805,6 +814,15 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
             {
                 get {
                     return ControlResources.ResourceManager.GetString("SearchOperator_IsNotWithin", ControlResources.Culture);
+                }
+            }
+            /// <summary>
+            ///   Looks up a localized string similar to Does Not Contain.
+            /// </summary>
+            public static string SearchOperator_DoesNotContain
+            {
+                get {
+                    return ControlResources.ResourceManager.GetString("SearchOperator_DoesNotContain", ControlResources.Culture);
                 }
             }
             /// <summary>

@@ -145,6 +145,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
 
         public string SearchOperator_IsNotWithin => Raw.SearchOperator_IsNotWithin;
 
+        public string SearchOperator_DoesNotContain => Raw.SearchOperator_DoesNotContain;
+
         public string ListViewPagerControl_PageXOfY(int currentPage, int totalPages) {
             return string.Format(Culture, Raw.ListViewPagerControl_PageXOfY, currentPage, totalPages);
         }
@@ -263,6 +265,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Properties {
             public string SearchOperator_LessThan => ControlResourcesInstance.ResourceManager.GetString("SearchOperator_LessThan", _parent.Culture);
 
             public string SearchOperator_IsNotWithin => ControlResourcesInstance.ResourceManager.GetString("SearchOperator_IsNotWithin", _parent.Culture);
+
+            public string SearchOperator_DoesNotContain => ControlResourcesInstance.ResourceManager.GetString("SearchOperator_DoesNotContain", _parent.Culture);
 
             public string ListViewPagerControl_PageXOfY => ControlResourcesInstance.ResourceManager.GetString("ListViewPagerControl_PageXOfY", _parent.Culture);
 

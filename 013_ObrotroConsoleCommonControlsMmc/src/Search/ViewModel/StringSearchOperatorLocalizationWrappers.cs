@@ -39,6 +39,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
             Add(SearchOperator.IsWithin, ControlResources.SearchOperator_IsWithin);
             Add(SearchOperator.IsNotWithin, ControlResources.SearchOperator_IsNotWithin);
             Add(SearchOperator.Contains, ControlResources.SearchOperator_Contains);
+            Add(SearchOperator.NotContains, ControlResources.SearchOperator_DoesNotContain);
             Add(SearchOperator.Equals, ControlResources.SearchOperator_Is);
             Add(SearchOperator.NotEquals, ControlResources.SearchOperator_Is_Not);
             Add(SearchOperator.StartsWith, ControlResources.SearchOperator_StartsWith);

@@ -63,6 +63,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
                 }
                 _userSearchFilter.UserName = value;
                 OnPropertyChanged(() => UserName);
+                SearchValuesChanged();
             }
         }
 
@@ -77,6 +78,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
                 }
                 _userSearchFilter.IncludeGroups = value;
                 OnPropertyChanged(() => IncludeGroups);
+                SearchValuesChanged();
             }
         }
 
