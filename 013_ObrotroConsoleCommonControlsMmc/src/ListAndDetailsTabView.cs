@@ -107,6 +107,13 @@ namespace Obrotro.Console.CommonControls.Mmc
                     System.Globalization.CultureInfo.InvariantCulture, "List view menu {0} is missing", PartListViewMenu));
             }
 
+            // The view model fills the menu as it opens; a false answer keeps it closed.
+            MainListView.ContextMenuOpening += (sender, e) =>
+            {
+                var owner = DataContext as IContextMenuOwner;
+                e.Handled = owner != null && !owner.ShouldShowContextMenu(PartListViewMenu, e.OriginalSource);
+            };
+
             // SortableType may be set before the template exists; SortableTypeChanged only reaches
             // an existing list view, so the value is copied here once the part is found.
             if (MainListView != null && SortableType != null)
@@ -145,6 +152,7 @@ namespace Obrotro.Console.CommonControls.Mmc
                     if (MainListView != null)
                     {
                         viewModel.SetListView(MainListView);
+                        SetupColumnManager();
                     }
                 }
             }
