@@ -74,7 +74,7 @@ namespace ScriptingLib
         IGPFMetaDataString CreateMetaDataString(string name, string text);
     }
 
-    public interface IGPFAttributeCollection : IEnumerable
+    public interface IGPFAttributeCollection
     {
         IGPFAttribute this[string name] { get; }
     }
@@ -131,17 +131,14 @@ namespace ScriptingLib
         private GPFGroupCollection _groups = new GPFGroupCollection();
         private GPFAttributeCollection _attributes = new GPFAttributeCollection();
 
-        internal GPFDocument(GPFDocumentTarget target, string ns)
+        internal GPFDocument(string ns)
         {
-            Target = target;
             Namespace = ns;
         }
 
-        internal GPFDocumentTarget Target { get; }
         /// <summary>The document name: the stream name given to Load, or the file name.</summary>
         internal string Name { get; private set; } = string.Empty;
         internal List<GPFDataSet> DataSets { get; private set; } = new List<GPFDataSet>();
-        internal IEnumerable<GPFAttribute> AttributeList => _attributes.Items;
         internal IEnumerable<GPFGroup> GroupList => _groups.Items;
 
         public string Namespace { get; set; }
@@ -454,8 +451,6 @@ namespace ScriptingLib
 
         public IGPFAttribute this[string name]
             => Items.Find(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase));
-
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
     internal sealed class GPFAttribute : IGPFAttribute

@@ -44,8 +44,6 @@ namespace ScriptingLib
 
         public IEnumerable Descendants => _entries;
 
-        public bool HasErrors => _entries.Exists(e => e.Type != GPFLogEntryType.GPFLOGENTRYTYPE_INFO);
-
         public void Add(GPFLogEntryType type, string message, string description = "")
             => _entries.Add(new GPFLogEntry(type, message, description));
 

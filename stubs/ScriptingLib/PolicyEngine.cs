@@ -32,21 +32,18 @@ namespace ScriptingLib
         IList<GPFRsopValue> Values { get; }
 
         object Load(object location, string name, int flags);
-        object Save(object location, string name, int flags);
     }
 
-    /// <summary>A merged document: its name, target and evaluated FreeformSettings.</summary>
+    /// <summary>A merged document: its name and evaluated FreeformSettings.</summary>
     public sealed class GPFRsopDocument
     {
-        internal GPFRsopDocument(string name, GPFDocumentTarget target, IList<GPFRsopSetting> settings)
+        internal GPFRsopDocument(string name, IList<GPFRsopSetting> settings)
         {
             Name = name;
-            Target = target;
             Settings = new ReadOnlyCollection<GPFRsopSetting>(settings);
         }
 
         public string Name { get; }
-        public GPFDocumentTarget Target { get; }
         public IList<GPFRsopSetting> Settings { get; }
     }
 
@@ -63,16 +60,15 @@ namespace ScriptingLib
         public IDictionary<string, object> Parameters { get; }
     }
 
-    /// <summary>A winning registry value: key path, value name, REG_* type, data, operation, policy, document.</summary>
+    /// <summary>A winning registry value: key path, value name, REG_* type, data, policy, document.</summary>
     public sealed class GPFRsopValue
     {
-        internal GPFRsopValue(string path, string name, int type, byte[] value, int operation, string policy, string document)
+        internal GPFRsopValue(string path, string name, int type, byte[] value, string policy, string document)
         {
             Path = path;
             Name = name;
             Type = type;
             Value = value;
-            Operation = operation;
             Policy = policy;
             Document = document;
         }
@@ -81,8 +77,6 @@ namespace ScriptingLib
         public string Name { get; }
         public int Type { get; }
         public byte[] Value { get; }
-        /// <summary>0 SetValue or 6 AppendList (the operations that leave a value).</summary>
-        public int Operation { get; }
         /// <summary>The Policy parameter of the setting (the encoded policy name).</summary>
         public string Policy { get; }
         public string Document { get; }
@@ -158,7 +152,7 @@ namespace ScriptingLib
                         }
                     }
                 }
-                documents.Add(new GPFRsopDocument(document.Name, document.Target, settings));
+                documents.Add(new GPFRsopDocument(document.Name, settings));
             }
 
             _rsop.Set(documents, values);
@@ -190,7 +184,7 @@ namespace ScriptingLib
                     int index = values.FindIndex(sameValue);
                     if (operation == AppendList && index >= 0)
                         data = GPFValue.ToBytes(GPFValue.ToMulti(values[index].Value).Concat(GPFValue.ToMulti(data)).ToArray());
-                    var winner = new GPFRsopValue(path, valueName, type, data, operation, policy, documentName);
+                    var winner = new GPFRsopValue(path, valueName, type, data, policy, documentName);
                     if (index >= 0) values[index] = winner;
                     else values.Add(winner);
                     break;
@@ -350,31 +344,22 @@ namespace ScriptingLib
             Values = new ReadOnlyCollection<GPFRsopValue>(values);
         }
 
-        /// <summary>Reads the RSoP that Save wrote, from a path or an IStream (as documents do).</summary>
+        /// <summary>
+        /// Reads an RSoP kept as the stand-in's XML from a path or an IStream (as documents do):
+        /// Document elements (name) of Setting elements (name) of Parameter elements (name, type
+        /// ByteArray in Base64 or String), then Value elements (document, policy, path, name, type;
+        /// the data in Base64).
+        /// </summary>
         public object Load(object location, string name, int flags)
         {
             string path;
             XElement root = GPFStorage.ReadXml(location, name, Root, out path);
             Set(root.Elements("Document").Select(d => new GPFRsopDocument((string)d.Attribute("name"),
-                    (GPFDocumentTarget)Enum.Parse(typeof(GPFDocumentTarget), (string)d.Attribute("target")),
                     d.Elements("Setting").Select(s => new GPFRsopSetting((string)s.Attribute("name"),
                         s.Elements("Parameter").ToDictionary(p => (string)p.Attribute("name"), ReadValue))).ToList())).ToList(),
                 root.Elements("Value").Select(v => new GPFRsopValue((string)v.Attribute("path"), (string)v.Attribute("name"),
-                    (int)v.Attribute("type"), Convert.FromBase64String(v.Value), (int)v.Attribute("operation"),
+                    (int)v.Attribute("type"), Convert.FromBase64String(v.Value),
                     (string)v.Attribute("policy"), (string)v.Attribute("document"))).ToList());
-            return new GPFLog();
-        }
-
-        public object Save(object location, string name, int flags)
-        {
-            GPFStorage.WriteXml(location, name, new XElement(Root,
-                Documents.Select(d => new XElement("Document", new XAttribute("name", d.Name), new XAttribute("target", d.Target),
-                    d.Settings.Select(s => new XElement("Setting", new XAttribute("name", s.Name),
-                        s.Parameters.Select(p => new XElement("Parameter", new XAttribute("name", p.Key),
-                            new XAttribute("type", p.Value is byte[] ? "ByteArray" : "String"), GPFStorage.ValueText(p.Value))))))),
-                Values.Select(v => new XElement("Value", new XAttribute("document", v.Document), new XAttribute("policy", v.Policy),
-                    new XAttribute("path", v.Path), new XAttribute("name", v.Name), new XAttribute("type", v.Type),
-                    new XAttribute("operation", v.Operation), Convert.ToBase64String(v.Value)))));
             return new GPFLog();
         }
 
