@@ -124,8 +124,8 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.Copy
                 foreach (TChild c in created)
                 {
                     string childPath = Path.Combine(dest.DestinationParentPath, GetChildName(dest.DestinationParent, c));
-                    // Create is lazy in the shown handlers, so the insertion happens only when
-                    // this loop enumerates it.
+                    // Create is lazy in the filter, list and dictionary handlers, so their
+                    // insertion happens only when this loop enumerates it.
                     Context.Provider.WriteItemObject(ConvertToExternalForm(c), childPath, Provider.IsContainer(childPath));
                 }
             }

@@ -47,9 +47,11 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.Copy
                 Context.Provider.WriteWarning(Strings.CopyUninstalledSetting(setting.Key.Name));
             }
 
+            // Made before Create returns, so that a move deletes the source only after its copy
+            // exists and has taken the source's priority.
             FilterSet copy = newParent.CreateFilterSet(newName.ToString());
             copy.CopyFrom(child, newName.ToString());
-            yield return copy;
+            return new[] { copy };
         }
 
         protected override object ConvertToExternalForm(FilterSet created)
