@@ -392,9 +392,15 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         /// </summary>
         private SettingInstance SettingAbove(string path)
         {
-            for (var parent = Utilities.GetDirectoryName(path); !string.IsNullOrEmpty(parent); parent = Utilities.GetDirectoryName(parent))
+            string settingPath;
+            return SettingAbove(path, out settingPath);
+        }
+
+        private SettingInstance SettingAbove(string path, out string settingPath)
+        {
+            for (settingPath = Utilities.GetDirectoryName(path); !string.IsNullOrEmpty(settingPath); settingPath = Utilities.GetDirectoryName(settingPath))
             {
-                var setting = GetMatchingObject(parent) as SettingInstance;
+                var setting = GetMatchingObject(settingPath) as SettingInstance;
                 if (setting != null)
                     return setting;
             }
@@ -1003,25 +1009,24 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         }
 
         /// <summary>
-        /// Settings take Comment and their data object's properties (State, Value, Values, ...),
-        /// changed in place; policies, templates and filters are edited and committed.
+        /// Settings take Comment and their data object's properties (State, Value, Values, ...);
+        /// settings, policies, templates and filters are edited and committed. A setting's commit
+        /// runs its Validate and, unless State is then Enabled, resets its values to the defaults.
         /// </summary>
         private void SetProperties(string path, object target, PSObject values)
         {
             var setting = target as SettingInstance;
             if (setting != null)
             {
-                // Only for the refusal of built-in templates: the work copy is not used, as its
-                // commit would reset the values while the state is not yet Enabled.
-                setting.BeginEdit();
+                var edit = setting.BeginEdit();
                 foreach (var property in values.Properties)
                 {
                     if (property.Name.Equals("Comment", StringComparison.OrdinalIgnoreCase))
-                        setting.Comment = typeof(string).Convert(property.Value) as string;
+                        edit.Comment = typeof(string).Convert(property.Value) as string;
                     else
-                        SetObjectProperty(setting.DataObject, property.Name, property.Value, path);
+                        SetObjectProperty(edit.DataObject, property.Name, property.Value, path);
                 }
-                setting.SetConfigured();
+                edit.Commit();
                 return;
             }
 
@@ -1055,15 +1060,20 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
                 return;
             }
 
-            setting = SettingAbove(path);
+            string settingPath;
+            setting = SettingAbove(path, out settingPath);
             if (setting == null)
                 throw new InvalidOperationException(Strings.ErrorPropertyReadOnly(Path.GetFileName(path)));
+
+            // The entry is changed at the same path in the setting's edit copy, then committed.
+            var settingEdit = setting.BeginEdit();
+            target = InEditCopy(settingEdit, settingPath, path);
 
             // A string or value entry is set through its parent: a dictionary entry's item writes
             // back to the dictionary, a list entry's Value replaces the entry.
             if (target.GetType().IsIgnoredType())
             {
-                var parent = GetMatchingObject(Utilities.GetDirectoryName(path));
+                var parent = InEditCopy(settingEdit, settingPath, Utilities.GetDirectoryName(path));
                 var dictionary = parent as IDictionary;
                 if (dictionary != null)
                 {
@@ -1081,7 +1091,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
                         list.RemoveAt(index);
                         ListExtensions.InsertPSObject(list, index, property.Value);
                     }
-                    setting.SetConfigured();
+                    settingEdit.Commit();
                     return;
                 }
             }
@@ -1090,7 +1100,24 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             {
                 SetObjectProperty(target, property.Name, property.Value, path);
             }
-            setting.SetConfigured();
+            settingEdit.Commit();
+        }
+
+        /// <summary>
+        /// The object at a path below a setting, found in the setting's edit copy as the walk finds
+        /// it in the setting.
+        /// </summary>
+        private static object InEditCopy(SettingInstance edit, string settingPath, string path)
+        {
+            object result = null;
+            var visitor = new ModelVisitor(ResolvePathTarget.ModelObject);
+            visitor.DefaultHandler = (o, p) =>
+            {
+                result = o;
+                return true;
+            };
+            edit.DataObject.ResolveSettingItem(null, Utilities.GetDirectoryName(settingPath), Path.GetFileName(settingPath), SplitPath(path.Substring(settingPath.Length)), visitor);
+            return result;
         }
 
         private static void SetListedProperties(object target, PSObject values, string path, params string[] names)
@@ -1116,7 +1143,15 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
 
             if (property.GetSetMethod() != null)
             {
-                property.SetValue(target, property.PropertyType.Convert(value), null);
+                try
+                {
+                    property.SetValue(target, property.PropertyType.Convert(value), null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    // The setter's own refusal, not the reflection wrapper.
+                    throw e.InnerException;
+                }
                 return;
             }
 
@@ -1149,20 +1184,20 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
                     if (setting == null)
                         throw new InvalidOperationException(Strings.ErrorClearPropertyInvalid(target.Key));
 
-                    setting.BeginEdit();
+                    var edit = setting.BeginEdit();
                     foreach (var name in propertyToClear)
                     {
                         if (name == "*" || name.Equals("State", StringComparison.OrdinalIgnoreCase))
                         {
-                            setting.RevertToDefault();
+                            edit.RevertToDefault();
                         }
                         else if (name.Equals("Comment", StringComparison.OrdinalIgnoreCase))
                         {
-                            setting.Comment = string.Empty;
+                            edit.Comment = string.Empty;
                         }
                         else
                         {
-                            var property = setting.DataObject.GetType().GetProperties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+                            var property = edit.DataObject.GetType().GetProperties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
                             if (property == null)
                                 throw new ArgumentException(Strings.ErrorClearPropertyUnknown(name));
 
@@ -1173,10 +1208,10 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
                                 value = text == null ? new string[0] : text.Split(new[] { "\\0" }, StringSplitOptions.RemoveEmptyEntries);
                             else
                                 value = text ?? (property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
-                            SetObjectProperty(setting.DataObject, property.Name, value, target.Key);
+                            SetObjectProperty(edit.DataObject, property.Name, value, target.Key);
                         }
                     }
-                    setting.SetConfigured();
+                    edit.Commit();
                 }
                 visitor.Finished();
             });
