@@ -99,9 +99,10 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
                 if (visitor.Recurse)
                 {
-                    // A template holds no filters, so only the settings of this phase appear
-                    // below the phase node.
+                    // Settings and filters of this phase both appear as children of the phase
+                    // node.
                     template.CategoryTree.ResolvePath(phase, newParentPath, path, template.Settings, visitor);
+                    template.Filters.ResolvePath(newParentPath, path, visitor);
                 }
             }
             else
@@ -114,6 +115,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                 {
                     switch (child)
                     {
+                        case "Filters":
+                            template.Filters.ResolvePath(newParentPath, path, visitor);
+                            break;
                         default:
                             template.CategoryTree.ResolvePath(phase, newParentPath, path, template.Settings, visitor);
                             break;
