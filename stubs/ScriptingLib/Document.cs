@@ -1,7 +1,8 @@
 // Stand-in for the native policy engine (ScriptingLib): policy documents (metadata, groups, settings,
 // attributes, inputs, parameters, data sets) kept in memory, loaded from and saved to the stand-in's own
 // XML in a file or a COM IStream, and validated. The native engine's own document files are not readable
-// by it: Load reads this XML whatever the flags say, and Save always writes it.
+// by it: Load reads this XML whatever the format flags say, and Save always writes it. Flags that name the
+// local policy keep the document in the machine's local group-policy store instead (GPFStorage.DocumentLocation).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -191,7 +192,7 @@ namespace ScriptingLib
         public object Load(object location, string fileName, int flags)
         {
             string path;
-            XElement root = GPFStorage.ReadXml(location, fileName, Root, out path);
+            XElement root = GPFStorage.ReadXml(GPFStorage.DocumentLocation(location, Target, flags), fileName, Root, out path);
 
             _metaData = new GPFMetaData();
             _groups = new GPFGroupCollection();
@@ -261,7 +262,10 @@ namespace ScriptingLib
                         new XAttribute("type", s.Type.Name), GPFStorage.WriteMetaData(s.MetaDataList),
                         GPFStorage.WriteInputs(s.InputList))))));
 
-            string path = GPFStorage.WriteXml(location, fileName, root);
+            object store = GPFStorage.DocumentLocation(location, Target, flags);
+            if (store != location)
+                Directory.CreateDirectory((string)store);
+            string path = GPFStorage.WriteXml(store, fileName, root);
             if (path != null)
             {
                 FilePath = path;
@@ -674,6 +678,23 @@ namespace ScriptingLib
     internal static class GPFStorage
     {
         private const int SeekSet = 0;
+
+        // The GPO-type bits of a document's flags, and their value for the local policy.
+        private const int GpoTypeBits = 0xF0;
+        private const int LocalGpo = 0x30;
+
+        /// <summary>
+        /// The local policy (GPO-type bits 0x30 in the flags) is kept in the machine's local
+        /// group-policy store, %SystemRoot%\System32\GroupPolicy, the machine document in Machine and
+        /// the user document in User; any other document stays at the location given.
+        /// </summary>
+        internal static object DocumentLocation(object location, GPFDocumentTarget target, int flags)
+        {
+            if ((flags & GpoTypeBits) != LocalGpo)
+                return location;
+            return Path.Combine(Environment.ExpandEnvironmentVariables("%SystemRoot%"), "System32", "GroupPolicy",
+                target == GPFDocumentTarget.GroupUser ? "User" : "Machine");
+        }
 
         /// <summary>Reads the XML; path is the full file path, or null for a stream.</summary>
         internal static XElement ReadXml(object location, string fileName, string rootName, out string path)
