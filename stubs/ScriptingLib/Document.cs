@@ -132,10 +132,13 @@ namespace ScriptingLib
         private GPFGroupCollection _groups = new GPFGroupCollection();
         private GPFAttributeCollection _attributes = new GPFAttributeCollection();
 
-        internal GPFDocument(string ns)
+        internal GPFDocument(GPFDocumentTarget target, string ns)
         {
+            Target = target;
             Namespace = ns;
         }
+
+        internal GPFDocumentTarget Target { get; }
 
         /// <summary>The document name: the stream name given to Load, or the file name.</summary>
         internal string Name { get; private set; } = string.Empty;

@@ -98,7 +98,7 @@ namespace ScriptingLib
         public IGPFConstants Constants { get; } = new GPFConstants();
         public IGPFComponentFactory ComponentFactory { get; set; }
 
-        public IGPFDocument CreateDocument(GPFDocumentTarget target) => new GPFDocument(Namespace);
+        public IGPFDocument CreateDocument(GPFDocumentTarget target) => new GPFDocument(target, Namespace);
 
         /// <summary>
         /// Returns the built-in schema. Schema streams (.gpfx) are native files this stand-in cannot
