@@ -2,10 +2,12 @@
 // view, selection data, actions pane and status types, with only the members the MMC bridge
 // controls call. The console itself (scope tree, result pane, actions pane, task status) is not
 // here: the objects keep what the snap-in puts in them, and the calls that would ask the console
-// to act on its own windows do nothing.
+// to act on its own windows do nothing. The snap-in base, its settings attribute and its installer
+// are here for examples/MmcSnapIn to compile: the installer registers nothing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration.Install;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -440,6 +442,41 @@ namespace Microsoft.ManagementConsole
         public void Complete(string completionText, bool success)
         {
         }
+    }
+}
+
+namespace Microsoft.ManagementConsole
+{
+    /// <summary>
+    /// Base of a snap-in; the console shows RootNode as the top of its scope tree.
+    /// </summary>
+    public class SnapIn
+    {
+        public ScopeNode RootNode { get; set; }
+    }
+
+    /// <summary>
+    /// The snap-in's registration: its id and the name the console lists it under.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class SnapInSettingsAttribute : Attribute
+    {
+        public SnapInSettingsAttribute(string snapInGuid)
+        {
+            SnapInGuid = snapInGuid;
+        }
+
+        public string SnapInGuid { get; private set; }
+
+        public string DisplayName { get; set; }
+    }
+
+    /// <summary>
+    /// Registers the snap-ins of an assembly with the console when run by InstallUtil; here the
+    /// Installer base, which does nothing.
+    /// </summary>
+    public class SnapInInstaller : Installer
+    {
     }
 }
 
