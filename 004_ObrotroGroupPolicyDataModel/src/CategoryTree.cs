@@ -16,7 +16,7 @@ namespace Obrotro.GroupPolicy.DataModel
         private readonly List<CategoryTree> _subcategories = new List<CategoryTree>();
         private readonly List<SettingDefinition> _settings = new List<SettingDefinition>();
         /// <summary>
-        /// The "sv" strings of the settings beneath; their union is the node's supported versions.
+        /// The "sv" strings of the settings beneath; the union of their tokens is the node's supported versions.
         /// </summary>
         private readonly List<string> _supportedVersionStrings = new List<string>();
         private bool _allVersions;
@@ -63,7 +63,7 @@ namespace Obrotro.GroupPolicy.DataModel
                     all.EnableAll();
                     return all;
                 }
-                return VersionTokenDecoder.CreateFromString(string.Join(";", _supportedVersionStrings));
+                return _supportedVersionStrings.Select(VersionTokenDecoder.CreateFromString).DefaultIfEmpty().Aggregate((a, b) => a.Union(b));
             }
         }
 

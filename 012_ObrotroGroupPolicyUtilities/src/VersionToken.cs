@@ -26,6 +26,20 @@ namespace Obrotro.GroupPolicy.Utilities
         }
 
         /// <summary>
+        /// What something holding both supports: the versions, scopes and groups of both, except that
+        /// a side naming no scope (or no group) applies to all, and so the union names none.
+        /// </summary>
+        public VersionToken Union(VersionToken other)
+        {
+            var union = new VersionToken { _versions = _versions | other._versions };
+            if (_scopeStorage.Data != 0 && other._scopeStorage.Data != 0)
+                union._scopeStorage = new BitVector32(_scopeStorage.Data | other._scopeStorage.Data);
+            if (_groups != 0 && other._groups != 0)
+                union._groups = _groups | other._groups;
+            return union;
+        }
+
+        /// <summary>
         /// This token is what is shown or selected, <paramref name="supported"/> what an item
         /// supports: they must share a version, a scope if the item names scopes, and a group if
         /// the item names groups.

@@ -65,6 +65,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
                     _edit.RevertToDefault();
                 }
 
+                // OK configures the setting; a state the editor chose is kept.
+                if (_edit.State == State.NotConfigured)
+                {
+                    _edit.State = State.Enabled;
+                }
+
                 _edit.Commit();
             }
             catch (Exception ex)
