@@ -48,6 +48,8 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
             var token = new VersionToken();
             token.EnableAll();
             _container.RegisterInstance(token);
+            // A template holds both phases, so its filter collection offers the filters of both.
+            _container.RegisterInstance(Phase.Both);
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.Copy
 
         protected override IEnumerable<FilterSet> Create(FilterSet child, Scope newParent, object newName)
         {
-            // Settings of types not installed here are copied as they are, with a warning.
+            // The copy leaves out settings of types not installed here; each gets a warning.
             foreach (var setting in child.Settings.Where(s => s.Value.Configured && !s.Key.InstalledSettingType))
             {
                 Context.Provider.WriteWarning(Strings.CopyUninstalledSetting(setting.Key.Name));

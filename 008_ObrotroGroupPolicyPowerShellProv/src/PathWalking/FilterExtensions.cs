@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Management.Automation;
+using System.Reflection;
 using Obrotro.GroupPolicy.DataModel;
 using Obrotro.GroupPolicy.Filters;
 
@@ -48,7 +49,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             result.Properties.Add(new PSNoteProperty("Comment", filter.Comment));
             foreach (var name in filter.FilterType.DataProperties)
             {
-                result.Properties.Add(new PSNoteProperty(name, filter.GetType().GetProperty(name).GetValue(filter, null)));
+                result.Properties.Add(new PSNoteProperty(name, filter.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).GetValue(filter, null)));
             }
 
             return result;
