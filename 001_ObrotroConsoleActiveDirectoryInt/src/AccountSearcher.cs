@@ -43,9 +43,9 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         private readonly HashSet<Account> _domainNotfoundUsers = new HashSet<Account>();
         /// <summary>
         /// Maps each raw input string to its parsed form; the final results are produced from this
-        /// map, one per input string.
+        /// map, one per input string ignoring case.
         /// </summary>
-        private readonly IDictionary<string, Account> _inputUserToLookupForm = new Dictionary<string, Account>();
+        private readonly IDictionary<string, Account> _inputUserToLookupForm = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
         /// <summary>
         /// Cache of domain-component suffix to NetBIOS name, so each domain costs only one RootDSE
         /// and partitions lookup.
@@ -76,7 +76,7 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         public static IDictionary<string, AccountLookupResult> LookupAccounts(IUnityContainer container, IEnumerable<string> users, bool includeGroups)
         {
             // The dictionary is keyed by the caller's input string ignoring case; two inputs
-            // differing only in case throw on the duplicate key.
+            // differing only in case share one entry.
             var searcher = new UserAccountSearcher(container, users, includeGroups);
             return searcher.LookupAccounts().ToDictionary(x => x.InputAccountName, StringComparer.OrdinalIgnoreCase);
         }
@@ -303,9 +303,12 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
                     searcher.Filter = filter;
 
                     // evaluate the thing
-                    foreach (SearchResult result in searcher.FindAll())
+                    using (var allResults = searcher.FindAll())
                     {
-                        yield return result;
+                        foreach (SearchResult result in allResults)
+                        {
+                            yield return result;
+                        }
                     }
                 }
             }
@@ -328,7 +331,10 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
             TraceMsg("Using search filter: {0}", new object[] { filter });
             searcher.Filter = filter;
 
-            return searcher.FindAll().Count > 0;
+            using (var allResults = searcher.FindAll())
+            {
+                return allResults.Count > 0;
+            }
         }
 
         private static void PopulatePropertiesToLoad(System.Collections.Specialized.StringCollection propertiesToLoad)

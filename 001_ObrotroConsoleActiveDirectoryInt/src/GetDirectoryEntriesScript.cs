@@ -104,8 +104,8 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         {
             // Searches one level only, so grandchildren are never returned.
             using (var searcher = new DirectorySearcher(_directoryEntry) { SearchScope = SearchScope.OneLevel, Filter = Filter })
+            using (var results = searcher.FindAll())
             {
-                var results = searcher.FindAll();
                 // ToList runs the query before the searcher is disposed; returning the lazy
                 // sequence would enumerate after disposal.
                 return results.Cast<SearchResult>().Select(CreateDirectoryEntryModel).ToList();
