@@ -77,6 +77,9 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
                 //Iterate over rules
                 foreach (ActiveDirectoryAccessRule rule in rules)
                 {
+                    //Skip rules that apply only to descendant objects, not to the container itself
+                    if ((rule.PropagationFlags & PropagationFlags.InheritOnly) == PropagationFlags.InheritOnly)
+                        continue;
                     //Obtain rights
                     ActiveDirectoryRights rights = rule.ActiveDirectoryRights;
                     //Check if rule is relevent - i.e. it's either a create child rule or a generic all rule
