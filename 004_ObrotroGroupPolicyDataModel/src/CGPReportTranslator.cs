@@ -172,10 +172,10 @@ namespace Obrotro.GroupPolicy.DataModel
                 var wrapper = new ComStream(stream);
                 IGPF api = disposer.Add<IGPF>(new GPFClass());
                 IGPFResultantSetOfPolicy rsopDocument = disposer.Add<IGPFResultantSetOfPolicy>(api.CreateRsopDocument());
-                // The phase argument is not used; only the computer phase is rendered below.
+                // Only the requested phase is rendered below.
                 rsopDocument.Load(wrapper, string.Empty, 352);
                 // If rendering fails this string is exception text, and the parse below throws.
-                string xml = CreateRsopXmlReport(rsopDocument, Phase.Computer);
+                string xml = CreateRsopXmlReport(rsopDocument, phase);
                 XDocument doc = XDocument.Parse(xml);
                 // The third cell of each table row holds the policy name; Distinct removes repeats
                 // across rows.
