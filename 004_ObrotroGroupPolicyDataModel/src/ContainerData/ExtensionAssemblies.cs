@@ -137,7 +137,9 @@ namespace Obrotro.GroupPolicy.DataModel.ContainerData
                 }
                 // A REG_MULTI_SZ ends with two null characters (4 bytes), which are cut here. For
                 // example, "A\0B\0\0" takes 10 bytes, leaving "A\0B" and splitting into "A" and
-                // "B". A value shorter than 4 bytes would make the length negative and throw.
+                // "B". A value of 4 bytes or less holds no entries, so an empty array is returned.
+                if (buffer.Length <= 4)
+                    return new string[0];
                 string data = Encoding.Unicode.GetString(buffer, 0, buffer.Length - 4);
                 return data.Split((char)0);
             }
@@ -151,9 +153,19 @@ namespace Obrotro.GroupPolicy.DataModel.ContainerData
             try
             {
                 string[] fileNames = GetExtensionsFromFileSystem();
-                // Select is lazy, so this try only covers the directory scan. Load errors happen
-                // later, when LoadAssemblies calls ToList, and are not caught here.
-                return fileNames.Select(f => Assembly.Load(new AssemblyName {CodeBase = f}));
+                // Each file is loaded here, and a file that cannot be loaded is skipped.
+                var loaded = new List<Assembly>();
+                foreach (string f in fileNames)
+                {
+                    try
+                    {
+                        loaded.Add(Assembly.Load(new AssemblyName {CodeBase = f}));
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                return loaded;
             }
             catch (Exception)
             {
