@@ -38,12 +38,20 @@ namespace Obrotro.GroupPolicy.DataModel.ContainerData
                 if (_container == null)
                 {
                     // RegisterBaseContainer assigns _container itself, and RegisterSchemaData
-                    // relies on that. If the schema step throws, _container stays set without
-                    // schema data and later calls return it as it is.
+                    // relies on that. If the schema step throws, _container is cleared so a
+                    // later call builds the container again.
                     RegisterBaseContainer(new UnityContainer());
                     // Anything that *requires* the schema is placed here. It is done separated from
                     // RegisterBaseContainer to enable testing without requiring Extensions.
-                    RegisterSchemaData(_container);
+                    try
+                    {
+                        RegisterSchemaData(_container);
+                    }
+                    catch
+                    {
+                        _container = null;
+                        throw;
+                    }
                 }
                 return _container;
             }
