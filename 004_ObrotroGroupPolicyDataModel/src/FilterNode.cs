@@ -152,11 +152,12 @@ namespace Obrotro.GroupPolicy.DataModel
 
         internal void CopyFrom(FilterNode other)
         {
-            if (_filter == null)
+            if (_filter == null || _filter.GetType() != other.Filter.GetType())
             {
-                // Clone on first copy; later copies reuse the existing filter by round-tripping
-                // bytes, so references to it stay valid.
+                // Clone on first copy or when the type differs; later copies reuse the existing
+                // filter by round-tripping bytes, so references to it stay valid.
                 _filter = other.Filter.Clone();
+                _attribute = null;
             }
             else
             {
