@@ -75,12 +75,25 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
 
                 // Computer runs before user. Evidence gathered in the computer pass stays on the
                 // shared factory when the user pass runs.
+                try
+                {
                 modelingComputerResult = CalculateRsopString(computerPrivateGpos,
                                                              context, format, RsopSection.Computer, baseNameSpace,
                                                              componentFactory);
 
                 modelingUserResult = CalculateRsopString(userPrivateGpos, context, format, RsopSection.User, baseNameSpace,
                                                          componentFactory);
+                }
+                finally
+                {
+                    if (baseNameSpace != null)
+                    {
+                        using (var managementClass = GetPlanningManagementClass(context.DomainControllerName))
+                        {
+                            DeleteRsopSession(managementClass, baseNameSpace);
+                        }
+                    }
+                }
 
             }
         }
@@ -105,6 +118,8 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
 
 
                     var nameSpace = (string) args[2]; // BSTR bstrNamespace
+                    try
+                    {
 
                     // The provider returns a namespace naming its own host. It is re-pointed at
                     // the queried computer, and the Computer child namespace is appended so the
@@ -124,6 +139,11 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                         disposer.Add(gpFactoryReportingEngine.GenerateRsopReport(
                             (uint) (int) (format == RsopFormat.Html ? constants.ReportTypeHtml : constants.ReportTypeGpmcXml), rsop));
                     return reportDocument.Report;
+                    }
+                    finally
+                    {
+                        DeleteRsopSession(managementClass, (string) args[2]);
+                    }
                 }
             }
         }
@@ -233,8 +253,8 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
         {
             using (new Obrotro.GroupPolicy.Utilities.ComDisposer())
             {
-                //Create a dictionary of link order to GPO path, sorted by link order afterwards.
-                var gpoDictionary = new Dictionary<uint, Pair<string, string>>();
+                //Create a list of link order to GPO path pairs, sorted by link order afterwards.
+                var gpoDictionary = new List<KeyValuePair<uint, Pair<string, string>>>();
 
                 string targetNameSpacePlanningMode = (section == RsopSection.Computer) ? "computer" : "user";
                 string planningRsopNamespace = RsopNamespace.ChangeServer(baseNameSpace, context.DomainControllerName); //\\machinename\root\RSOP\RSOP
@@ -297,7 +317,7 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                                 if (!File.Exists(path)) continue;
                                 // The value pairs the policy file path with the GPO's display
                                 // name. Load later uses the name as the document name.
-                                gpoDictionary.Add((uint)item.Properties["linkOrder"].Value, new Pair<string, string>(path, gpo.Properties["name"].Value as string));
+                                gpoDictionary.Add(new KeyValuePair<uint, Pair<string, string>>((uint)item.Properties["linkOrder"].Value, new Pair<string, string>(path, gpo.Properties["name"].Value as string)));
                             }
                         }
                         catch (ManagementException me)
@@ -328,9 +348,9 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                         }
                     }
 
-                    // Link order is the dictionary key, so sorting ascending returns the policy
-                    // file paths in link order. Two links with the same order make Add throw
-                    // before this point.
+                    // Link order is the entry key, so sorting ascending returns the policy
+                    // file paths in link order. Links with the same order keep their query
+                    // order.
                     var orderedGpoDictionary = (from entry in gpoDictionary
                                                 orderby entry.Key ascending
                                                 select entry.Value);
@@ -442,6 +462,11 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                 throw new COMException(@"Call to WMI RSoP provider method RSoPCreateSession failed", (int) ret);
 
             return (string) inputArgs[10];
+        }
+
+        private static void DeleteRsopSession(ManagementClass managementClass, string nameSpace)
+        {
+            managementClass.InvokeMethod("RsopDeleteSession", new object[] { nameSpace, null });
         }
 
         /// <summary>
