@@ -225,6 +225,13 @@ namespace Obrotro.GroupPolicy.DataModel
 
         private void EnsureDocumentLoaded()
         {
+            // The first load runs on the dispatcher thread, and no lock is held while waiting for it.
+            if (_writableFilterSets == null && Dispatcher != null && !Dispatcher.CheckAccess())
+            {
+                Dispatcher.Invoke((Action) EnsureDocumentLoaded);
+                return;
+            }
+
             // Monitor locks are reentrant, so Refresh taking _documentLock again on the same
             // thread does not deadlock.
             lock (_documentLock)
@@ -436,11 +443,11 @@ namespace Obrotro.GroupPolicy.DataModel
         /// since this <see cref="FilterSets"/> collection was constructed!</exception>
         public void Save()
         {
+            // Loads first so that a save before any read writes the stored sets instead of an
+            // empty collection.
+            EnsureDocumentLoaded();
             lock (_documentLock)
             {
-                // Loads first so that a save before any read writes the stored sets instead of an
-                // empty collection.
-                EnsureDocumentLoaded();
                 using (ComDisposer com = new ComDisposer())
                 {
                     IGPFDocument doc = CreateDocument(false);
