@@ -162,9 +162,9 @@ namespace Obrotro.GroupPolicy.DataModel.Templates
         /// </summary>
         public ReadOnlyDictionary<SettingDefinition, SettingInstance> GetSettings(Phase p)
         {
-            // Matches on exact phase equality, unlike HasConfiguredSettings which tests any shared
-            // flag bit, so a setting whose Phase combines several flags is left out here.
-            Dictionary<SettingDefinition, SettingInstance> dict = Settings.Where(s => (s.Key.Phase == p))
+            // Matches on any shared flag bit, like HasConfiguredSettings, so a setting whose Phase
+            // combines several flags is included here.
+            Dictionary<SettingDefinition, SettingInstance> dict = Settings.Where(s => ((s.Key.Phase & p) != 0))
                 .ToDictionary(s => s.Key, s => s.Value);
             return new ReadOnlyDictionary<SettingDefinition, SettingInstance>(dict);
         }
