@@ -239,12 +239,12 @@ namespace Obrotro.GroupPolicy.Filters
                 return false;
             }
 
-            // Farm and condition are used as PowerShell wildcard patterns against the search text;
+            // The search text is used as a PowerShell wildcard pattern against farm and condition;
             // a hit on either is enough.
             if (!String.IsNullOrEmpty(AccessGatewayFarm))
             {
-                WildcardPattern pattern = new WildcardPattern(AccessGatewayFarm);
-                if (pattern.IsMatch(search))
+                WildcardPattern pattern = new WildcardPattern(search);
+                if (pattern.IsMatch(AccessGatewayFarm))
                 {
                     return true;
                 }
@@ -252,8 +252,8 @@ namespace Obrotro.GroupPolicy.Filters
 
             if (!String.IsNullOrEmpty(AccessCondition))
             {
-                WildcardPattern pattern = new WildcardPattern(AccessCondition);
-                if (pattern.IsMatch(search))
+                WildcardPattern pattern = new WildcardPattern(search);
+                if (pattern.IsMatch(AccessCondition))
                 {
                     return true;
                 }
