@@ -112,8 +112,8 @@ namespace Obrotro.GroupPolicy.Filters
                 return false;
             }
 
-            // Find out if the start or the end for the range of the other is within this
-            return Contains(otherFilter.Start) || Contains(otherFilter.End);
+            // Find out if the start or the end for the range of the other is within this, or this start is within the other
+            return Contains(otherFilter.Start) || Contains(otherFilter.End) || otherFilter.Contains(Start);
         }
 
         /// <summary>
