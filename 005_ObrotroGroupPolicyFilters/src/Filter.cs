@@ -322,9 +322,9 @@ namespace Obrotro.GroupPolicy.Filters
                 // sit in its buffer when the stream is read.
                 CreateSerializer().Serialize(xmlWriter, l.ToArray());
                 stream.Position = 0;
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written data. The extra bytes are zeros.
-                return stream.GetBuffer();
+                // ToArray returns only the written data, without the unused part of the
+                // internal buffer.
+                return stream.ToArray();
             }
         }
 
