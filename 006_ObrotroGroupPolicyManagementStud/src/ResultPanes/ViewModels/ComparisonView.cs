@@ -107,9 +107,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                     {
                         Targets = new List<ISettingsContainer>(wizard.Targets);
                         IsShowDefaultSettings = wizard.ShowDefaults;
+                        // The flag holds the opposite of the displayed all/configured mode, so it
+                        // is flipped for the rebuild and flipped back afterwards.
+                        IsShowAllSettings = !IsShowAllSettings;
                         UpdateItems();
-                        // This flips the all/configured mode after the rows are built. Note that
-                        // UpdateItems already filtered with the previous value.
                         IsShowAllSettings = !IsShowAllSettings;
                         UpdateSelection();
                     }
