@@ -9,6 +9,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
     public class Summary : PageBaseViewModel
 	{
 		private StartPage _startPage;
+		private object _clearedPolicy;
 		public Summary(IUnityContainer container) :
 			base(container)
 		{
@@ -26,10 +27,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
 
         public override void LoadPageData()
         {
-            // Name and description of a new policy are cleared on every visit here; an edited
+            // Name and description of a new policy are cleared on its first visit here; an edited
             // policy keeps them.
-            if ((_startPage.CurrentPolicy != null) && !_startPage.IsPolicyEdit)
+            if ((_startPage.CurrentPolicy != null) && !_startPage.IsPolicyEdit
+                && !ReferenceEquals(_clearedPolicy, _startPage.CurrentPolicy))
             {
+                _clearedPolicy = _startPage.CurrentPolicy;
                 _startPage.CurrentPolicy.Name = "";
                 _startPage.CurrentPolicy.Description = "";
             }
