@@ -452,8 +452,9 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             }
             catch (IOException ioe)
             {
-                // Write errors are logged but not rethrown, so the caller sees no failure.
+                // Write errors are logged and rethrown, so the caller sees the failure.
                 CmdletLog("Exception {0} encountered while writing GPO blob.", ioe);
+                throw;
             }
             finally
             {
