@@ -19,6 +19,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
         private Provider _provider;
         private IEnumerable<WildcardPattern> _includePatterns = new WildcardPattern[0];
         private IEnumerable<WildcardPattern> _excludePatterns = new WildcardPattern[0];
+        private WildcardPattern _filterPattern;
         private Dictionary<Type, Delegate> _handlers = new Dictionary<Type, Delegate>();
 
         public ModelVisitor(ResolvePathTarget target)
@@ -42,10 +43,10 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             if (include != null && include.Count != 0)
                 _includePatterns = include.Select(s => new WildcardPattern(s, WildcardOptions.CultureInvariant | WildcardOptions.IgnoreCase));
 
-            // The provider's Filter is added as one more include pattern, so an item must match it
-            // as well as every Include entry.
+            // The provider's Filter is kept apart from the include patterns, so an item must match it
+            // as well as at least one Include entry.
             if (!string.IsNullOrEmpty(_provider.Filter))
-                _includePatterns = _includePatterns.Concat(new[] { new WildcardPattern(_provider.Filter, WildcardOptions.CultureInvariant | WildcardOptions.IgnoreCase) });
+                _filterPattern = new WildcardPattern(_provider.Filter, WildcardOptions.CultureInvariant | WildcardOptions.IgnoreCase);
 
             if (exclude != null && exclude.Count != 0)
                 _excludePatterns = exclude.Select(s => new WildcardPattern(s, WildcardOptions.CultureInvariant | WildcardOptions.IgnoreCase));
@@ -116,8 +117,13 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
 
         public bool AcceptItem(string parentPath, string item)
         {
-            // Every include pattern must match, so several patterns combine as AND, not OR.
-            if (_includePatterns.Any(p => !p.IsMatch(item)))
+            // At least one include pattern must match, so several patterns combine as OR.
+            if (_includePatterns.Any() && !_includePatterns.Any(p => p.IsMatch(item)))
+            {
+                return false;
+            }
+
+            if (_filterPattern != null && !_filterPattern.IsMatch(item))
             {
                 return false;
             }
