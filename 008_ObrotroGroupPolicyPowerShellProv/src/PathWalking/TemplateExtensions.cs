@@ -107,7 +107,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
             }
             else
             {
-                var potentials = new[] { "Settings" }
+                var potentials = new[] { "Settings", "Filters" }
                     .Select(s => new KeyValuePair<string, string>(s, s));
                 IEnumerable<string> selection =
                     path.Filter(potentials);
@@ -116,10 +116,10 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
                     switch (child)
                     {
                         case "Filters":
-                            template.Filters.ResolvePath(newParentPath, path, visitor);
+                            template.Filters.ResolvePath(newParentPath, new Queue<string>(path), visitor);
                             break;
                         default:
-                            template.CategoryTree.ResolvePath(phase, newParentPath, path, template.Settings, visitor);
+                            template.CategoryTree.ResolvePath(phase, newParentPath, new Queue<string>(path), template.Settings, visitor);
                             break;
                     }
                 }
