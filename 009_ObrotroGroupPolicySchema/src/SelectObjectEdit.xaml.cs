@@ -142,7 +142,11 @@ namespace Obrotro.GroupPolicy.Schema {
             // Reading exactly Count items drains what is ready now without blocking; further
             // output raises DataReady again.
             foreach (var item in reader.Read(reader.Count))
-                _temporaryList.Add(item.Properties.First().Value.ToString());
+            {
+                var first = item.Properties.FirstOrDefault();
+                _temporaryList.Add(first == null || item.BaseObject is string || item.BaseObject.GetType().IsPrimitive
+                    ? item.ToString() : Convert.ToString(first.Value));
+            }
         }
 
         private void _pipeline_StateChanged(object sender,
