@@ -12,7 +12,7 @@ namespace Obrotro.Console.Common
     public class ADAccountModel : ICloneable
     {
         /// <summary>
-        /// Cleared whenever Sid is set, because the hash is taken from Sid when one is present.
+        /// Cleared whenever Sid or SamName is set.
         /// </summary>
         private int? _cachedHashCode;
         private string _sid;
@@ -99,7 +99,11 @@ namespace Obrotro.Console.Common
             // Falls back to Sid, so this is null only when neither SamName nor Sid is set. Equals
             // and GetHashCode rely on this fallback.
             get { return _samName ?? Sid; }
-            set { _samName = value; }
+            set
+            {
+                _samName = value;
+                _cachedHashCode = null;
+            }
         }
 
         /// <summary>
@@ -150,9 +154,9 @@ namespace Obrotro.Console.Common
         {
             if(_cachedHashCode == null)
             {
-                // Keyed on the same value and comparer as Equals, so equal accounts found through
-                // Sid hash alike.
-                _cachedHashCode = StringComparer.OrdinalIgnoreCase.GetHashCode(Sid ?? SamName);
+                // Equals matches on Sid, or on SamName when either lacks a Sid, so two equal
+                // accounts may share neither value; only a constant hash holds for every equal pair.
+                _cachedHashCode = 0;
             }
 
             return _cachedHashCode.Value;

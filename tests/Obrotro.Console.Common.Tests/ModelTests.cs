@@ -51,6 +51,15 @@ namespace Obrotro.Console.Common.Tests
         }
 
         [Fact]
+        public void AccountsEqualBySidOrSamNameHashAlike()
+        {
+            var accounts = new HashSet<ADAccountModel> { new ADAccountModel("S-1-5-21-1", "Ann", "ann") };
+
+            Assert.True(accounts.Contains(new ADAccountModel("Ann", "ann")));
+            Assert.True(accounts.Contains(new ADAccountModel("S-1-5-21-1", null, null)));
+        }
+
+        [Fact]
         public void LazyCollectionLoadsOnFirstUseOnly()
         {
             int loads = 0;
