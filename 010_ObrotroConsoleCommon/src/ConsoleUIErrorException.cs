@@ -33,6 +33,7 @@ namespace Obrotro.Console.Common
         protected ConsoleUIErrorException(SerializationInfo serializationInfo, StreamingContext streamingContext)
             : base(serializationInfo, streamingContext)
         {
+            Details = serializationInfo.GetString(ReflectionUtilities.GetPropertyName(() => Details));
         }
 
         /// <summary>
