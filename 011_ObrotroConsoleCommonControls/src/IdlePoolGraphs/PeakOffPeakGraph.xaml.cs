@@ -299,12 +299,13 @@ namespace Obrotro.Console.CommonControls.IdlePoolGraphs
             PeakGraph.CaptureMouse();
 
             _dragStartingColumnPosition = ColumnMouseIsIn(e.MouseDevice.GetPosition(PeakGraph));
+            _dragStartingColumnPosition = Math.Min(_dragStartingColumnPosition, 23);
             
             PeakGraph.Focus();
             Grid.SetColumn(_focusCell, _dragStartingColumnPosition);
 
-            // The start column is not clamped. A press at the far right edge can return 24 and go
-            // past the list.
+            // The start column is clamped, since a press at the far right edge can return 24 and
+            // would go past the list.
             _dragCell = new DragCell { AddingHours = !PeakHours[_dragStartingColumnPosition] };
             SetColumnAndSpan(_dragCell, _dragStartingColumnPosition, _dragStartingColumnPosition);
 
