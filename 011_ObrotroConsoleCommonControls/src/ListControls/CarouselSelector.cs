@@ -159,7 +159,7 @@ namespace Obrotro.Console.CommonControls.ListControls
 
         private void MoveLeft()
         {
-            if (SelectedIndex == 0)
+            if (SelectedIndex <= 0)
                 return;
             SelectedIndex -= 1;
         }
@@ -294,7 +294,7 @@ namespace Obrotro.Console.CommonControls.ListControls
             foreach (var item in Items)
             {
                 var carouselItem = (CarouselItem)ItemContainerGenerator.ContainerFromItem(item);
-                if (!carouselItem.IsLoaded)
+                if (carouselItem == null || !carouselItem.IsLoaded)
                     return false;
             }
             return true;
@@ -325,6 +325,8 @@ namespace Obrotro.Console.CommonControls.ListControls
         private readonly IDictionary<object, CarouselItem> _carouselItems;
         protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
         {
+            base.OnItemsChanged(e);
+
             // A Reset has no OldItems, so every Loaded handler is detached here instead.
             if (e.Action == NotifyCollectionChangedAction.Reset)
             {
@@ -339,6 +341,8 @@ namespace Obrotro.Console.CommonControls.ListControls
                 foreach (var added in e.NewItems)
                 {
                     var item = (CarouselItem)ItemContainerGenerator.ContainerFromItem(added);
+                    if (item == null)
+                        continue;
                     _carouselItems[added] = item;
                     // Each new container's load re-runs UpdatePadding, because its width changes
                     // the centering.
@@ -349,8 +353,11 @@ namespace Obrotro.Console.CommonControls.ListControls
             {
                 foreach (var removed in e.OldItems)
                 {
-                    // The indexer throws if a removed item was never recorded when it was added.
-                    _carouselItems[removed].Loaded -= CarouselItemLoaded;
+                    // A removed item may never have been recorded if it had no container when added.
+                    CarouselItem removedItem;
+                    if (!_carouselItems.TryGetValue(removed, out removedItem))
+                        continue;
+                    removedItem.Loaded -= CarouselItemLoaded;
                     _carouselItems.Remove(removed);
                 }
             }
