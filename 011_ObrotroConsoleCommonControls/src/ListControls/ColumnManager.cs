@@ -32,6 +32,10 @@ namespace Obrotro.Console.CommonControls.ListControls
 
         private readonly MouseButtonEventHandler _lvDoubleClickEvent;
 
+        private readonly EventHandler _scrollBarVisibilityChanged;
+
+        private ScrollViewer _watchedScrollViewer;
+
         #endregion
 
         #region Managed Properties
@@ -77,6 +81,7 @@ namespace Obrotro.Console.CommonControls.ListControls
             _dragStartedEventHandler = OnColumnResizeStart;
             _dragCompletedEventHandler = OnColumnResizeEnd;
             _lvDoubleClickEvent = OnMouseDoubleClick;
+            _scrollBarVisibilityChanged = delegate { ResizeColumnsInProportion(_listViewToBeManaged); };
            // Filler column shown only when the user hides every real column.
            _fakeColumn = new GridViewColumn { Width = 1, CellTemplate = new DataTemplate { VisualTree = new FrameworkElementFactory(typeof(TextBlock)) } };
         }
@@ -87,6 +92,9 @@ namespace Obrotro.Console.CommonControls.ListControls
         {
             lv.Loaded -= LvLoaded;
             lv.SizeChanged -= LvSizeChanged;
+            lv.Unloaded -= LvUnloaded;
+            lv.Loaded -= LvReloaded;
+            UnwatchScrollBar();
         }
 
         public void AddListView(ListView lv)
@@ -418,9 +426,50 @@ namespace Obrotro.Console.CommonControls.ListControls
                                                               typeof (ScrollViewer));
                 // The scroll bar showing or hiding changes the usable width without changing the
                 // list's size, so it does not raise SizeChanged.
-                desc.AddValueChanged(scrollViewer, delegate { ResizeColumnsInProportion(_listViewToBeManaged); });
+                UnwatchScrollBar();
+                desc.AddValueChanged(scrollViewer, _scrollBarVisibilityChanged);
+                _watchedScrollViewer = scrollViewer;
             }
+            lv.Unloaded -= LvUnloaded;
+            lv.Unloaded += LvUnloaded;
             ResizeColumnsInProportion(lv);
+        }
+
+        private void LvUnloaded(object sender, RoutedEventArgs e)
+        {
+            var lv = (ListView)sender;
+            if (lv != _listViewToBeManaged)
+            {
+                return;
+            }
+            UnwatchScrollBar();
+            lv.Loaded -= LvReloaded;
+            lv.Loaded += LvReloaded;
+        }
+
+        private void LvReloaded(object sender, RoutedEventArgs e)
+        {
+            var lv = (ListView)sender;
+            lv.Loaded -= LvReloaded;
+            ScrollViewer scrollViewer = lv.FindVisualChild<ScrollViewer>();
+            if (scrollViewer != null)
+            {
+                UnwatchScrollBar();
+                DependencyPropertyDescriptor.FromProperty(ScrollViewer.ComputedVerticalScrollBarVisibilityProperty,
+                                                          typeof (ScrollViewer)).AddValueChanged(scrollViewer, _scrollBarVisibilityChanged);
+                _watchedScrollViewer = scrollViewer;
+            }
+        }
+
+        private void UnwatchScrollBar()
+        {
+            if (_watchedScrollViewer == null)
+            {
+                return;
+            }
+            DependencyPropertyDescriptor.FromProperty(ScrollViewer.ComputedVerticalScrollBarVisibilityProperty,
+                                                      typeof (ScrollViewer)).RemoveValueChanged(_watchedScrollViewer, _scrollBarVisibilityChanged);
+            _watchedScrollViewer = null;
         }
 
         private double GetUsableWidthOfListView()
