@@ -292,9 +292,9 @@ namespace Obrotro.Console.CommonControls.ListControls
             //any new added viewModelBases must have the IsCheckedChanged event added
             foreach (var viewModelBase in addedViewModels.OfType<ViewModelBase>())
             {
-                // Hits on the first already-hooked item stop the whole loop, so later new items in
-                // the same batch are not hooked and the header is not updated.
-                if (_viewModelChangeListenedTo.Contains(viewModelBase)) return;
+                // Already-hooked items are skipped, so later new items in the same batch are still
+                // hooked.
+                if (_viewModelChangeListenedTo.Contains(viewModelBase)) continue;
 
                 viewModelBase.IsCheckedChangedViaProperty += ItemIsCheckedChanged;
                 viewModelBase.IsEnabledChanged += ItemIsEnabledChanged;
@@ -364,9 +364,9 @@ namespace Obrotro.Console.CommonControls.ListControls
                     oldCollection.CollectionChanged -= OnItemsChanged;
                 }
 
-                // Any INotifyCollectionChanged old value is unhooked; a plain IEnumerable that
-                // lacks it leaves its items hooked.
-                if (oldCollection is IEnumerable)
+                // Any old value has its items unhooked, whether or not it raises collection
+                // notifications.
+                if (oldValue is IEnumerable)
                 {
                     RemoveAllListeners();
                 }
