@@ -211,13 +211,17 @@ namespace Obrotro.Console.CommonControls.ListControls
 
 
         /// <summary>
-        /// The new source is subscribed here; the old one is never unsubscribed in this method, so
-        /// replacing ItemsSource repeatedly adds handlers.
+        /// The new source is subscribed here and the old one is unsubscribed.
         /// </summary>
         protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {
             _listSupport.OnItemsSourceChangedWorker(oldValue, newValue);
             base.OnItemsSourceChanged(oldValue, newValue);
+            var oldNotify = oldValue as INotifyCollectionChanged;
+            if (oldNotify != null)
+            {
+                oldNotify.CollectionChanged -= CollectChangedCollectionChanged;
+            }
             var notify = ItemsSource as INotifyCollectionChanged;
             if (notify != null)
             {
@@ -273,8 +277,15 @@ namespace Obrotro.Console.CommonControls.ListControls
         {
             // Group tracking starts empty each time sorting is enabled.
             _groups = new HashSet<IGroupHeader>();
+            var notify = ItemsSource as INotifyCollectionChanged;
+            if (notify != null)
+            {
+                notify.CollectionChanged -= CollectChangedCollectionChanged;
+                notify.CollectionChanged += CollectChangedCollectionChanged;
+            }
             // Header clicks bubble as Button clicks, so one handler on the list catches every
             // header.
+            RemoveHandler(ButtonBase.ClickEvent, new RoutedEventHandler(ColumnHeaderClick));
             AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(ColumnHeaderClick));
             var gridView = View as GridView;
             if (gridView != null && gridView.Columns.Any())
@@ -402,6 +413,10 @@ namespace Obrotro.Console.CommonControls.ListControls
                 return;
             }
             var column = columnHeader.Column;
+            if (column == null)
+            {
+                return;
+            }
 
             var propertyName = GetPropertyToSortOn(column);
             if (String.IsNullOrEmpty(propertyName))
@@ -627,6 +642,12 @@ namespace Obrotro.Console.CommonControls.ListControls
 
             SetColumnSortDirection(ch, GetColumnSortDirection(ch.Column));
             ch.Unloaded += (s, e) => sortDirectionDescriptor.RemoveValueChanged(ch.Column, sortDirectionHandler);
+            ch.Loaded += (s, e) =>
+            {
+                sortDirectionDescriptor.RemoveValueChanged(ch.Column, sortDirectionHandler);
+                sortDirectionDescriptor.AddValueChanged(ch.Column, sortDirectionHandler);
+                SetColumnSortDirection(ch, GetColumnSortDirection(ch.Column));
+            };
         }
 
         public static ListSortDirection? GetColumnSortDirection(DependencyObject obj)
