@@ -33,10 +33,14 @@ namespace Obrotro.Console.CommonControls
             // Blackouts are rebuilt from scratch on every change of either limit, so an old limit
             // never lingers. Both limits are reapplied together.
             BlackoutDates.Clear();
+            this.DisplayDateStart = null;
+            this.DisplayDateEnd = null;
 
             DateTime min = this.MinimumDate.GetValueOrDefault(DateTime.MinValue);
             if (this.MinimumDate != null)
             {
+                if (this.SelectedDate.HasValue && this.SelectedDate.Value.Date < min.Date)
+                    this.SelectedDate = null;
                 // Moves the first displayed date back to the start of the minimum's month. For
                 // example, a minimum of 17 March gives 1 March.
                 this.DisplayDateStart = min - new TimeSpan(min.Day - 1, 0, 0, 0);
@@ -48,6 +52,8 @@ namespace Obrotro.Console.CommonControls
             DateTime max = this.MaximumDate.GetValueOrDefault(DateTime.MaxValue);
             if (this.MaximumDate != null)
             {
+                if (this.SelectedDate.HasValue && this.SelectedDate.Value.Date > max.Date)
+                    this.SelectedDate = null;
                 // Strips the day and time to reach the first of the maximum's month, then moves
                 // one month on. For example, 17 March 14:30 gives 1 April.
                 DateTime nextMonth = (max - new TimeSpan(max.Day - 1, max.Hour, max.Minute, max.Second, max.Millisecond)).AddMonths(1);
