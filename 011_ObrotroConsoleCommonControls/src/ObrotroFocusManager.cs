@@ -23,6 +23,12 @@ namespace Obrotro.Console.CommonControls
                     // the screen reader state has no effect here.
                     if (ScreenReader.Enabled)
                     {
+                        if (!(bool)e.NewValue)
+                        {
+                            fe.IsVisibleChanged -= SetFocus;
+                            fe.Loaded -= FrameworkElementLoaded;
+                            return;
+                        }
                         fe.IsVisibleChanged += SetFocus;
                         if (fe.IsLoaded)
                         {
@@ -49,7 +55,13 @@ namespace Obrotro.Console.CommonControls
                         throw new InvalidOperationException("This DependencyProperty must be added to a framework element");
                     }
 
-                    // The handlers are attached whatever the new value is.
+                    // The handlers are attached only when the new value is true.
+                    if (!(bool)e.NewValue)
+                    {
+                        fe.IsVisibleChanged -= SetFocus;
+                        fe.Loaded -= FrameworkElementLoaded;
+                        return;
+                    }
                     fe.IsVisibleChanged += SetFocus;
                     if (fe.IsLoaded)
                     {
@@ -93,6 +105,12 @@ namespace Obrotro.Console.CommonControls
 
                     if (!ScreenReader.Enabled)
                     {
+                        if (!(bool)e.NewValue)
+                        {
+                            fe.IsVisibleChanged -= SetFocus;
+                            fe.Loaded -= FrameworkElementLoaded;
+                            return;
+                        }
                         fe.IsVisibleChanged += SetFocus;
                         if (fe.IsLoaded)
                         {
