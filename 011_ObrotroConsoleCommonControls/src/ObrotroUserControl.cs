@@ -22,7 +22,7 @@ namespace Obrotro.Console.CommonControls
 
             // With Stretch alignment, the control reports the full available height rather than
             // its content's height.
-            if (VerticalAlignment == System.Windows.VerticalAlignment.Stretch)
+            if (VerticalAlignment == System.Windows.VerticalAlignment.Stretch && !double.IsInfinity(constraint.Height))
             {
                 newSize.Height = constraint.Height;
 
