@@ -114,6 +114,8 @@ namespace Obrotro.Console.CommonControls
             }
             else
             {
+                textBox.LostFocus -= TextBoxLostFocus;
+                textBox.KeyDown -= TextBoxKeyDown;
                 SetVisibility(textBox.Replaces, textBox);
             }
         }
