@@ -170,6 +170,8 @@ namespace Obrotro.Console.CommonControls.Text
 				switch(ser.NodeType)
 				{
 					case XmlNodeType.Text:
+					case XmlNodeType.Whitespace:
+					case XmlNodeType.SignificantWhitespace:
 						s.Inlines.Add(ser.Value);
 						break;
 
@@ -183,8 +185,8 @@ namespace Obrotro.Console.CommonControls.Text
 					case XmlNodeType.Comment:
 						break;
 
-					// Only text, elements and comments are accepted. Any other node type, such as
-					// a processing instruction, throws.
+					// Only text, whitespace, elements and comments are accepted. Any other node
+					// type, such as a processing instruction, throws.
 					default:
 						throw new InvalidOperationException("Unexpected XML format");
 				}
@@ -270,7 +272,7 @@ namespace Obrotro.Console.CommonControls.Text
 					// The host part of the URI is what reaches ShowKBArticle.
 					case "kb":
 						new WebBrowserService().ShowKBArticle(uri.Host);
-						break;
+						return true;
 						
 				}
 			}
