@@ -17,13 +17,13 @@ namespace Obrotro.Console.CommonControls.Tools
             }
 
             int indexOfAccessKey = value.IndexOf('_');
-            if (indexOfAccessKey < 0)
+            if (indexOfAccessKey < 0 || indexOfAccessKey >= value.Length - 1)
             {
                 return string.Empty;
             }
 
             // Returns the one character after the first underscore. For example, "_Save" gives
-            // "S". A trailing underscore makes Substring throw ArgumentOutOfRangeException.
+            // "S". A trailing underscore gives the empty string.
             return value.Substring(indexOfAccessKey + 1, 1);
         }
 
