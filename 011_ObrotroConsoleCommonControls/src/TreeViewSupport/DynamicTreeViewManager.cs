@@ -493,6 +493,33 @@ namespace Obrotro.Console.CommonControls.TreeViewSupport
                 // Failures in the expander do not propagate; they turn into a single error item
                 // shown under the node.
                 children = getChildren(nodeObjectToExpand);
+
+                //if children are null, we're looking at a leaf node, note this can't
+                //just be overridden to IEnumerable<object> because no children is an expander is
+                //expressed as returning null so that it can be base on a wrapped object
+                if (children == null)
+                {
+                    // A null result marks a leaf; AddNodesToTree then clears the placeholder and adds
+                    // nothing, whereas an empty sequence gives an empty list.
+                    return null;
+                }
+                var list = new List<TreeItemViewModel>();
+                foreach (object o in children)
+                {
+                    var child = ConvertToViewModel(o);
+                    if (child != null)
+                    {
+                        // Expand-now children are filled recursively on this worker thread before they
+                        // are returned, so they never get a placeholder.
+                        if (IsExpandNowNode(child))
+                        {
+                            IEnumerable<TreeItemViewModel> grandchildren = GetChildrenForObject(child, null);
+                            _dispatcher.Invoke(() => AddNodesToTree(child, child.Children, grandchildren));
+                        }
+                        list.Add(child);
+                    }
+                }
+                return list;
             }
             catch (Exception e)
             {
@@ -504,33 +531,6 @@ namespace Obrotro.Console.CommonControls.TreeViewSupport
                 _dispatcher.Invoke(() => errorChildren.Add(new ErrorTreeItemViewModel(Container, errormessage)));
                 return errorChildren;
             }
-
-            //if children are null, we're looking at a leaf node, note this can't
-            //just be overridden to IEnumerable<object> because no children is an expander is
-            //expressed as returning null so that it can be base on a wrapped object
-            if (children == null)
-            {
-                // A null result marks a leaf; AddNodesToTree then clears the placeholder and adds
-                // nothing, whereas an empty sequence gives an empty list.
-                return null;
-            }
-            var list = new List<TreeItemViewModel>();
-            foreach (object o in children)
-            {
-                var child = ConvertToViewModel(o);
-                if (child != null)
-                {
-                    // Expand-now children are filled recursively on this worker thread before they
-                    // are returned, so they never get a placeholder.
-                    if (IsExpandNowNode(child))
-                    {
-                        IEnumerable<TreeItemViewModel> grandchildren = GetChildrenForObject(child, null);
-                        _dispatcher.Invoke(() => AddNodesToTree(child, child.Children, grandchildren));
-                    }
-                    list.Add(child);
-                }
-            }
-            return list;
         }
 
         /// <summary>
@@ -677,7 +677,7 @@ namespace Obrotro.Console.CommonControls.TreeViewSupport
                         // Dispose has closed it.
                         lock (_owner._disposalLock)
                         {
-                            if (_owner._isDisposed != true)
+                            if (_owner._isDisposed != true && !_stopped)
                             {
                                 if (completionCallback != null)
                                 {
