@@ -708,18 +708,19 @@ namespace Obrotro.Console.CommonControls
 			Log.TraceMsg("{0}.DeregisterCancelableOperation({1})", GetType(), cancellableOperation);
 			// No set exists before the first registration, nor after CancelOperations until the
 			// next one.
-			if (_backgroundOperations == null)
+			var backgroundOperations = _backgroundOperations;
+			if (backgroundOperations == null)
 			{
 				return;
 			}
 
-			lock (_backgroundOperations)
+			lock (backgroundOperations)
 			{
 				// An operation not in the set, such as one already dropped by CancelOperations, is
 				// ignored.
-				if (_backgroundOperations.Contains(cancellableOperation))
+				if (backgroundOperations.Contains(cancellableOperation))
 				{
-					_backgroundOperations.Remove(cancellableOperation);
+					backgroundOperations.Remove(cancellableOperation);
 				}
 			}
 		}
