@@ -628,7 +628,12 @@ namespace Obrotro.Console.CommonControls.Wizard
                 {
                     nextPageIndex++;
 
-                } while (!Pages[nextPageIndex].CombinedVisibility);
+                } while ((nextPageIndex < (Pages.Count - 1)) && !Pages[nextPageIndex].CombinedVisibility);
+
+                if (!Pages[nextPageIndex].CombinedVisibility)
+                {
+                    nextPageIndex = CurrentPageIndex;
+                }
             }
 
             return nextPageIndex;
@@ -649,7 +654,12 @@ namespace Obrotro.Console.CommonControls.Wizard
                 {
                     nextPageIndex--;
 
-                } while (!Pages[nextPageIndex].CombinedVisibility);
+                } while ((nextPageIndex > 0) && !Pages[nextPageIndex].CombinedVisibility);
+
+                if (!Pages[nextPageIndex].CombinedVisibility)
+                {
+                    nextPageIndex = CurrentPageIndex;
+                }
             }
 
             return nextPageIndex;
