@@ -132,9 +132,9 @@ namespace Obrotro.GroupPolicy.Utilities
                         this[e.NewStartingIndex] = (T)e.NewItems[0];
                         break;
                     case NotifyCollectionChangedAction.Reset:
-                        // Clears without refilling from the source; the wiring is still rebuilt by
-                        // the base call below.
-                        Clear();
+                        // Refills from the source; the wiring is still rebuilt by the base call
+                        // below.
+                        InternalUpdate();
                         break;
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -80,6 +81,18 @@ namespace Obrotro.GroupPolicy.Utilities.Tests
             }
             Assert.Equal(new[] { "a", "b" }, list.ToArray());
             Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, actions.ToArray());
+        }
+
+        [Fact]
+        public void ALiveMirrorKeepsTheItemsWhenItsSourceIsRebuilt()
+        {
+            var names = new ObservableCollection<string> { "Sales", "Branch offices" };
+            var live = names.ToLive();
+            var mirror = new LiveCollection<string>(live);
+
+            live.Update();
+
+            Assert.Equal(new[] { "Sales", "Branch offices" }, mirror.ToArray());
         }
 
         [Fact]
