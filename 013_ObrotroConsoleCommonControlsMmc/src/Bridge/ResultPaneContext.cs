@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Obrotro.Console.Common;
@@ -164,9 +165,9 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
             if (node.Node == null)
                 return;
 
-            // Found by name at run time with the default binding, which searches only public
-            // methods. When nothing matches, expansion is skipped without error.
-            var internalMethod = typeof(FormView).GetMethod("ExpandScopeNode", new[] { typeof(ScopeNode) });
+            // Found by name at run time among public and non-public instance methods. When
+            // nothing matches, expansion is skipped without error.
+            var internalMethod = typeof(FormView).GetMethod("ExpandScopeNode", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(ScopeNode) }, null);
             if (internalMethod == null)
                 return;
 
