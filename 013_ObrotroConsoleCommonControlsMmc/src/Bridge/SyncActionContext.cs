@@ -18,6 +18,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
         /// </summary>
         private readonly ManualResetEvent _finishedEvent = new ManualResetEvent(false);
         private readonly SyncStatus _syncStatus;
+        private bool _succeeded;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SyncActionContext"/> class.
@@ -41,6 +42,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
         public override void Complete(string completionText, bool success)
         {
             _syncStatus.Complete(completionText, success);
+            _succeeded = success;
             // Waiters are released before base.Complete runs, so a thread returning from
             // WaitForCompletion may resume before the base completion has finished.
             Finish();
@@ -125,11 +127,11 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
         public bool WaitForCompletion(int pulseTime)
         {
             // No deadline: the loop ends only on completion or observed cancellation. The result
-            // is true either way, and the success flag given to Complete is not consulted.
+            // is the success flag given to Complete, and false if the action was cancelled first.
             var pulseSpan = TimeSpan.FromMilliseconds(pulseTime);
 
             while (!CheckCompleted(pulseSpan)) ;
-            return true;
+            return _succeeded;
         }
 
         /// <summary>
@@ -164,7 +166,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
                 TimeSpan left = end - now;
                 pulseSpan = maxPulseSpan < left ? maxPulseSpan : left;
             }
-            return true;
+            return _succeeded;
         }
 
         /// <summary>
