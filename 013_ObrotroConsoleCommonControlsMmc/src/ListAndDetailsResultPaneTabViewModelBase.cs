@@ -452,11 +452,10 @@ namespace Obrotro.Console.CommonControls.Mmc
                 item.GroupChanged -= HandleItemGroupChanged;
             }
 
-            // When T is disposable, every row is cast to IDisposable, which assumes the rows are
-            // only T items at this point.
+            // When T is disposable, every T row is disposed. Group header rows are skipped.
             if (typeof(IDisposable).IsAssignableFrom(typeof(T)))
             {
-                foreach (var item in WritableListItems.Cast<IDisposable>())
+                foreach (var item in WritableListItems.OfType<T>().Cast<IDisposable>())
                 {
                     item.Dispose();
                 }
