@@ -217,7 +217,10 @@ namespace Obrotro.Console.CommonControls.Mmc
                         // The existing manager is detached from the list view before the new one
                         // is attached, so the list view is registered with only one manager.
                         var existingManager = (ColumnManager)MainListView.GetValue(ColumnManager.ColumnManagerProperty);
-                        existingManager.RemoveListView(MainListView);
+                        if (existingManager != null)
+                        {
+                            existingManager.RemoveListView(MainListView);
+                        }
                         MainListView.SetValue(ColumnManager.ColumnManagerProperty, manager);
                         manager.AddListView(MainListView);
                     }
