@@ -209,9 +209,9 @@ namespace Obrotro.Console.CommonControls.Mmc
 
       private int CurrentPage
       {
-         // Example with 10 results per page: indexes 0 to 8 give page 0, and indexes 9 to 18 give
+         // Example with 10 results per page: indexes 0 to 9 give page 0, and indexes 10 to 19 give
          // page 1.
-         get { return (CurrentResultIndex + 1) / NumberOfResultsPerPage; }
+         get { return CurrentResultIndex / NumberOfResultsPerPage; }
       }
 
       private int TotalPages
