@@ -291,7 +291,7 @@ namespace Obrotro.Console.CommonControls.Mmc
         /// </summary>
         protected void DisplayPopupScreen(NodePopupViewModel nodePopupViewModel, bool blockRefresh)
         {
-            _popUpBlockingRefresh = blockRefresh;
+            _popUpBlockingRefresh = _popUpBlockingRefresh || blockRefresh;
 
             if (_popUpBlockingRefresh)
             {
@@ -316,11 +316,11 @@ namespace Obrotro.Console.CommonControls.Mmc
             PopupContent.Close -= ClosePopup;
 
             PopupContent = null;
-            // The last popup's blocking flag decides this, so a non-blocking popup shown over a
-            // blocking one leaves refresh disabled.
+            // Any blocking popup shown since the last close keeps refresh disabled until this close.
             if (_popUpBlockingRefresh)
             {
                 RefreshEnabled = true;
+                _popUpBlockingRefresh = false;
             }
         }
 
