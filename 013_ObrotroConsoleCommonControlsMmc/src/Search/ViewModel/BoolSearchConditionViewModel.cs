@@ -47,6 +47,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         {
             _trueBoolViewModel = new LocalizedBoolViewModel(true, localizedBoolStrings.GetLocalizedWrapper(true).ToString());
             _falseBoolViewModel = new LocalizedBoolViewModel(false, localizedBoolStrings.GetLocalizedWrapper(false).ToString());
+            SelectBoolValue = boolSearchFilterTerm.Value == false ? 1 : 0;
+            boolSearchFilterTerm.Value = BoolValues[SelectBoolValue].Value;
 
             RegisterOnPropertyChangedHandler(() => SelectBoolValue, () =>
                 {                        
