@@ -375,9 +375,10 @@ namespace Obrotro.Console.CommonControls.Mmc
                         TraceMsg("Queued search encountered ({0}), starting new search", _queuedSearchRequestModel);
                         var nextSearch = _queuedSearchRequestModel;
                         _queuedSearchRequestModel = null;
+                        _searchRunning = false;
                         PerformSearchInternal(nextSearch);
 
-                        refreshContinuing = true;
+                        refreshContinuing = _searchRunning;
                     }
                     else
                     {
