@@ -842,6 +842,7 @@ namespace Obrotro.Console.CommonControls.Mmc
         private void SetAdvancedSearch(AdvancedSearchModel model)
         {
             // The model is used as given, without cloning.
+            SelectedSavedToExecuteSearchIndex = -1;
             CurrentAdvancedSearchFilters = new AdvancedSearchFiltersViewModel(Container, SearchableFields.ReadOnlyFields, model);
             InAdvancedMode = true;
         }
