@@ -137,6 +137,10 @@ namespace Obrotro.Console.CommonControls.Mmc
             if (e.Action == NotifyCollectionChangedAction.Reset)
             {
                _selectedItems.Clear();
+               foreach (var item in _sourceList.OfType<T>())
+               {
+                  _selectedItems.Add(item);
+               }
             }
             else
             {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Obrotro.Console.Common;
 using Obrotro.Console.CommonControls.Mmc.NodeCommands;
 using Obrotro.Console.SearchModels;
 using Xunit;
@@ -114,6 +115,21 @@ namespace Obrotro.Console.CommonControls.Mmc.Tests
             selection.SetPerformActionOnAllItems(true);
             Assert.Equal(new[] { "Restart" }, selection.GetCommandGroup().Commands.Select(c => c.DisplayName));
             Assert.Same(search, restart.SearchedFor);
+        }
+
+        [Fact]
+        public void ListSelection_AddedInBulk_IsMirroredIntoTheSelectedSet()
+        {
+            var web1 = new Server("web1", true);
+            var web2 = new Server("web2", true);
+            var listSelection = new ObrotroObservableCollection<object> { web1 };
+            var selection = new ServerSelection(TestContainer.Create());
+            selection.SetSelectionList(listSelection);
+
+            // AddRange reports one Reset while the list still holds items.
+            listSelection.AddRange(new object[] { web2, "group header" });
+
+            Assert.Equal(new[] { web1, web2 }, selection.SelectedItems);
         }
     }
 }
