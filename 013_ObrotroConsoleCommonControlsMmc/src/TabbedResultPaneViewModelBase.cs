@@ -171,6 +171,11 @@ namespace Obrotro.Console.CommonControls.Mmc
                 tabIndex++;
             }
 
+            if (SelectedTabIndex < 0 || SelectedTabIndex >= Tabs.Count)
+            {
+                SelectedTab = null;
+            }
+
             // Commands come from SelectedTab, so their state is updated only after SelectedTab is
             // set.
             UpdateCommandState();
