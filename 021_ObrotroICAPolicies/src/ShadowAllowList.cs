@@ -174,13 +174,15 @@ namespace Obrotro.ICAPolicies
                             break;
 
                     }
-                    // This is skipped if a conversion throws, and then changes to Values stop
-                    // reaching DisplayValues until AddUser or RemoveUser is called.
+                    // If a conversion throws, the finally block below turns mirroring of Values
+                    // changes back on.
                     this.enableValuesChangedHandler = true;
                 }
             }
             catch (Exception ex)
             { System.Diagnostics.Trace.WriteLine(ex.Message + ": " + ex.Source); }
+            finally
+            { this.enableValuesChangedHandler = true; }
         }
 
         void Values_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

@@ -110,14 +110,16 @@ namespace Obrotro.ICAPolicies
                             break;
 
                     }
-                    // If a conversion throws, this is never reached and Values changes are no
-                    // longer mirrored.
+                    // If a conversion throws, the finally block below turns mirroring of Values
+                    // changes back on.
                     this.enableValuesChangedHandler = true;
                 }
 
             }
             catch (Exception ex)
             { System.Diagnostics.Trace.WriteLine(ex.Message + ": " + ex.Source); }
+            finally
+            { this.enableValuesChangedHandler = true; }
         }
 
         void Values_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
