@@ -628,8 +628,8 @@ namespace Obrotro.ICA.MultimediaPolicies
         }
 
         /// <summary>
-        /// Applies the RAVE state first, then the buffer size state, so the second switch can
-        /// override the enabling done by the first.
+        /// Applies the RAVE state first, then the buffer size state, so the second switch settles
+        /// the buffer value controls left open by the first.
         /// </summary>
         private void UpdateDependencies()
         {
@@ -674,21 +674,20 @@ namespace Obrotro.ICA.MultimediaPolicies
                 case UseDefaultBufferSizeControl.Enabled:
                 case UseDefaultBufferSizeControl.NotConfigured:
                     {
-                        // Only re-enables the value controls when RAVE is Prohibit (1), overriding
+                        // Keeps the value controls disabled when RAVE is Prohibit (1), matching
                         // the disabling done in the first switch.
                         if (uEnableRAVE == 1)
                         {
-                            BufferSizeValue.IsEnabled = true;
-                            StackBufferSizeButtons.IsEnabled = true;
+                            BufferSizeValue.IsEnabled = false;
+                            StackBufferSizeButtons.IsEnabled = false;
                         }
                         break;
                     }
-                // Disabled (1) always greys out the custom buffer controls, regardless of the RAVE
-                // state.
+                // Disabled (1) enables the custom buffer controls unless RAVE is Prohibit (1).
                 case UseDefaultBufferSizeControl.Disabled:
                     {
-                        BufferSizeValue.IsEnabled = false;
-                        StackBufferSizeButtons.IsEnabled = false;
+                        BufferSizeValue.IsEnabled = (uEnableRAVE != 1);
+                        StackBufferSizeButtons.IsEnabled = (uEnableRAVE != 1);
 
                         break;
                     }
