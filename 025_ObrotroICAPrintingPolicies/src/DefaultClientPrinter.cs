@@ -144,10 +144,12 @@ namespace Obrotro.ICA.PrintingPolicies
         /// <param name="value"></param>
         private void UpdateProperties(string value)
         {
-            // Null, empty and NotConfigured select SpecificPrinter but keep the stored printer
+            // Null and empty select SpecificPrinter but keep the stored printer
             // name. This lets the option setter switch to SpecificPrinter before a path is typed.
-            if (string.IsNullOrEmpty(value) || value.Equals(DefaultPrinterOption.NotConfigured.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (string.IsNullOrEmpty(value))
                 _properties.Set(_defaultPrinterOption, DefaultPrinterOption.SpecificPrinter);
+            else if (value.Equals(DefaultPrinterOption.NotConfigured.ToString(), StringComparison.OrdinalIgnoreCase))
+                _properties.Set(_defaultPrinterOption, DefaultPrinterOption.NotConfigured);
             else if (value.Equals(DefaultPrinterOption.ClientDefault.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 _properties.Set(_defaultPrinterOption, DefaultPrinterOption.ClientDefault);

@@ -38,7 +38,7 @@ namespace PolicySettings.Tests
 
         [Theory]
         [InlineData("", DefaultPrinterOption.SpecificPrinter, @"\\srv\q")]
-        [InlineData("notconfigured", DefaultPrinterOption.SpecificPrinter, @"\\srv\q")]
+        [InlineData("notconfigured", DefaultPrinterOption.NotConfigured, @"\\srv\q")]
         [InlineData("ClientDefault", DefaultPrinterOption.ClientDefault, "")]
         [InlineData("doNotAdjust", DefaultPrinterOption.DoNotAdjust, "")]
         [InlineData(@"\\srv\p", DefaultPrinterOption.SpecificPrinter, @"\\srv\p")]
