@@ -29,6 +29,8 @@ namespace Obrotro.ICA.PrintingPolicies {
 
         private PrinterAssignments _dataObject;
 
+        private TransactionalCollection<PrinterAssignment> _assignments;
+
         private RelayCommand _addCommand;
 
         private RelayCommand _removeCommand;
@@ -46,11 +48,6 @@ namespace Obrotro.ICA.PrintingPolicies {
         public PrinterAssignmentsViewModel(PrinterAssignments dataObject)
             : this(dataObject.Assignments) {
             _dataObject = dataObject;
-
-            this.SearchViewModel = new SearchViewModel {
-                                                           Execute = ExecuteSearch,
-                                                           Cancel = CancelSearch
-                                                       };
         }
 
         /// <summary>
@@ -76,6 +73,12 @@ namespace Obrotro.ICA.PrintingPolicies {
                 printerAssignments.Remove(assignment);
             }
 
+            _assignments = printerAssignments;
+
+            this.SearchViewModel = new SearchViewModel {
+                                                           Execute = ExecuteSearch,
+                                                           Cancel = CancelSearch
+                                                       };
         }
         #endregion
 
@@ -138,7 +141,7 @@ namespace Obrotro.ICA.PrintingPolicies {
 
             // Add created ViewModel and PowerShell object to collections.
             _itemViewModels.Add(SelectedItem);
-            _dataObject.Assignments.Add(printerAssignment);
+            _assignments.Add(printerAssignment);
 
             // Clear search conditions
             this.SearchViewModel.Clear();
@@ -172,7 +175,7 @@ namespace Obrotro.ICA.PrintingPolicies {
             // Remove corresponding objects from the data object first, then from the displayed list
             foreach (PrinterAssignmentsItemViewModel paViewModel in SelectedItems) {
                 if (paViewModel != null) {
-                    _dataObject.Assignments.Remove(paViewModel.DataObject);
+                    _assignments.Remove(paViewModel.DataObject);
                     itemsToRemove.Add(paViewModel);
                 }
             }
