@@ -181,6 +181,7 @@ namespace PolicySettings.Tests
         [InlineData("NotConfigured", "", true)]
         [InlineData("Enabled", "fd00::/64", true)]
         [InlineData("Enabled", "fd00::/128", true)]
+        [InlineData("Enabled", null, false)]
         [InlineData("Enabled", "fd00::", false)]
         [InlineData("Enabled", "fd00::/0", false)]
         [InlineData("Enabled", "fd00::/129", false)]

@@ -77,6 +77,11 @@ namespace Obrotro.RalveVan.VirtualDesktopAgent
             // A setting that is not enabled is not checked, like its siblings.
             if (State != StateDefault.Enabled) return;
 
+            if (string.IsNullOrEmpty(Value))
+            {
+                throw new InvalidOperationException(Resources.ControllerRegistrationIPv6Netmask_Validation);
+            }
+
             string[] parts = Value.Split('/');
             if (parts.Length != 2)
             {
