@@ -156,12 +156,12 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
             }
             catch (Exception)
             {
-                string text = DollarTerminate(name);
-                if (text.Equals(name, StringComparison.Ordinal))
+                string dollarName = DollarTerminate(name);
+                if (dollarName.Equals(name, StringComparison.Ordinal))
                 {
-                    return string.Format(CultureInfo.InvariantCulture, "({0}={1})", SamName, text);
+                    return string.Format(CultureInfo.InvariantCulture, "({0}={1})", SamName, dollarName);
                 }
-                return string.Format(CultureInfo.InvariantCulture, "({0}={1})({2}={3})", SamName, name, SamName, text);
+                return string.Format(CultureInfo.InvariantCulture, "({0}={1})({2}={3})", SamName, name, SamName, dollarName);
             }
         }
 
@@ -185,15 +185,15 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         /// </summary>
         protected override Account GetAccount(string account)
         {
-            int num = account.IndexOf('\\');
-            if (num != -1)
+            int backslashIndex = account.IndexOf('\\');
+            if (backslashIndex != -1)
             {
-                return new Account(account.Substring(0, num), account.Substring(num + 1));
+                return new Account(account.Substring(0, backslashIndex), account.Substring(backslashIndex + 1));
             }
-            int num2 = account.IndexOf('.');
-            if (num2 != -1)
+            int dotIndex = account.IndexOf('.');
+            if (dotIndex != -1)
             {
-                return new Account(account.Substring(num2 + 1), account);
+                return new Account(account.Substring(dotIndex + 1), account);
             }
             return new Account(null, account);
         }

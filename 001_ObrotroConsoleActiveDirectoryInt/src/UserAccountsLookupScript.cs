@@ -120,10 +120,10 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         /// </summary>
         protected override Account GetAccount(string account)
         {
-            int num = account.IndexOf('\\');
-            if (num != -1)
+            int backslashIndex = account.IndexOf('\\');
+            if (backslashIndex != -1)
             {
-                return new Account(account.Substring(0, num), account.Substring(num + 1));
+                return new Account(account.Substring(0, backslashIndex), account.Substring(backslashIndex + 1));
             }
             return new Account(null, account);
         }

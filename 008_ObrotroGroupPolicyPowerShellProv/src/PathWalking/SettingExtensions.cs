@@ -76,10 +76,10 @@ namespace Obrotro.GroupPolicy.PowerShellProvider.PathWalking
 
             foreach (PropertyInfo property in properties)
             {
-                object obj2 = property.GetValue(obj, null);
+                object value = property.GetValue(obj, null);
                 Utilities.ResolveUnknownObject(
-                    obj2,
-                    Utilities.CreateNamedObject(obj2, property.Name, true),
+                    value,
+                    Utilities.CreateNamedObject(value, property.Name, true),
                     fullPath,
                     property.Name,
                     new Queue<string>(path),
