@@ -1,49 +1,114 @@
-using Microsoft.Practices.Unity;
-using Obrotro.GroupPolicy.Management.StudioUI.Properties;
-using Obrotro.GroupPolicy.Filters;
-using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
+using System.Linq;
+using System.Windows.Forms;
+
 using Obrotro.Console.CommonControls.Wizard;
+using Obrotro.GroupPolicy.DataModel;
+using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
+using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
+using Obrotro.GroupPolicy.Management.StudioUI.Properties;
+
+using Microsoft.Practices.Unity;
+using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
 using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels
 {
     public class SelectSettings : PageBaseViewModel
     {
-        private StartPage _startPage;
+        private readonly StartPage _startPage;
 
         public SelectSettings(IUnityContainer container)
             : base(container)
         {
+            // Summary resolves SelectSettings from the same container, so this page must register
+            // itself before Summary is built.
+            container.RegisterInstance(this);
             _startPage = Container.Resolve<StartPage>();
 
-            // The model is built before the page registers itself, so a resolved SelectSettings
-            // always has one.
-            SettingsModel = new SettingsView(this.Container);
-            container.RegisterInstance<SelectSettings>(this);
+            // Set the PropertyBag values for the pages controls databindings
+            PolicyData policy = _startPage.CurrentPolicy;
+            PolilateData polilate = _startPage.CurrentPolilate;
+            // PolilateSettings exists only when a polilate was given, and UsePolilate is set true
+            // only in that case. UpdateDisabledStateOfNextButton reads PolilateSettings whenever
+            // UsePolilate is true, so the two must stay paired.
+            this.ShowOptions = polilate != null;
+
+            // Initialize the Settings Views
+            EditableSettings = new SettingsView(container, true, true);
+            EditableSettings.CurrentPolicy = policy;
+            EditableSettings.SetEditable(true);
+            if (polilate != null)
+            {
+                // Make up the PolilateSettings
+                PolilateSettings = new SettingsView(container, false, false) {ShowSelected = true};
+                PolilateSettings.CurrentPolilate = polilate;
+                PolilateSettings.ShowHeader = true;
+                var newPolilateSettings = polilate.Settings.Select(s => new SettingData(Container, s));
+                PolilateSettings.InitializeSettings(newPolilateSettings, polilate.DisplayName);
+                UsePolilate = true;
+            }
+
+            // Sets the initial Next state before the handlers exist. The handlers below then
+            // recompute it when the selection count or the source changes.
+            UpdateDisabledStateOfNextButton();
+
+            RegisterOnPropertyChangedHandler(() => EditableSettings.SelectedCountText, UpdateDisabledStateOfNextButton);
+            RegisterOnPropertyChangedHandler(() => UsePolilate, UpdateDisabledStateOfNextButton);
         }
 
-        public override string DisplayName
+        private void UpdateDisabledStateOfNextButton()
         {
-            get { return NewPolicyWizard.TuningsPage_Title; }
+            // Next needs at least one configured setting in whichever source is in use.
+            IsNextEnabled = UsePolilate ? PolilateSettings.IsAtLeastOneSettingConfigured()
+                                            : EditableSettings.IsAtLeastOneSettingConfigured();
         }
-
-        #region MVVM properties
-
-        public SettingsView SettingsModel
-        {
-            get { return PropertyBag.Get(() => SettingsModel); }
-            set { PropertyBag.Set(() => SettingsModel, value); }
-        }
-
-        #endregion
 
         public override void LoadPageData()
         {
-            // With no current policy, SettingsModel keeps whatever policy it already held.
-            if (_startPage.CurrentPolicy != null)
-            {
-                SettingsModel.CurrentPolicy = _startPage.CurrentPolicy;
-            }
+            // Load properties from cross wizard
+            EditableSettings.IsExpandable = true;
+            EditableSettings.IsSearchable = true;
+            EditableSettings.SetEditable(true);
+            // Summary reuses EditableSettings as a read-only view and forces ShowSelected on. It
+            // saves the user's choice here first, so this call and SetEditable restore the page
+            // when the user goes back.
+            EditableSettings.ShowSelected = this.ShowSelected;
+            EditableSettings.ShowHeader = true;
+            base.LoadPageData();
         }
+
+        public bool ShowSelected { get; set; }
+        #region View Properties
+
+        public override string DisplayName
+        {
+            get { return NewPolicyWizard.SettingsPage_Title; }
+        }
+
+        public SettingsView PolilateSettings
+        {
+            get { return PropertyBag.Get(() => this.PolilateSettings); }
+            set { PropertyBag.Set(() => this.PolilateSettings, value); }
+        }
+
+        public SettingsView EditableSettings
+        {
+            get { return PropertyBag.Get(() => this.EditableSettings); }
+            set { PropertyBag.Set(() => this.EditableSettings, value); }
+        }
+
+        public bool ShowOptions
+        {
+            get { return PropertyBag.Get(() => this.ShowOptions); }
+            set { PropertyBag.Set(() => this.ShowOptions, value); }
+        }
+
+        public bool UsePolilate
+        {
+            get { return PropertyBag.Get(() => this.UsePolilate); }
+            set { PropertyBag.Set(() => this.UsePolilate, value); }
+        }
+
+        #endregion
     }
 }
