@@ -90,18 +90,18 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
         }
 
         /// <summary>
-        /// Creates new <see cref="PolicyData"/> from the specified <see cref="PolilateData"/>.
+        /// Creates new <see cref="PolicyData"/> from the specified <see cref="TemplateData"/>.
         /// </summary>
         /// <param name="container">Container to use.</param>
         /// <param name="policyName">Name of the policy.</param>
-        /// <param name="polilate">Data for the policy defaults.</param>
-        public PolicyData(IUnityContainer container, string policyName, PolilateData polilate)
+        /// <param name="template">Data for the policy defaults.</param>
+        public PolicyData(IUnityContainer container, string policyName, TemplateData template)
             : this(container)
         {
             // Both sides are built from the same template data, so the policy is always treated as
             // two-sided.
-            MachineData = TemplateManager.Apply(policyName, polilate.GpfData, _scope.MachineScope);
-            AccountData = TemplateManager.Apply(policyName, polilate.GpfData, _scope.AccountScope);
+            MachineData = TemplateManager.Apply(policyName, template.GpfData, _scope.MachineScope);
+            AccountData = TemplateManager.Apply(policyName, template.GpfData, _scope.AccountScope);
 
             const Phase phase = Phase.Both;
             InitializeData(phase);
@@ -189,7 +189,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             policy.DisplayName = DisplayName;
             policy.IsEnforced = IsEnforced;
             policy.Priority = Priority;
-            policy.PolilateUsed = PolilateUsed;
+            policy.TemplateUsed = TemplateUsed;
             policy.IsUnfiltered = IsUnfiltered;
 
             // Settings are reloaded from the copied filter sets, so the copy never shares
@@ -257,10 +257,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             set { PropertyBag.Set(() => IsUnfiltered, value); }
         }
 
-        public PolilateData PolilateUsed
+        public TemplateData TemplateUsed
         {
-            get { return PropertyBag.Get(() => PolilateUsed); }
-            set { PropertyBag.Set(() => PolilateUsed, value); }
+            get { return PropertyBag.Get(() => TemplateUsed); }
+            set { PropertyBag.Set(() => TemplateUsed, value); }
         }
         
         public System.Collections.ObjectModel.ObservableCollection<SettingData> Settings
@@ -336,7 +336,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             var badFlags = bothPolicies.FirstOrDefault(p => p.accountData.Enabled != p.machineData.Enabled);
             if (badFlags != null) return SplashScreen.BadData_EnabledMismatch(badFlags.accountData.LocalizedName);
 
-            //Map out all polilate filters in in the policies on both sides. Grouping by filter name
+            //Map out all template filters in in the policies on both sides. Grouping by filter name
             //and filter.
             var filterMapping = from policy in bothPolicies
                                 let matchedFilters = from machineFilter in policy.machineData.Filters
@@ -381,20 +381,20 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             }
 
             //Check to see if filters that apply to both sides are skewed. Which is to say, one side holds a filter the other side lacks.
-            var policiesWithPolilateFilterDifferences = from policy in bothPolicies
-                                                        let machinePolilateFilters = from f in policy.machineData.Filters
+            var policiesWithTemplateFilterDifferences = from policy in bothPolicies
+                                                        let machineTemplateFilters = from f in policy.machineData.Filters
                                                                                      where f.Definition.Phase == Phase.Both
                                                                                      select f
-                                                        let accountPolilateFilters = from f in policy.accountData.Filters
+                                                        let accountTemplateFilters = from f in policy.accountData.Filters
                                                                                      where f.Definition.Phase == Phase.Both
                                                                                      select f
 
-                                                        where !machinePolilateFilters.All(m => accountPolilateFilters.Any(a => a.Filter.IsSameAs(m.Filter))) ||
-                                                              !accountPolilateFilters.All(a => machinePolilateFilters.Any(m => m.Filter.IsSameAs(a.Filter)))
+                                                        where !machineTemplateFilters.All(m => accountTemplateFilters.Any(a => a.Filter.IsSameAs(m.Filter))) ||
+                                                              !accountTemplateFilters.All(a => machineTemplateFilters.Any(m => m.Filter.IsSameAs(a.Filter)))
                                                         select policy;
 
-            policiesWithPolilateFilterDifferences = policiesWithPolilateFilterDifferences.ToList();
-            if (policiesWithPolilateFilterDifferences.Any()) return SplashScreen.BadData_FilterUnbalance(policiesWithPolilateFilterDifferences.First().accountData.LocalizedName);
+            policiesWithTemplateFilterDifferences = policiesWithTemplateFilterDifferences.ToList();
+            if (policiesWithTemplateFilterDifferences.Any()) return SplashScreen.BadData_FilterUnbalance(policiesWithTemplateFilterDifferences.First().accountData.LocalizedName);
             
             //Determine if the order is the same on both sides. First select all names in both groups.
             var machinePolicyList = (from p in bothPolicies orderby p.machineData.Priority select p.machineData.LocalizedName).ToArray();

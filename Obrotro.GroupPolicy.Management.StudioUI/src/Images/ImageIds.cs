@@ -39,7 +39,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Images
         PoliciesDisablePolicyIcon,
 
         [EmbeddedResourceAttribute("000_SaveAsTemplate_Combo_All.ico")]
-        PoliciesSaveAsPolilateIcon,
+        PoliciesSaveAsTemplateIcon,
 
         #endregion
         #region Compare subpane
@@ -48,7 +48,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Images
         /// which keeps the count aligned.
         /// </summary>
         CompareCreatePolicy,
-        CompareExportPolilate,
+        CompareExportTemplate,
 
         [EmbeddedResourceAttribute("000_SelectObject_Combo_All.ico")]
         CompareEditColumnsIcon,
@@ -56,27 +56,27 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Images
         CompareShowSettings,
         CompareShowCommon,
         #endregion
-        #region Polilates subpane
-        PolilatesImportPolilate,
+        #region Templates subpane
+        TemplatesImportTemplate,
 
         /// <summary>
-        /// This file is shared with PolilatesCreatePolilateIcon; two members may name the same
+        /// This file is shared with TemplatesCreateTemplateIcon; two members may name the same
         /// resource.
         /// </summary>
         [EmbeddedResourceAttribute("005_CreateNewPolicy_Combo_Vista.ico")]
-        PolilatesCreatePolicyIcon,
+        TemplatesCreatePolicyIcon,
 
         [EmbeddedResourceAttribute("005_CreateNewPolicy_Combo_Vista.ico")]
-        PolilatesCreatePolilateIcon,
+        TemplatesCreateTemplateIcon,
 
         [EmbeddedResourceAttribute("000_EditPolicy_Combo_Vista.ico")]
-        PolilatesUpdatePolilateIcon,
+        TemplatesUpdateTemplateIcon,
 
         [EmbeddedResourceAttribute("000_ExportArrow_Combo_All.ico")]
-        PolilatesExportPolilateIcon,
+        TemplatesExportTemplateIcon,
 
         [EmbeddedResourceAttribute("000_Abort_Combo_All.ico")]
-        PolilatesDeletePolilateIcon,
+        TemplatesDeleteTemplateIcon,
         #endregion
 
         #region Settings subpane

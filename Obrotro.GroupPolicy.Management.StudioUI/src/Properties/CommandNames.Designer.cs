@@ -58,9 +58,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             }
         }
 
-        public static string CompareExportPolilate {
+        public static string CompareExportTemplate {
             get {
-                return Raw.CompareExportPolilate;
+                return Raw.CompareExportTemplate;
             }
         }
 
@@ -148,9 +148,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             }
         }
 
-        public static string PoliciesSaveAsPolilate {
+        public static string PoliciesSaveAsTemplate {
             get {
-                return Raw.PoliciesSaveAsPolilate;
+                return Raw.PoliciesSaveAsTemplate;
             }
         }
 
@@ -160,39 +160,39 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             }
         }
 
-        public static string PolilatesCreatePolicy {
+        public static string TemplatesCreatePolicy {
             get {
-                return Raw.PolilatesCreatePolicy;
+                return Raw.TemplatesCreatePolicy;
             }
         }
 
-        public static string PolilatesCreatePolilate {
+        public static string TemplatesCreateTemplate {
             get {
-                return Raw.PolilatesCreatePolilate;
+                return Raw.TemplatesCreateTemplate;
             }
         }
 
-        public static string PolilatesDeletePolilate {
+        public static string TemplatesDeleteTemplate {
             get {
-                return Raw.PolilatesDeletePolilate;
+                return Raw.TemplatesDeleteTemplate;
             }
         }
 
-        public static string PolilatesExportPolilate {
+        public static string TemplatesExportTemplate {
             get {
-                return Raw.PolilatesExportPolilate;
+                return Raw.TemplatesExportTemplate;
             }
         }
 
-        public static string PolilatesImportPolilate {
+        public static string TemplatesImportTemplate {
             get {
-                return Raw.PolilatesImportPolilate;
+                return Raw.TemplatesImportTemplate;
             }
         }
 
-        public static string PolilatesUpdatePolilate {
+        public static string TemplatesUpdateTemplate {
             get {
-                return Raw.PolilatesUpdatePolilate;
+                return Raw.TemplatesUpdateTemplate;
             }
         }
 
@@ -240,9 +240,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
 
-            public static string CompareExportPolilate {
+            public static string CompareExportTemplate {
                 get {
-                    return ResourceManager.GetString("CompareExportPolilate", resourceCulture);
+                    return ResourceManager.GetString("CompareExportTemplate", resourceCulture);
                 }
             }
 
@@ -330,9 +330,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
 
-            public static string PoliciesSaveAsPolilate {
+            public static string PoliciesSaveAsTemplate {
                 get {
-                    return ResourceManager.GetString("PoliciesSaveAsPolilate", resourceCulture);
+                    return ResourceManager.GetString("PoliciesSaveAsTemplate", resourceCulture);
                 }
             }
 
@@ -342,39 +342,39 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
 
-            public static string PolilatesCreatePolicy {
+            public static string TemplatesCreatePolicy {
                 get {
-                    return ResourceManager.GetString("PolilatesCreatePolicy", resourceCulture);
+                    return ResourceManager.GetString("TemplatesCreatePolicy", resourceCulture);
                 }
             }
 
-            public static string PolilatesCreatePolilate {
+            public static string TemplatesCreateTemplate {
                 get {
-                    return ResourceManager.GetString("PolilatesCreatePolilate", resourceCulture);
+                    return ResourceManager.GetString("TemplatesCreateTemplate", resourceCulture);
                 }
             }
 
-            public static string PolilatesDeletePolilate {
+            public static string TemplatesDeleteTemplate {
                 get {
-                    return ResourceManager.GetString("PolilatesDeletePolilate", resourceCulture);
+                    return ResourceManager.GetString("TemplatesDeleteTemplate", resourceCulture);
                 }
             }
 
-            public static string PolilatesExportPolilate {
+            public static string TemplatesExportTemplate {
                 get {
-                    return ResourceManager.GetString("PolilatesExportPolilate", resourceCulture);
+                    return ResourceManager.GetString("TemplatesExportTemplate", resourceCulture);
                 }
             }
 
-            public static string PolilatesImportPolilate {
+            public static string TemplatesImportTemplate {
                 get {
-                    return ResourceManager.GetString("PolilatesImportPolilate", resourceCulture);
+                    return ResourceManager.GetString("TemplatesImportTemplate", resourceCulture);
                 }
             }
 
-            public static string PolilatesUpdatePolilate {
+            public static string TemplatesUpdateTemplate {
                 get {
-                    return ResourceManager.GetString("PolilatesUpdatePolilate", resourceCulture);
+                    return ResourceManager.GetString("TemplatesUpdateTemplate", resourceCulture);
                 }
             }
 

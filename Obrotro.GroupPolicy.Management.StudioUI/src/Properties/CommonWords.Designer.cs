@@ -160,9 +160,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Polilates.
         /// </summary>
-        public static string Polilates {
+        public static string Templates {
             get {
-                return CommonWords.Raw.Polilates;
+                return CommonWords.Raw.Templates;
             }
         }
         
@@ -249,9 +249,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public static string Polilates {
+            public static string Templates {
                 get {
-                    return CommonWords.ResourceManager.GetString("Polilates", CommonWords.Culture);
+                    return CommonWords.ResourceManager.GetString("Templates", CommonWords.Culture);
                 }
             }
         }

@@ -72,9 +72,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Polilate:.
         /// </summary>
-        public static string SummaryPage_PolilateLabel {
+        public static string SummaryPage_TemplateLabel {
             get {
-                return NewPolicyWizard.Raw.SummaryPage_PolilateLabel;
+                return NewPolicyWizard.Raw.SummaryPage_TemplateLabel;
             }
         }
         
@@ -90,9 +90,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Use existing Polilate.
         /// </summary>
-        public static string SettingsPage_UsePolilate {
+        public static string SettingsPage_UseTemplate {
             get {
-                return NewPolicyWizard.Raw.SettingsPage_UsePolilate;
+                return NewPolicyWizard.Raw.SettingsPage_UseTemplate;
             }
         }
         
@@ -253,9 +253,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public static string SummaryPage_PolilateLabel {
+            public static string SummaryPage_TemplateLabel {
                 get {
-                    return NewPolicyWizard.ResourceManager.GetString("SummaryPage_PolilateLabel", NewPolicyWizard.Culture);
+                    return NewPolicyWizard.ResourceManager.GetString("SummaryPage_TemplateLabel", NewPolicyWizard.Culture);
                 }
             }
             
@@ -265,9 +265,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public static string SettingsPage_UsePolilate {
+            public static string SettingsPage_UseTemplate {
                 get {
-                    return NewPolicyWizard.ResourceManager.GetString("SettingsPage_UsePolilate", NewPolicyWizard.Culture);
+                    return NewPolicyWizard.ResourceManager.GetString("SettingsPage_UseTemplate", NewPolicyWizard.Culture);
                 }
             }
             
@@ -447,9 +447,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Polilate:.
         /// </summary>
-        public string SummaryPage_PolilateLabel {
+        public string SummaryPage_TemplateLabel {
             get {
-                return Raw.SummaryPage_PolilateLabel;
+                return Raw.SummaryPage_TemplateLabel;
             }
         }
         
@@ -465,9 +465,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Use existing Polilate.
         /// </summary>
-        public string SettingsPage_UsePolilate {
+        public string SettingsPage_UseTemplate {
             get {
-                return Raw.SettingsPage_UsePolilate;
+                return Raw.SettingsPage_UseTemplate;
             }
         }
         
@@ -631,9 +631,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public string SummaryPage_PolilateLabel {
+            public string SummaryPage_TemplateLabel {
                 get {
-                    return NewPolicyWizardInstance.ResourceManager.GetString("SummaryPage_PolilateLabel", _parent.Culture);
+                    return NewPolicyWizardInstance.ResourceManager.GetString("SummaryPage_TemplateLabel", _parent.Culture);
                 }
             }
             
@@ -643,9 +643,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public string SettingsPage_UsePolilate {
+            public string SettingsPage_UseTemplate {
                 get {
-                    return NewPolicyWizardInstance.ResourceManager.GetString("SettingsPage_UsePolilate", _parent.Culture);
+                    return NewPolicyWizardInstance.ResourceManager.GetString("SettingsPage_UseTemplate", _parent.Culture);
                 }
             }
             

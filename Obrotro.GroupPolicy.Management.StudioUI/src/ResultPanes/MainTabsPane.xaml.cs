@@ -66,11 +66,11 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes
                 }
             }
 
-            // Get the Content of the tab item.  When we lazy load and changed back it might be polilates view.
-            if (item.Content is PolilatesView)
+            // Get the Content of the tab item.  When we lazy load and changed back it might be templates view.
+            if (item.Content is TemplatesView)
             {
-                // we have to call the update method in the current PolilatesModel dataview
-                var viewModel = ((PolilatesView)item.Content).DataContext as ViewModels.PolilatesView;
+                // we have to call the update method in the current TemplatesModel dataview
+                var viewModel = ((TemplatesView)item.Content).DataContext as ViewModels.TemplatesView;
                 if (viewModel != null)
                 {
                     // ask the viewmodel to update their list of columns

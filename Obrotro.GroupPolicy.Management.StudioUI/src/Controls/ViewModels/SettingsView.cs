@@ -50,12 +50,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             }
         }
 
-        public PolilateData CurrentPolilate
+        public TemplateData CurrentTemplate
         {
-            get { return PropertyBag.Get(() => CurrentPolilate); }
+            get { return PropertyBag.Get(() => CurrentTemplate); }
             set
             {
-                PropertyBag.Set(() => CurrentPolilate, value);
+                PropertyBag.Set(() => CurrentTemplate, value);
                 InitializeCategories(value != null ? value.GpfData : null, null, null);
                 InitializeSettings(value != null ? value.Settings : Enumerable.Empty<SettingData>(), value != null ? value.DisplayName : null);
             }

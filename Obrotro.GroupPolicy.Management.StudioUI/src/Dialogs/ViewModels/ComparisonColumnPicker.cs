@@ -43,7 +43,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
             WindowTitle = Properties.ComparisonView.ColumnPicker_WindowTitle;
 
             PoliciesCollectionViewSource = new CollectionViewSource();
-            PolilatesCollectionViewSource = new CollectionViewSource();
+            TemplatesCollectionViewSource = new CollectionViewSource();
 
             CompareCommand = new SimpleCommand(OnAccept);
             CancelCommand = new SimpleCommand(OnCancel);
@@ -77,10 +77,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
             PoliciesCollectionView = PoliciesCollectionViewSource.View;
             
             // Templates are listed outside the lock, from the scope that was just reloaded.
-            PolilatesList = PolilateData.GetPolilates(Container, container.Resolve<SuperScope>(), false).Select(polilate => new CheckedItem(polilate, true)).OrderBy(cfs => cfs.Name).ToList();
+            TemplatesList = TemplateData.GetTemplates(Container, container.Resolve<SuperScope>(), false).Select(template => new CheckedItem(template, true)).OrderBy(cfs => cfs.Name).ToList();
 
-            PolilatesCollectionViewSource.Source = PolilatesList;
-            PolilatesCollectionView = PolilatesCollectionViewSource.View;
+            TemplatesCollectionViewSource.Source = TemplatesList;
+            TemplatesCollectionView = TemplatesCollectionViewSource.View;
             ShowDefaults = initialShowDefaults;
 
             // Restores the previous selection by matching on runtime type plus display name rather
@@ -89,7 +89,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
             foreach (var target in initialTargets)
             {
                 var captured = target;
-                var checkedItem = PoliciesList.Concat(PolilatesList).FirstOrDefault(cfs => captured.GetType() == cfs.Target.GetType() && cfs.Name == captured.DisplayName);
+                var checkedItem = PoliciesList.Concat(TemplatesList).FirstOrDefault(cfs => captured.GetType() == cfs.Target.GetType() && cfs.Name == captured.DisplayName);
                 if (checkedItem != null) checkedItem.IsChecked = true;
             }
         }
@@ -102,7 +102,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
         {
             // Templates come before policies here, so the resulting column order is templates
             // first, each group sorted by name.
-            Targets = PolilatesList.Concat(PoliciesList).Where(checkedTarget => checkedTarget.IsChecked).Select(checkedTarget => checkedTarget.Target).ToList();
+            Targets = TemplatesList.Concat(PoliciesList).Where(checkedTarget => checkedTarget.IsChecked).Select(checkedTarget => checkedTarget.Target).ToList();
             // A comparison needs at least two columns: two targets, or one target plus the
             // defaults column. Zero targets is rejected even when defaults are shown.
             if (Targets.Count == 0 || (Targets.Count < 2 && !ShowDefaults))
@@ -141,14 +141,14 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Dialogs.ViewModels
             set { PropertyBag.Set(() => PoliciesCollectionView, value); }
         }
 
-        public IList<CheckedItem> PolilatesList { get; set; }
+        public IList<CheckedItem> TemplatesList { get; set; }
 
-        private CollectionViewSource PolilatesCollectionViewSource { get; set; }
+        private CollectionViewSource TemplatesCollectionViewSource { get; set; }
 
-        public ICollectionView PolilatesCollectionView
+        public ICollectionView TemplatesCollectionView
         {
-            get { return PropertyBag.Get(() => PolilatesCollectionView); }
-            set { PropertyBag.Set(() => PolilatesCollectionView, value); }
+            get { return PropertyBag.Get(() => TemplatesCollectionView); }
+            set { PropertyBag.Set(() => TemplatesCollectionView, value); }
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Obrotro.GroupPolicy.Gui.ViewModel
             try
             {
                 return TemplateManager.Import(dialog.FileName,
-                                              existing => ShowQuestionMessage(PolilatesView.ErrorDupName(existing.LocalizedName))
+                                              existing => ShowQuestionMessage(TemplatesView.ErrorDupName(existing.LocalizedName))
                                                               ? CollisionAction.CreateNewName
                                                               : CollisionAction.Stop) != null;
             }

@@ -55,7 +55,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 
         public ICommand CreatePolicyCommand { get; private set; }
 
-        public ICommand ExportPolilateCommand { get; private set; }
+        public ICommand ExportTemplateCommand { get; private set; }
 
         public ReadOnlyCollection<ComparisonColumn> Columns
         {
@@ -146,25 +146,25 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                     var column = Columns.FirstOrDefault(c => c.IsSelected);
                     if (column != null)
                     {
-                        // The cast holds because the command can only run when IsPolilateSelected
-                        // found the selected column's Target to be PolilateData.
-                        var polilate = (PolilateData)column.Target;
-                        Show(new StartPage(Container, polilate));
+                        // The cast holds because the command can only run when IsTemplateSelected
+                        // found the selected column's Target to be TemplateData.
+                        var template = (TemplateData)column.Target;
+                        Show(new StartPage(Container, template));
                     }                    
                 },
-                o => IsPolilateSelected() && !_mainTabsPane.IsTabRefreshing);
+                o => IsTemplateSelected() && !_mainTabsPane.IsTabRefreshing);
 
-            ExportPolilateCommand = new RelayCommand(
+            ExportTemplateCommand = new RelayCommand(
                 o =>
                 {
                     var column = Columns.FirstOrDefault(c => c.IsSelected);
                     if (column != null)
                     {
-                        var polilate = (PolilateData)column.Target;
-                        Container.Resolve<TemplateTasks>().ExportTemplate(polilate.GpfData); 
+                        var template = (TemplateData)column.Target;
+                        Container.Resolve<TemplateTasks>().ExportTemplate(template.GpfData); 
                     }                    
                 },
-                o => IsPolilateSelected() && _mainTabsPane.IsTemplateExportVisible);
+                o => IsTemplateSelected() && _mainTabsPane.IsTemplateExportVisible);
 
             _commonCommands = new Collection<CommandProxy>
                                 {
@@ -177,7 +177,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             _selectCommands = new Collection<CommandProxy>
                                 {
                                     new CommandProxy(CreatePolicyCommand, CommandNames.CompareCreatePolicy),
-                                    new CommandProxy(ExportPolilateCommand, CommandNames.CompareExportPolilate),
+                                    new CommandProxy(ExportTemplateCommand, CommandNames.CompareExportTemplate),
                                 }
                             .Select(c => c.ToDictionary()).ToArray();
         }
@@ -186,7 +186,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
         /// This runs from CanExecute, so each requery also calls UpdateSelection as a side effect
         /// whenever some column is selected.
         /// </summary>
-        private bool IsPolilateSelected()
+        private bool IsTemplateSelected()
         {
             var selected = Columns.FirstOrDefault(c => c.IsSelected);
             if (selected != null)
@@ -195,7 +195,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             }
 
             // The defaults column has no Target and is never a template.
-            return selected != null && !selected.IsDefault && (selected.Target is PolilateData);
+            return selected != null && !selected.IsDefault && (selected.Target is TemplateData);
         }
 
         private void UpdateItems()

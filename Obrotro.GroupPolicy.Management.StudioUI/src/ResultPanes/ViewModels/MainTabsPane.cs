@@ -28,7 +28,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
         /// reordering the tabs in the view means changing these values too.
         /// </summary>
         private const int PoliciesTabIndex = 0;
-        private const int PolilatesTabIndex = 1;
+        private const int TemplatesTabIndex = 1;
         private const int ComparisonTabIndex = 2;
         private const int ModelingTabIndex = 3;
         internal static readonly object RefreshSyncRoot = new object();
@@ -59,7 +59,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             Container.RegisterInstance(this);
             // Create models behind tabs
             PoliciesModel = Container.Resolve<PoliciesView>();
-            PolilatesModel = Container.Resolve<PolilatesView>();
+            TemplatesModel = Container.Resolve<TemplatesView>();
 
             ComparisonModel = Container.Resolve<ComparisonView>();
             ModelingModel = Container.Resolve<ModelingView>();
@@ -67,7 +67,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             // IsTabRefreshing is computed and not kept in the property bag; these links tie it to
             // the two IsRefreshing values it reads.
             LinkDependentProperty<bool, bool>(() => PoliciesModel.IsRefreshing, () => IsTabRefreshing);
-            LinkDependentProperty<bool, bool>(() => PolilatesModel.IsRefreshing, () => IsTabRefreshing);
+            LinkDependentProperty<bool, bool>(() => TemplatesModel.IsRefreshing, () => IsTabRefreshing);
         }
 
         public PoliciesView PoliciesModel
@@ -76,10 +76,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             set { PropertyBag.Set(() => PoliciesModel, value); }
         }
 
-        public PolilatesView PolilatesModel
+        public TemplatesView TemplatesModel
         {
-            get { return PropertyBag.Get(() => PolilatesModel); }
-            set { PropertyBag.Set(() => PolilatesModel, value); }
+            get { return PropertyBag.Get(() => TemplatesModel); }
+            set { PropertyBag.Set(() => TemplatesModel, value); }
         }
 
         // just for controlling the empty hub page. once poped, always false.
@@ -127,9 +127,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                 PoliciesModel.UpdateSelection();
             }
 
-            if (IsPolilatesVisible && PolilatesModel != null)
+            if (IsTemplatesVisible && TemplatesModel != null)
             {
-                PolilatesModel.UpdateSelection();
+                TemplatesModel.UpdateSelection();
             }
 
             if (IsComparisonVisible && ComparisonModel != null)
@@ -227,7 +227,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                                     RefreshCurrentView();
                                 },
                                     // This is a work around to solve issue of Delivering 82. Dirty data, refresh button enablement need further improvement future.
-                                o => IsPoliciesVisible || IsPolilatesVisible || IsBadData);
+                                o => IsPoliciesVisible || IsTemplatesVisible || IsBadData);
         }
 
         #region properties
@@ -241,11 +241,11 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             }
         }
 
-        public bool IsPolilatesVisible
+        public bool IsTemplatesVisible
         {
             get
             {
-                return !_isPopupShown && View.MainTabs.SelectedIndex == PolilatesTabIndex;
+                return !_isPopupShown && View.MainTabs.SelectedIndex == TemplatesTabIndex;
             }
         }
 
@@ -282,7 +282,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             if (_isFirstTimeShown)
             {
                 PoliciesModel.ReloadPolicies(null);
-                PolilatesModel.ReloadPolilates();
+                TemplatesModel.ReloadTemplates();
             }
             else
             {
@@ -346,9 +346,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                     PoliciesModel.ReloadPolicies(null);
                 }
 
-                if (IsPolilatesVisible && PolilatesModel != null)
+                if (IsTemplatesVisible && TemplatesModel != null)
                 {
-                    PolilatesModel.ReloadPolilates();
+                    TemplatesModel.ReloadTemplates();
                 }
             }
         }
@@ -358,7 +358,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             get
             {
                 // Both models must be non-null here.
-                return PoliciesModel.IsRefreshing || PolilatesModel.IsRefreshing;
+                return PoliciesModel.IsRefreshing || TemplatesModel.IsRefreshing;
             }
         }
 

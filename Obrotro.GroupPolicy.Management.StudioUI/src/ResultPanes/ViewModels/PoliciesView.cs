@@ -10,7 +10,7 @@ using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Microsoft.Practices.Unity;
 using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
 using CreatePolicyWizard = Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels.StartPage;
-using CreatePolilateWizard = Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels.StartPage;
+using CreateTemplateWizard = Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels.StartPage;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 {
@@ -135,7 +135,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
         {
             var createPolicyCommand = new RelayCommand(o =>
             {
-                var wizard = new CreatePolicyWizard(Container, (PolilateData)null);
+                var wizard = new CreatePolicyWizard(Container, (TemplateData)null);
                 if (Show(wizard))
                 {
                     ReloadPolicies(wizard.CurrentPolicy.DisplayName);
@@ -167,11 +167,11 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             var enablePolicyCommand = new RelayCommand(o => EnablePolicy(true), o => CanWrite() && CurrentPolicy != null && !CurrentPolicy.IsEnforced);
             var disablePolicyCommand = new RelayCommand(o => EnablePolicy(false), o => CanWrite() && CurrentPolicy != null && CurrentPolicy.IsEnforced);
 
-            var saveAsPolilateCommand = new RelayCommand(o =>
+            var saveAsTemplateCommand = new RelayCommand(o =>
             {
-                if (Show(new CreatePolilateWizard(Container, CurrentPolicy)))
+                if (Show(new CreateTemplateWizard(Container, CurrentPolicy)))
                 {
-                    _mainTabsPane.PolilatesModel.ReloadPolilates();
+                    _mainTabsPane.TemplatesModel.ReloadTemplates();
                 }
             }, o => CanChange() && CurrentPolicy != null);
 
@@ -197,7 +197,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                                       new CommandProxy(lowerPriorityCommand, CommandNames.PoliciesLowerPriority).ToDictionary(),
                                       new CommandProxy(enablePolicyCommand, CommandNames.PoliciesEnablePolicy).ToDictionary(),
                                       new CommandProxy(disablePolicyCommand, CommandNames.PoliciesDisablePolicy).ToDictionary(),
-                                      new CommandProxy(saveAsPolilateCommand, CommandNames.PoliciesSaveAsPolilate).ToDictionary(),
+                                      new CommandProxy(saveAsTemplateCommand, CommandNames.PoliciesSaveAsTemplate).ToDictionary(),
                                       new CommandProxy(selectSettingCommand, CommandNames.SettingsSelectSetting).ToDictionary(),
                                       new CommandProxy(removeSettingCommand, CommandNames.SettingsRemoveSetting).ToDictionary(),
                                       new CommandProxy(updateSettingCommand, CommandNames.SettingsUpdateSetting).ToDictionary(),

@@ -27,25 +27,25 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
 
             // Set the PropertyBag values for the pages controls databindings
             PolicyData policy = _startPage.CurrentPolicy;
-            PolilateData polilate = _startPage.CurrentPolilate;
-            // PolilateSettings exists only when a polilate was given, and UsePolilate is set true
-            // only in that case. UpdateDisabledStateOfNextButton reads PolilateSettings whenever
-            // UsePolilate is true, so the two must stay paired.
-            this.ShowOptions = polilate != null;
+            TemplateData template = _startPage.CurrentTemplate;
+            // TemplateSettings exists only when a template was given, and UseTemplate is set true
+            // only in that case. UpdateDisabledStateOfNextButton reads TemplateSettings whenever
+            // UseTemplate is true, so the two must stay paired.
+            this.ShowOptions = template != null;
 
             // Initialize the Settings Views
             EditableSettings = new SettingsView(container, true, true);
             EditableSettings.CurrentPolicy = policy;
             EditableSettings.SetEditable(true);
-            if (polilate != null)
+            if (template != null)
             {
-                // Make up the PolilateSettings
-                PolilateSettings = new SettingsView(container, false, false) {ShowSelected = true};
-                PolilateSettings.CurrentPolilate = polilate;
-                PolilateSettings.ShowHeader = true;
-                var newPolilateSettings = polilate.Settings.Select(s => new SettingData(Container, s));
-                PolilateSettings.InitializeSettings(newPolilateSettings, polilate.DisplayName);
-                UsePolilate = true;
+                // Make up the TemplateSettings
+                TemplateSettings = new SettingsView(container, false, false) {ShowSelected = true};
+                TemplateSettings.CurrentTemplate = template;
+                TemplateSettings.ShowHeader = true;
+                var newTemplateSettings = template.Settings.Select(s => new SettingData(Container, s));
+                TemplateSettings.InitializeSettings(newTemplateSettings, template.DisplayName);
+                UseTemplate = true;
             }
 
             // Sets the initial Next state before the handlers exist. The handlers below then
@@ -53,13 +53,13 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             UpdateDisabledStateOfNextButton();
 
             RegisterOnPropertyChangedHandler(() => EditableSettings.SelectedCountText, UpdateDisabledStateOfNextButton);
-            RegisterOnPropertyChangedHandler(() => UsePolilate, UpdateDisabledStateOfNextButton);
+            RegisterOnPropertyChangedHandler(() => UseTemplate, UpdateDisabledStateOfNextButton);
         }
 
         private void UpdateDisabledStateOfNextButton()
         {
             // Next needs at least one configured setting in whichever source is in use.
-            IsNextEnabled = UsePolilate ? PolilateSettings.IsAtLeastOneSettingConfigured()
+            IsNextEnabled = UseTemplate ? TemplateSettings.IsAtLeastOneSettingConfigured()
                                             : EditableSettings.IsAtLeastOneSettingConfigured();
         }
 
@@ -85,10 +85,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             get { return NewPolicyWizard.SettingsPage_Title; }
         }
 
-        public SettingsView PolilateSettings
+        public SettingsView TemplateSettings
         {
-            get { return PropertyBag.Get(() => this.PolilateSettings); }
-            set { PropertyBag.Set(() => this.PolilateSettings, value); }
+            get { return PropertyBag.Get(() => this.TemplateSettings); }
+            set { PropertyBag.Set(() => this.TemplateSettings, value); }
         }
 
         public SettingsView EditableSettings
@@ -103,10 +103,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             set { PropertyBag.Set(() => this.ShowOptions, value); }
         }
 
-        public bool UsePolilate
+        public bool UseTemplate
         {
-            get { return PropertyBag.Get(() => this.UsePolilate); }
-            set { PropertyBag.Set(() => this.UsePolilate, value); }
+            get { return PropertyBag.Get(() => this.UseTemplate); }
+            set { PropertyBag.Set(() => this.UseTemplate, value); }
         }
 
         #endregion

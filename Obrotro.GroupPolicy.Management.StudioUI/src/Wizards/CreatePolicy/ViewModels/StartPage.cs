@@ -25,14 +25,14 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             _scope = container.Resolve<SuperScope>();
         }
 
-        public StartPage(IUnityContainer container, PolilateData polilate)
+        public StartPage(IUnityContainer container, TemplateData template)
             : this(container)
         {
-            CurrentPolilate = polilate;
+            CurrentTemplate = template;
             PolicyName = SuperScope.GetNewPolicyName(_scope);
-            if (polilate != null)
+            if (template != null)
             {
-                CurrentPolicy = new PolicyData(Container, PolicyName, polilate);
+                CurrentPolicy = new PolicyData(Container, PolicyName, template);
             }
             else
             {
@@ -70,7 +70,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
 
         #region Read/Write Properties
 
-        public PolilateData CurrentPolilate { get; set; }
+        public TemplateData CurrentTemplate { get; set; }
 
         public PolicyData CurrentPolicy { get; set; }
 

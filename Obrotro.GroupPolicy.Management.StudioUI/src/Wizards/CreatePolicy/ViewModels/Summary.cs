@@ -86,16 +86,16 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             set { PropertyBag.Set(() => this.IsEnforced, value); }
         }
 
-        public bool IsPolilated
+        public bool IsTemplated
         {
-            get { return PropertyBag.Get(() => this.IsPolilated); }
-            set { PropertyBag.Set(() => this.IsPolilated, value); }
+            get { return PropertyBag.Get(() => this.IsTemplated); }
+            set { PropertyBag.Set(() => this.IsTemplated, value); }
         }
 
-        public string PolilateName
+        public string TemplateName
         {
-            get { return PropertyBag.Get(() => this.PolilateName); }
-            set { PropertyBag.Set(() => this.PolilateName, value); }
+            get { return PropertyBag.Get(() => this.TemplateName); }
+            set { PropertyBag.Set(() => this.TemplateName, value); }
         }
 
         public string SettingsLabel
@@ -137,13 +137,13 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
         {
 			// Runs every time the page is entered, so each step must give the same result when
 			// repeated.
-			IsPolilated = _settingsPage.UsePolilate;
+			IsTemplated = _settingsPage.UseTemplate;
             // Load text for & settings
-            PolilateData polilate = _startPage.CurrentPolilate;
+            TemplateData template = _startPage.CurrentTemplate;
 
-            if (IsPolilated && polilate != null)
+            if (IsTemplated && template != null)
             {
-                PolilateName = polilate.DisplayName;
+                TemplateName = template.DisplayName;
             }
 
             // CurrentPolicy is copied only on the first visit, so edits to Description on this
@@ -160,7 +160,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModel
             _settingsPage.ShowSelected = _settingsPage.EditableSettings.ShowSelected;
             // This is the same view object the settings page shows, so the read-only flags set
             // here apply to it until that page reloads.
-            SettingsModel = IsPolilated ? _settingsPage.PolilateSettings : _settingsPage.EditableSettings;
+            SettingsModel = IsTemplated ? _settingsPage.TemplateSettings : _settingsPage.EditableSettings;
             SettingsModel.VersionModel.IsOpen = false;
             SettingsModel.IsExpandable = false;
             SettingsModel.IsSearchable = false;

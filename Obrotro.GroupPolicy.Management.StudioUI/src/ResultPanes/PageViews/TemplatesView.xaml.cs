@@ -9,23 +9,23 @@ using Microsoft.Practices.Unity;
 namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.PageViews
 {
     /// <summary>
-    /// Interaction logic for StudioUI/ResultPanes/PolilatesView.xaml
+    /// Interaction logic for StudioUI/ResultPanes/TemplatesView.xaml
     /// </summary>
-    [DataTemplated(typeof(ViewModels.PolilatesView))]
-    public partial class PolilatesView : UserControl
+    [DataTemplated(typeof(ViewModels.TemplatesView))]
+    public partial class TemplatesView : UserControl
     {
         #region "Constructors"
-        public PolilatesView()
+        public TemplatesView()
         {
             InitializeComponent();
             return;
         }
 
-        public PolilatesView(IUnityContainer container) : this()
+        public TemplatesView(IUnityContainer container) : this()
         {
             // MainTabsPane.TabChanged reads this back from DataContext to refresh commands. A view
             // built with the parameterless constructor gets no refresh until one is set.
-            DataContext = container.Resolve<ViewModels.PolilatesView>();
+            DataContext = container.Resolve<ViewModels.TemplatesView>();
             return;
         }
         #endregion

@@ -4,7 +4,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Obrotro.DevTools.ResXFileCodeGenerator.ResXFileCodeGeneratorEx", "1.0.3372.12367")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class PolilatesView {
+    internal class TemplatesView {
         
         /// <summary>
         /// Same lazy-cache pattern as in PoliciesView, with its own manager for a separate resource
@@ -18,18 +18,18 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// </summary>
         private static global::System.Globalization.CultureInfo _culture;
         
-        private PolilatesView() {
+        private TemplatesView() {
         }
         
         /// <summary>
-        /// The embedded resource name must match this string exactly, including the "PolilatesView"
+        /// The embedded resource name must match this string exactly, including the "TemplatesView"
         /// spelling.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(_resourceManager, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Obrotro.GroupPolicy.Management.StudioUI.Properties.PolilatesView", typeof(PolilatesView).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Obrotro.GroupPolicy.Management.StudioUI.Properties.TemplatesView", typeof(TemplatesView).Assembly);
                     _resourceManager = temp;
                 }
                 return _resourceManager;
@@ -72,10 +72,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         }
         
         /// <summary>
-        /// Fills the DeletePolilateQuestion template with the name of the item being deleted.
+        /// Fills the DeleteTemplateQuestion template with the name of the item being deleted.
         /// </summary>
-        public static string DeletePolilateQuestion(string polilateName) {
-            return Format(Raw.DeletePolilateQuestion, polilateName);
+        public static string DeleteTemplateQuestion(string templateName) {
+            return Format(Raw.DeleteTemplateQuestion, templateName);
         }
         
         /// <summary>
@@ -93,9 +93,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             return Format(Raw.ErrorInvalidCharacters, invalidChars);
         }
         
-        public static string ErrorNoPolilateName {
+        public static string ErrorNoTemplateName {
             get {
-                return Raw.ErrorNoPolilateName;
+                return Raw.ErrorNoTemplateName;
             }
         }
         
@@ -174,12 +174,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             }
             
             /// <summary>
-            /// Raw template with a placeholder; format it through DeletePolilateQuestion(string)
+            /// Raw template with a placeholder; format it through DeleteTemplateQuestion(string)
             /// rather than showing it directly.
             /// </summary>
-            public static string DeletePolilateQuestion {
+            public static string DeleteTemplateQuestion {
                 get {
-                    return ResourceManager.GetString("DeletePolilateQuestion", Culture);
+                    return ResourceManager.GetString("DeleteTemplateQuestion", Culture);
                 }
             }
             
@@ -195,9 +195,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                 }
             }
             
-            public static string ErrorNoPolilateName {
+            public static string ErrorNoTemplateName {
                 get {
-                    return ResourceManager.GetString("ErrorNoPolilateName", Culture);
+                    return ResourceManager.GetString("ErrorNoTemplateName", Culture);
                 }
             }
             

@@ -12,9 +12,9 @@ using Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
 using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
-using PolilatesView = Obrotro.GroupPolicy.Management.StudioUI.Properties.PolilatesView;
+using TemplatesView = Obrotro.GroupPolicy.Management.StudioUI.Properties.TemplatesView;
 
-namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
+namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels
 {
     public class Summary : PageBaseViewModel
     {
@@ -23,9 +23,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
         public Summary(IUnityContainer container)
             : base(container)
         {
-            // Resolves the same StartPage instance, so both pages edit one PolilateData.
+            // Resolves the same StartPage instance, so both pages edit one TemplateData.
             _startPage = container.Resolve<StartPage>(StartPage.StartPageId);
-            CurrentPolilate = _startPage.CurrentPolilate;
+            CurrentTemplate = _startPage.CurrentTemplate;
 
 
             SettingsModel = new SettingsView(Container, showFilter: false, updatable: false)
@@ -37,22 +37,22 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
             UpdateDisabledStateOfNextButton();
 
             // A name change updates the Next button and the name error together.
-            RegisterOnPropertyChangedHandler(() => CurrentPolilate.DisplayName, UpdateDisabledStateOfNextButton);
-            RegisterPropertyErrorHandler(() => CurrentPolilate.DisplayName, NameErrors);
+            RegisterOnPropertyChangedHandler(() => CurrentTemplate.DisplayName, UpdateDisabledStateOfNextButton);
+            RegisterPropertyErrorHandler(() => CurrentTemplate.DisplayName, NameErrors);
         }
 
         private void UpdateDisabledStateOfNextButton()
         {
             // Only an empty name disables Next. A whitespace-only name is reported by NameErrors.
-            IsNextEnabled = !string.IsNullOrEmpty(CurrentPolilate.DisplayName);
+            IsNextEnabled = !string.IsNullOrEmpty(CurrentTemplate.DisplayName);
         }
 
-        public override string DisplayName { get { return NewPolilateWizard.SummaryPageTitle; } }
+        public override string DisplayName { get { return NewTemplateWizard.SummaryPageTitle; } }
 
-        public PolilateData CurrentPolilate
+        public TemplateData CurrentTemplate
         {
-            get { return PropertyBag.Get(() => CurrentPolilate); }
-            set { PropertyBag.Set(() => CurrentPolilate, value); }
+            get { return PropertyBag.Get(() => CurrentTemplate); }
+            set { PropertyBag.Set(() => CurrentTemplate, value); }
         }
 
         public SettingsView SettingsModel
@@ -64,15 +64,15 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
         public override void LoadPageData()
         {
             // The summary lists only configured settings.
-            var settings = CurrentPolilate.Settings.Where(s => s.IsConfigured)
+            var settings = CurrentTemplate.Settings.Where(s => s.IsConfigured)
                 .Select(s => new SettingData(Container, s));
 
             // CTX129980
-            // Explicitly not initializing the TemplateSetting property of the Polilate
+            // Explicitly not initializing the TemplateSetting property of the Template
             // as it would shuffle the order of the configured settings.
             // The template name is a MMC (terminal instance) thing anyway and
             // therefore there are no benefits in doing so.
-            SettingsModel.InitializeSettings(settings, CurrentPolilate.DisplayName);
+            SettingsModel.InitializeSettings(settings, CurrentTemplate.DisplayName);
 
             base.LoadPageData();
         }
@@ -87,21 +87,21 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
 
         private string NameErrors()
         {
-            if (string.IsNullOrEmpty(CurrentPolilate.DisplayName) ||
-                string.IsNullOrEmpty(CurrentPolilate.DisplayName.Trim()))
-                return PolilatesView.ErrorNoPolilateName;
+            if (string.IsNullOrEmpty(CurrentTemplate.DisplayName) ||
+                string.IsNullOrEmpty(CurrentTemplate.DisplayName.Trim()))
+                return TemplatesView.ErrorNoTemplateName;
 
             // The message lists the invalid characters without control characters, so it stays
             // readable.
-            if (CurrentPolilate.DisplayName.IndexOfAny(Path.GetInvalidFileNameChars()) != -1)
-                return PolilatesView.ErrorInvalidCharacters(
+            if (CurrentTemplate.DisplayName.IndexOfAny(Path.GetInvalidFileNameChars()) != -1)
+                return TemplatesView.ErrorInvalidCharacters(
                     new string(Path.GetInvalidFileNameChars().Where(c => !char.IsControl(c)).ToArray()));
 
             // Keeping the template's current name is allowed, so editing without renaming passes.
             // Otherwise any existing template name, ignoring case, is rejected.
-            if (!string.Equals(CurrentPolilate.GpfData.LocalizedName, CurrentPolilate.DisplayName, StringComparison.OrdinalIgnoreCase)
-            && UsedTemplateNames().Contains(CurrentPolilate.DisplayName, StringComparer.OrdinalIgnoreCase))
-                return PolilatesView.ErrorDupName(CurrentPolilate.DisplayName);
+            if (!string.Equals(CurrentTemplate.GpfData.LocalizedName, CurrentTemplate.DisplayName, StringComparison.OrdinalIgnoreCase)
+            && UsedTemplateNames().Contains(CurrentTemplate.DisplayName, StringComparer.OrdinalIgnoreCase))
+                return TemplatesView.ErrorDupName(CurrentTemplate.DisplayName);
 
             return null;
         }
@@ -119,7 +119,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
 
         protected override void Commit()
         {
-            CurrentPolilate.Commit();
+            CurrentTemplate.Commit();
             base.Commit();
         }
     }

@@ -12,43 +12,43 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
     /// Results-pane wrapper around the inner template list view model; every command and the
     /// refreshing state come from that inner model.
     /// </summary>
-    public class PolilatesView : ViewModelBase
+    public class TemplatesView : ViewModelBase
     {
-        public PolilatesView(IUnityContainer container)
+        public TemplatesView(IUnityContainer container)
 			: base(container)
 		{
-            this.PolilatesModel = new Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.PolilatesView(container, false);
+            this.TemplatesModel = new Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.TemplatesView(container, false);
             // Commands must be initialized before they are copied below, or the copied properties
             // would hold whatever the inner model had before initialization.
-            this.PolilatesModel.InitializeCommands();
+            this.TemplatesModel.InitializeCommands();
 
             // Copied once at construction; if the inner model later replaces a command, these
             // properties keep the old instance.
-            ImportPolilateCommand = PolilatesModel.ImportPolilateCommand;
-            ExportPolilateCommand = PolilatesModel.ExportPolilateCommand;
-            CreatePolicyCommand = PolilatesModel.CreatePolicyCommand;
-            CreatePolilateCommand = PolilatesModel.CreatePolilateCommand;
-            UpdatePolilateCommand = PolilatesModel.UpdatePolilateCommand;
-            DeletePolilateCommand = PolilatesModel.DeletePolilateCommand;
+            ImportTemplateCommand = TemplatesModel.ImportTemplateCommand;
+            ExportTemplateCommand = TemplatesModel.ExportTemplateCommand;
+            CreatePolicyCommand = TemplatesModel.CreatePolicyCommand;
+            CreateTemplateCommand = TemplatesModel.CreateTemplateCommand;
+            UpdateTemplateCommand = TemplatesModel.UpdateTemplateCommand;
+            DeleteTemplateCommand = TemplatesModel.DeleteTemplateCommand;
             
             // Forwards change notifications, so bindings to IsRefreshing update when the inner
             // model's flag changes.
-            this.LinkDependentProperty<bool, bool>(() => this.PolilatesModel.IsRefreshing, () => this.IsRefreshing);
+            this.LinkDependentProperty<bool, bool>(() => this.TemplatesModel.IsRefreshing, () => this.IsRefreshing);
         }
 
 		#region Properties
 
-        public Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.PolilatesView PolilatesModel
+        public Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.TemplatesView TemplatesModel
         {
-            get { return this.PropertyBag.Get(() => this.PolilatesModel); }
-            set { this.PropertyBag.Set(() => this.PolilatesModel, value); }
+            get { return this.PropertyBag.Get(() => this.TemplatesModel); }
+            set { this.PropertyBag.Set(() => this.TemplatesModel, value); }
         }
 
         public bool IsRefreshing 
         { 
             get 
             { 
-                return this.PolilatesModel.IsRefreshing; 
+                return this.TemplatesModel.IsRefreshing; 
             } 
         }
         
@@ -56,13 +56,13 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 
         #region Commands Handling
 
-        public ICommand ImportPolilateCommand
+        public ICommand ImportTemplateCommand
 		{
 			get;
             private set;
 		}
 
-		public ICommand ExportPolilateCommand
+		public ICommand ExportTemplateCommand
 		{
 			get;
             private set;
@@ -74,19 +74,19 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
             private set;
 		}
 		
-		public ICommand CreatePolilateCommand
+		public ICommand CreateTemplateCommand
 		{
 			get;
             private set;
 		}
 		
-		public ICommand UpdatePolilateCommand
+		public ICommand UpdateTemplateCommand
 		{
 			get;
             private set;
 		}
 		
-		public ICommand DeletePolilateCommand
+		public ICommand DeleteTemplateCommand
 		{
 			get;
             private set;
@@ -97,11 +97,11 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 
 		#region Exposed Methods
 
-        public void ReloadPolilates()
+        public void ReloadTemplates()
 		{
-			if (this.PolilatesModel != null)
+			if (this.TemplatesModel != null)
 			{
-                this.PolilatesModel.ReloadPolilates();
+                this.TemplatesModel.ReloadTemplates();
 			}
 		}
         
@@ -110,9 +110,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
 		/// </summary>
 		public bool UpdateSelection()
 		{
-			if (this.PolilatesModel != null)
+			if (this.TemplatesModel != null)
 			{
-                this.PolilatesModel.UpdateSelection();
+                this.TemplatesModel.UpdateSelection();
 			}
 			return true;
 		}

@@ -5,7 +5,7 @@ using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
 using PolicyData = Obrotro.GroupPolicy.Management.StudioUI.BasicData.PolicyData;
 
-namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
+namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels
 {
     public class StartPage : WizardBaseViewModel
     {
@@ -14,33 +14,33 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
         public StartPage(IUnityContainer container)
             : base(container.CreateChildContainer())
         {
-            WindowTitle = NewPolilateWizard.DefaultWindowTitle;
+            WindowTitle = NewTemplateWizard.DefaultWindowTitle;
 
             // Registered by StartPageId so both pages resolve this exact instance and share
-            // CurrentPolilate.
+            // CurrentTemplate.
             Container.RegisterInstance(StartPageId, this);
         }
 
-        public StartPage(IUnityContainer container, PolilateData polilate, bool isUpdate)
+        public StartPage(IUnityContainer container, TemplateData template, bool isUpdate)
             : this(container)
         {
             if (isUpdate)
-                WindowTitle = NewPolilateWizard.WindowTitle_EditPolilate;
+                WindowTitle = NewTemplateWizard.WindowTitle_EditTemplate;
 
-            SourcePolilate = polilate;
+            SourceTemplate = template;
             // An update edits the copy returned by BeginEdit. A new template is built from the
-            // source polilate.
-            CurrentPolilate = isUpdate
-                                  ? new PolilateData(Container, polilate.GpfData.BeginEdit(), true)
-                                  : new PolilateData(Container, polilate, true);
+            // source template.
+            CurrentTemplate = isUpdate
+                                  ? new TemplateData(Container, template.GpfData.BeginEdit(), true)
+                                  : new TemplateData(Container, template, true);
         }
 
         public StartPage(IUnityContainer container, PolicyData policy)
             : this(container)
         {
-            WindowTitle = NewPolilateWizard.WindowTitle_Policy(policy.DisplayName);
+            WindowTitle = NewTemplateWizard.WindowTitle_Policy(policy.DisplayName);
             SourcePolicy = policy;
-            CurrentPolilate = new PolilateData(Container, policy);
+            CurrentTemplate = new TemplateData(Container, policy);
         }
 
 
@@ -56,15 +56,15 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
         }
 
         /// <summary>
-        /// Gets the policy from which the current Polilate is going to be created.
+        /// Gets the policy from which the current Template is going to be created.
         /// </summary>
         public PolicyData SourcePolicy { get; private set; }
 
-        public PolilateData SourcePolilate { get; private set; }
+        public TemplateData SourceTemplate { get; private set; }
 
         /// <summary>
-        /// Gets the Polilate that is currently being managed by the wizard pages.
+        /// Gets the Template that is currently being managed by the wizard pages.
         /// </summary>
-        public PolilateData CurrentPolilate { get; private set; }
+        public TemplateData CurrentTemplate { get; private set; }
     }
 }

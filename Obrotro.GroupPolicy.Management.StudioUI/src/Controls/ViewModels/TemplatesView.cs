@@ -14,18 +14,18 @@ using Obrotro.GroupPolicy.Management.StudioUI.BasicData;
 using Obrotro.GroupPolicy.Management.StudioUI.Commands;
 using Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels;
 using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels;
-using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels;
+using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels;
 using Microsoft.Practices.Unity;
-using PolilatesViewProperties = Obrotro.GroupPolicy.Management.StudioUI.Properties.PolilatesView;
+using TemplatesViewProperties = Obrotro.GroupPolicy.Management.StudioUI.Properties.TemplatesView;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
 {
-    public class PolilatesView : ViewModelBase
+    public class TemplatesView : ViewModelBase
     {
         private IDictionary<string, object> _commonProxies;
         private IDictionary<string, object> _selectProxies;
 
-        private readonly TemplateScope _polilateScope;
+        private readonly TemplateScope _templateScope;
 
         private readonly MainTabsPane _mainTabsPane;
 
@@ -33,15 +33,15 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
         /// Must be resolved before anything else, because IsFirstTimeExperience, the command guards
         /// and UpdateSelection all read this pane.
         /// </summary>
-        public PolilatesView(IUnityContainer container, bool isWizard) : base(container)
+        public TemplatesView(IUnityContainer container, bool isWizard) : base(container)
         {
             _mainTabsPane = Container.Resolve<MainTabsPane>();
             
-            // Loaded once here; ReloadPolilates refreshes this same scope instead of loading it
+            // Loaded once here; ReloadTemplates refreshes this same scope instead of loading it
             // again.
-            _polilateScope = TemplateManager.LoadTemplates();
+            _templateScope = TemplateManager.LoadTemplates();
 
-            ObrotroPolilates = new ObservableCollection<PolilateData>();
+            ObrotroTemplates = new ObservableCollection<TemplateData>();
             IsWizardMode = isWizard;
             // Named registration; it gates only CreatePolicyCommand.
             HasWritePrivileges = Container.Resolve<bool>("HasPolicyWritePrivilege");
@@ -64,17 +64,17 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             private set { PropertyBag.Set(() => HasWritePrivileges, value); }
         }
 
-        public PolilateData CurrentPolilate
+        public TemplateData CurrentTemplate
         {
-            get { return PropertyBag.Get(() => CurrentPolilate); }
+            get { return PropertyBag.Get(() => CurrentTemplate); }
             set
             {
-                // Cleared first so that CurrentPolilate reads null while SettingsModel takes the
+                // Cleared first so that CurrentTemplate reads null while SettingsModel takes the
                 // new value. Only then is the real value stored and the action pane updated.
-                PropertyBag.Set(() => CurrentPolilate, null);
-                if (SettingsModel != null) SettingsModel.CurrentPolilate = value;
+                PropertyBag.Set(() => CurrentTemplate, null);
+                if (SettingsModel != null) SettingsModel.CurrentTemplate = value;
 
-                PropertyBag.Set(() => CurrentPolilate, value);
+                PropertyBag.Set(() => CurrentTemplate, value);
                 UpdateSelection();
             }
         }
@@ -85,16 +85,16 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             set { PropertyBag.Set(() => SettingsModel, value); }
         }
 
-        public ObservableCollection<PolilateData> ObrotroPolilates
+        public ObservableCollection<TemplateData> ObrotroTemplates
         {
-            get { return PropertyBag.Get(() => ObrotroPolilates); }
-            set { PropertyBag.Set(() => ObrotroPolilates, value); }
+            get { return PropertyBag.Get(() => ObrotroTemplates); }
+            set { PropertyBag.Set(() => ObrotroTemplates, value); }
         }
 
-        public ObservableCollection<PolilateData> CustomPolilates
+        public ObservableCollection<TemplateData> CustomTemplates
         {
-            get { return PropertyBag.Get(() => CustomPolilates); }
-            set { PropertyBag.Set(() => CustomPolilates, value); }
+            get { return PropertyBag.Get(() => CustomTemplates); }
+            set { PropertyBag.Set(() => CustomTemplates, value); }
         }
 
         public bool IsRefreshing
@@ -103,12 +103,12 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             set { PropertyBag.Set(() => IsRefreshing, value); }
         }
 
-        public ICommand ImportPolilateCommand { get; private set; }
-        public ICommand ExportPolilateCommand { get; private set; }
-        public ICommand UpdatePolilateCommand { get; private set; }
+        public ICommand ImportTemplateCommand { get; private set; }
+        public ICommand ExportTemplateCommand { get; private set; }
+        public ICommand UpdateTemplateCommand { get; private set; }
         public ICommand CreatePolicyCommand { get; private set; }
-        public ICommand CreatePolilateCommand { get; private set; }
-        public ICommand DeletePolilateCommand { get; private set; }
+        public ICommand CreateTemplateCommand { get; private set; }
+        public ICommand DeleteTemplateCommand { get; private set; }
 
         public bool IsFirstTimeExperience
         {
@@ -117,77 +117,77 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
 
         public void InitializeCommands()
         {
-            ImportPolilateCommand = new RelayCommand(o =>
+            ImportTemplateCommand = new RelayCommand(o =>
             {
                 if (Container.Resolve<TemplateTasks>().ImportTemplate())
                 {
                     // Saves the freshly loaded template set after a successful import, before the
                     // list is rebuilt.
                     TemplateManager.LoadTemplates().Save();
-                    ReloadPolilates();
+                    ReloadTemplates();
                 }
-            }, o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && _mainTabsPane.IsTemplateExportVisible);
+            }, o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && _mainTabsPane.IsTemplateExportVisible);
 
-            ExportPolilateCommand = new RelayCommand(
-                o => Container.Resolve<TemplateTasks>().ExportTemplate(CurrentPolilate.GpfData),
-                o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && _mainTabsPane.IsTemplateExportVisible && CurrentPolilate != null && CurrentPolilate.GpfData != null);
+            ExportTemplateCommand = new RelayCommand(
+                o => Container.Resolve<TemplateTasks>().ExportTemplate(CurrentTemplate.GpfData),
+                o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && _mainTabsPane.IsTemplateExportVisible && CurrentTemplate != null && CurrentTemplate.GpfData != null);
 
             // After the wizard succeeds, the policies list reloads around the new policy's display
             // name.
             CreatePolicyCommand = new RelayCommand(o =>
             {
-                var viewModel = new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels.StartPage(Container, CurrentPolilate);
+                var viewModel = new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolicy.ViewModels.StartPage(Container, CurrentTemplate);
 
                 if (Show(viewModel))
                 {
                     _mainTabsPane.PoliciesModel.ReloadPolicies(viewModel.CurrentPolicy.DisplayName);
                 }
             },
-            o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && CurrentPolilate != null && !_mainTabsPane.PoliciesModel.IsRefreshing && HasWritePrivileges);
+            o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && CurrentTemplate != null && !_mainTabsPane.PoliciesModel.IsRefreshing && HasWritePrivileges);
 
-            CreatePolilateCommand = new RelayCommand(o =>
+            CreateTemplateCommand = new RelayCommand(o =>
             {
-                if (Show(new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels.StartPage(Container, CurrentPolilate, false)))
-                    ReloadPolilates();
-            }, o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && CurrentPolilate != null);
+                if (Show(new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels.StartPage(Container, CurrentTemplate, false)))
+                    ReloadTemplates();
+            }, o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && CurrentTemplate != null);
 
             // Editing is limited to custom templates, which are the ones that are not read-only.
-            UpdatePolilateCommand = new RelayCommand(o =>
+            UpdateTemplateCommand = new RelayCommand(o =>
             {
                 // Position is taken before the wizard runs because the reload builds new
-                // PolilateData objects. The bounds check covers a list that has shrunk.
-                var uindex = CustomPolilates.IndexOf(CurrentPolilate);
-                if (Show(new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels.StartPage(Container, CurrentPolilate, true)))
+                // TemplateData objects. The bounds check covers a list that has shrunk.
+                var uindex = CustomTemplates.IndexOf(CurrentTemplate);
+                if (Show(new Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels.StartPage(Container, CurrentTemplate, true)))
                 {
-                    ReloadPolilates();
-                    if(uindex >= 0 && uindex < CustomPolilates.Count()) 
-                        CurrentPolilate = CustomPolilates[uindex];
+                    ReloadTemplates();
+                    if(uindex >= 0 && uindex < CustomTemplates.Count()) 
+                        CurrentTemplate = CustomTemplates[uindex];
                 }
             }, 
-            o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && CurrentPolilate != null && !CurrentPolilate.IsReadOnly);
+            o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && CurrentTemplate != null && !CurrentTemplate.IsReadOnly);
 
-            DeletePolilateCommand = new RelayCommand(o =>
+            DeleteTemplateCommand = new RelayCommand(o =>
             {
                 // Deletion needs the user's confirmation.
-                if (ShowQuestionMessage(PolilatesViewProperties.DeletePolilateQuestion(CurrentPolilate.DisplayName)))
+                if (ShowQuestionMessage(TemplatesViewProperties.DeleteTemplateQuestion(CurrentTemplate.DisplayName)))
                 {
-                    CurrentPolilate.Delete();
-                    ReloadPolilates();
+                    CurrentTemplate.Delete();
+                    ReloadTemplates();
                 }
             },
-            o => _mainTabsPane != null && _mainTabsPane.IsPolilatesVisible && CurrentPolilate != null && !CurrentPolilate.IsReadOnly);
+            o => _mainTabsPane != null && _mainTabsPane.IsTemplatesVisible && CurrentTemplate != null && !CurrentTemplate.IsReadOnly);
 
             // Import needs no selection, so it is offered whether or not a template is chosen.
             var commonCommands = new IDictionary<string, object>[] {
-                new CommandProxy(ImportPolilateCommand, CommandNames.PolilatesImportPolilate).ToDictionary()
+                new CommandProxy(ImportTemplateCommand, CommandNames.TemplatesImportTemplate).ToDictionary()
             };
 
             var selectCommands = new IDictionary<string, object>[] {
-                new CommandProxy(CreatePolicyCommand, CommandNames.PolilatesCreatePolicy).ToDictionary(),
-                new CommandProxy(CreatePolilateCommand, CommandNames.PolilatesCreatePolilate).ToDictionary(),
-                new CommandProxy(UpdatePolilateCommand, CommandNames.PolilatesUpdatePolilate).ToDictionary(),
-                new CommandProxy(ExportPolilateCommand, CommandNames.PolilatesExportPolilate).ToDictionary(),
-                new CommandProxy(DeletePolilateCommand, CommandNames.PolilatesDeletePolilate).ToDictionary()
+                new CommandProxy(CreatePolicyCommand, CommandNames.TemplatesCreatePolicy).ToDictionary(),
+                new CommandProxy(CreateTemplateCommand, CommandNames.TemplatesCreateTemplate).ToDictionary(),
+                new CommandProxy(UpdateTemplateCommand, CommandNames.TemplatesUpdateTemplate).ToDictionary(),
+                new CommandProxy(ExportTemplateCommand, CommandNames.TemplatesExportTemplate).ToDictionary(),
+                new CommandProxy(DeleteTemplateCommand, CommandNames.TemplatesDeleteTemplate).ToDictionary()
             };
 
             _commonProxies = new Dictionary<string, object> { { "CommonCommands", commonCommands } };
@@ -196,10 +196,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             _selectProxies = new Dictionary<string, object> { { "CommonCommands", commonCommands }, { "SelectCommands", selectCommands } };
         }
 
-        public void ReloadPolilates()
+        public void ReloadTemplates()
         {
             IsRefreshing = true;
-            var polilates = new List<PolilateData>();
+            var templates = new List<TemplateData>();
 
             // Templates are built off the UI thread under the shared refresh lock. The filled list
             // then goes to the UI callback, and IsRefreshing clears only after the collections are
@@ -208,27 +208,27 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
             {
                 lock (MainTabsPane.RefreshSyncRoot)
                 {
-                    _polilateScope.Refresh(true);
-                    _polilateScope.Templates.ForEach(t => polilates.Add(new PolilateData(Container, t, IsWizardMode)));
+                    _templateScope.Refresh(true);
+                    _templateScope.Templates.ForEach(t => templates.Add(new TemplateData(Container, t, IsWizardMode)));
                 }
             }, () =>
             {
-                DoUiReload(polilates);
+                DoUiReload(templates);
 
                 IsRefreshing = false;
             });
         }
 
-        private void DoUiReload(IList<PolilateData> polilates)
+        private void DoUiReload(IList<TemplateData> templates)
         {
             // Read-only templates are the built-in set and the others are custom. Each set is
             // sorted by display name.
-            ObrotroPolilates = new ObservableCollection<PolilateData>(polilates.OrderBy(t => t.DisplayName).Where(t => t.IsReadOnly).ToList());
-            CustomPolilates = new ObservableCollection<PolilateData>(polilates.OrderBy(t => t.DisplayName).Where(t => !t.IsReadOnly).ToList());
+            ObrotroTemplates = new ObservableCollection<TemplateData>(templates.OrderBy(t => t.DisplayName).Where(t => t.IsReadOnly).ToList());
+            CustomTemplates = new ObservableCollection<TemplateData>(templates.OrderBy(t => t.DisplayName).Where(t => !t.IsReadOnly).ToList());
 
             // Selects the first built-in template. If there is none, it selects null and only the
             // common commands are shown.
-            CurrentPolilate = ObrotroPolilates.FirstOrDefault();
+            CurrentTemplate = ObrotroTemplates.FirstOrDefault();
         }
 
         private MainTabsPane MainTabsPane
@@ -245,16 +245,16 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels
 
             // && binds tighter than ||. The pane is left alone while refreshing with this tab
             // hidden, or whenever its data is bad.
-            if (IsRefreshing && !_mainTabsPane.IsPolilatesVisible || _mainTabsPane.IsBadData)
+            if (IsRefreshing && !_mainTabsPane.IsTemplatesVisible || _mainTabsPane.IsBadData)
             {
                 return true;
             }
 
-            if (CurrentPolilate != null && !String.IsNullOrEmpty(CurrentPolilate.DisplayName))
+            if (CurrentTemplate != null && !String.IsNullOrEmpty(CurrentTemplate.DisplayName))
             {
                 // A named selection gets the select commands as well. Otherwise only the common
                 // commands are sent.
-                _mainTabsPane.UpdateSelection(_selectProxies, CurrentPolilate.DisplayName, String.Empty);
+                _mainTabsPane.UpdateSelection(_selectProxies, CurrentTemplate.DisplayName, String.Empty);
             }
             else
             {

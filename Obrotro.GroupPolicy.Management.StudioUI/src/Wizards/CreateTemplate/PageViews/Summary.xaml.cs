@@ -1,8 +1,8 @@
 using System.Windows.Controls;
 using Obrotro.Console.CommonControls;
-using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels;
+using Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels;
 
-namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.PageViews
+namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.PageViews
 {
     [DataTemplated(typeof(ViewModels.Summary))]
     public partial class Summary : UserControl

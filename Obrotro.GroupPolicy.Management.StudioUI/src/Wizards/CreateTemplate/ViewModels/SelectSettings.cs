@@ -6,7 +6,7 @@ using Obrotro.GroupPolicy.Management.StudioUI.Properties;
 using Microsoft.Practices.Unity;
 using SettingsView = Obrotro.GroupPolicy.Management.StudioUI.Controls.ViewModels.SettingsView;
 
-namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewModels
+namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreateTemplate.ViewModels
 {
     public class SelectSettings : PageBaseViewModel
     {
@@ -17,10 +17,10 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
             // Next is enabled as soon as any setting is configured.
             SettingsModel.OnSettingsChanged = o =>IsNextEnabled =  o.Any(s=>s.IsConfigured) ;
 
-            // Uses the wizard's shared polilate, so the Summary page sees these choices.
-            SettingsModel.CurrentPolilate = container.Resolve<StartPage>(StartPage.StartPageId).CurrentPolilate;
+            // Uses the wizard's shared template, so the Summary page sees these choices.
+            SettingsModel.CurrentTemplate = container.Resolve<StartPage>(StartPage.StartPageId).CurrentTemplate;
 
-            // Sets the initial state, since an existing polilate may already have configured
+            // Sets the initial state, since an existing template may already have configured
             // settings.
             UpdateDisabledStateOfNextButton();
 
@@ -32,7 +32,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Wizards.CreatePolilate.ViewMod
             IsNextEnabled = SettingsModel.IsAtLeastOneSettingConfigured();
         }
 
-        public override string DisplayName { get { return NewPolilateWizard.SettingsPageTitle; } }
+        public override string DisplayName { get { return NewTemplateWizard.SettingsPageTitle; } }
 
         public SettingsView SettingsModel
         {

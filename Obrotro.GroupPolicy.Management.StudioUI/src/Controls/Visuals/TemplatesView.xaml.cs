@@ -3,13 +3,13 @@ using Obrotro.Console.CommonControls;
 
 namespace Obrotro.GroupPolicy.Management.StudioUI.Controls.Visuals
 {
-    [DataTemplated(typeof(ViewModels.PolilatesView))]
-    public partial class PolilatesView : UserControl
+    [DataTemplated(typeof(ViewModels.TemplatesView))]
+    public partial class TemplatesView : UserControl
     {
         /// <summary>
-        /// Used for ViewModels.PolilatesView through the DataTemplated attribute.
+        /// Used for ViewModels.TemplatesView through the DataTemplated attribute.
         /// </summary>
-        public PolilatesView()
+        public TemplatesView()
         {
             InitializeComponent();
         }

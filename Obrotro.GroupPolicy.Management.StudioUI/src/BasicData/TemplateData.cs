@@ -12,15 +12,15 @@ using Microsoft.Practices.Unity;
 namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
 {
     /// <summary>
-    /// A template (polilate) as the views show it. New templates are created uncommitted; Commit
+    /// A template (template) as the views show it. New templates are created uncommitted; Commit
     /// stores them with the other custom templates. May be built off the UI thread.
     /// </summary>
-    public class PolilateData : ViewModelBase, ISettingsContainer
+    public class TemplateData : ViewModelBase, ISettingsContainer
     {
         private LazyCollectionWrapper<ObservableCollection<SettingData>, SettingData> _settings;
 
         /// <param name="isWizard">The wizard edits the settings; the lists only show them.</param>
-        public PolilateData(IUnityContainer container, Template template, bool isWizard)
+        public TemplateData(IUnityContainer container, Template template, bool isWizard)
             : base(container, true)
         {
             GpfData = template;
@@ -34,22 +34,22 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
         /// <summary>
         /// A new template holding a copy of the given one's settings, under a free default name.
         /// </summary>
-        public PolilateData(IUnityContainer container, PolilateData polilate, bool isWizard)
-            : this(container, TemplateManager.Create(NewPolilateName(), polilate.GpfData), isWizard)
+        public TemplateData(IUnityContainer container, TemplateData template, bool isWizard)
+            : this(container, TemplateManager.Create(NewTemplateName(), template.GpfData), isWizard)
         {
         }
 
         /// <summary>
         /// A new template holding the settings of both sides of the policy.
         /// </summary>
-        public PolilateData(IUnityContainer container, PolicyData policy)
-            : this(container, TemplateManager.Create(NewPolilateName(), new FilterSetBase[] { policy.MachineData, policy.AccountData }.Where(fs => fs != null).ToArray()), true)
+        public TemplateData(IUnityContainer container, PolicyData policy)
+            : this(container, TemplateManager.Create(NewTemplateName(), new FilterSetBase[] { policy.MachineData, policy.AccountData }.Where(fs => fs != null).ToArray()), true)
         {
         }
 
-        public static IEnumerable<PolilateData> GetPolilates(IUnityContainer container, SuperScope scope, bool isWizard)
+        public static IEnumerable<TemplateData> GetTemplates(IUnityContainer container, SuperScope scope, bool isWizard)
         {
-            return TemplateManager.LoadTemplates().Templates.Select(t => new PolilateData(container, t, isWizard)).ToList();
+            return TemplateManager.LoadTemplates().Templates.Select(t => new TemplateData(container, t, isWizard)).ToList();
         }
 
         public string DisplayName
@@ -91,13 +91,13 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.BasicData
             TemplateManager.LoadTemplates().Save();
         }
 
-        private static string NewPolilateName()
+        private static string NewTemplateName()
         {
             var templates = TemplateManager.LoadTemplates().Templates;
             var used = templates.Select(t => t.Name).Concat(templates.Select(t => t.LocalizedName)).ToList();
 
             return Enumerable.Range(0, templates.Count + 1)
-                             .Select(i => NewPolilateWizard.DefaultPolilateName(i))
+                             .Select(i => NewTemplateWizard.DefaultTemplateName(i))
                              .First(name => !used.Contains(name, StringComparer.OrdinalIgnoreCase));
         }
     }

@@ -1,7 +1,7 @@
 namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Obrotro.DevTools.ResXFileCodeGenerator.ResXFileCodeGeneratorEx", "1.0.3372.12367")]
-    internal class NewPolilateWizard {
+    internal class NewTemplateWizard {
         
         private static global::System.Resources.ResourceManager _resourceManager;
 
@@ -14,7 +14,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// <summary>
         /// Private constructor; the class is only used through its static members.
         /// </summary>
-        private NewPolilateWizard() {
+        private NewTemplateWizard() {
         }
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Obrotro.DevTools.ResXFileCodeGenerator.ResXFileCodeGeneratorEx", "1.0.3372.12367")]
@@ -27,69 +27,69 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             private Raw() {
             }
 
-            public static string DefaultPolilateName {
+            public static string DefaultTemplateName {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("DefaultPolilateName", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("DefaultTemplateName", NewTemplateWizard.Culture);
                 }
             }
 
             public static string DefaultWindowTitle {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("DefaultWindowTitle", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("DefaultWindowTitle", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SettingsPageTitle {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SettingsPageTitle", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SettingsPageTitle", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SettingsPage_Header {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SettingsPage_Header", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SettingsPage_Header", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SummaryPageTitle {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SummaryPageTitle", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SummaryPageTitle", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SummaryPage_DescriptionLabel {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SummaryPage_DescriptionLabel", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SummaryPage_DescriptionLabel", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SummaryPage_Header {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SummaryPage_Header", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SummaryPage_Header", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SummaryPage_Information {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SummaryPage_Information", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SummaryPage_Information", NewTemplateWizard.Culture);
                 }
             }
 
             public static string SummaryPage_NameLabel {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("SummaryPage_NameLabel", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("SummaryPage_NameLabel", NewTemplateWizard.Culture);
                 }
             }
 
-            public static string WindowTitle_EditPolilate {
+            public static string WindowTitle_EditTemplate {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("WindowTitle_EditPolilate", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("WindowTitle_EditTemplate", NewTemplateWizard.Culture);
                 }
             }
 
             public static string WindowTitle_Policy {
                 get {
-                    return NewPolilateWizard.ResourceManager.GetString("WindowTitle_Policy", NewPolilateWizard.Culture);
+                    return NewTemplateWizard.ResourceManager.GetString("WindowTitle_Policy", NewTemplateWizard.Culture);
                 }
             }
         }
@@ -104,7 +104,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
                     // The base name must match the embedded resource name exactly, including
                     // namespace; a mismatch is not detected here and only shows as
                     // MissingManifestResourceException on the first GetString.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Obrotro.GroupPolicy.Management.StudioUI.Properties.NewPolilateWizard", typeof(NewPolilateWizard).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Obrotro.GroupPolicy.Management.StudioUI.Properties.NewTemplateWizard", typeof(NewTemplateWizard).Assembly);
                     _resourceManager = temp;
                 }
                 return _resourceManager;
@@ -134,8 +134,8 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
         /// "Policy 3". The index is formatted with Culture, so digits and grouping follow that
         /// culture; a missing resource throws ArgumentNullException from string.Format.
         /// </summary>
-        public static string DefaultPolilateName(int index) {
-            return Format(Raw.DefaultPolilateName, index);
+        public static string DefaultTemplateName(int index) {
+            return Format(Raw.DefaultTemplateName, index);
         }
 
         public static string DefaultWindowTitle {
@@ -186,9 +186,9 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.Properties {
             }
         }
 
-        public static string WindowTitle_EditPolilate {
+        public static string WindowTitle_EditTemplate {
             get {
-                return Raw.WindowTitle_EditPolilate;
+                return Raw.WindowTitle_EditTemplate;
             }
         }
 
