@@ -77,12 +77,12 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                 // shared factory when the user pass runs.
                 try
                 {
-                modelingComputerResult = CalculateRsopString(computerPrivateGpos,
-                                                             context, format, RsopSection.Computer, baseNameSpace,
-                                                             componentFactory);
+                    modelingComputerResult = CalculateRsopString(computerPrivateGpos,
+                                                                 context, format, RsopSection.Computer, baseNameSpace,
+                                                                 componentFactory);
 
-                modelingUserResult = CalculateRsopString(userPrivateGpos, context, format, RsopSection.User, baseNameSpace,
-                                                         componentFactory);
+                    modelingUserResult = CalculateRsopString(userPrivateGpos, context, format, RsopSection.User, baseNameSpace,
+                                                             componentFactory);
                 }
                 finally
                 {
@@ -120,25 +120,24 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
                     var nameSpace = (string) args[2]; // BSTR bstrNamespace
                     try
                     {
+                        // The provider returns a namespace naming its own host. It is re-pointed at
+                        // the queried computer, and the Computer child namespace is appended so the
+                        // machine section is read.
+                        nameSpace = RsopNamespace.ChangeServer(nameSpace, computerName);
+                        nameSpace = RsopNamespace.Append(nameSpace, "Computer");
 
-                    // The provider returns a namespace naming its own host. It is re-pointed at
-                    // the queried computer, and the Computer child namespace is appended so the
-                    // machine section is read.
-                    nameSpace = RsopNamespace.ChangeServer(nameSpace, computerName);
-                    nameSpace = RsopNamespace.Append(nameSpace, "Computer");
+                        var gpFactoryClass = disposer.Add(new GPFClass());
+                        var constants = gpFactoryClass.Constants;
+                        var rsop = disposer.Add(gpFactoryClass.CreateRsopDocument());
+                        var rsopInteropHelper = disposer.Add(new ObrotroRsopInteropLib.RsopInteropHelperClass());
+                        rsopInteropHelper.LoadWmiStreamIntoDocument(nameSpace,
+                            (ObrotroRsopInteropLib.IGPFResultantSetOfPolicy) (object) rsop);
 
-                    var gpFactoryClass = disposer.Add(new GPFClass());
-                    var constants = gpFactoryClass.Constants;
-                    var rsop = disposer.Add(gpFactoryClass.CreateRsopDocument());
-                    var rsopInteropHelper = disposer.Add(new ObrotroRsopInteropLib.RsopInteropHelperClass());
-                    rsopInteropHelper.LoadWmiStreamIntoDocument(nameSpace,
-                        (ObrotroRsopInteropLib.IGPFResultantSetOfPolicy) (object) rsop);
-
-                    var gpFactoryReportingEngine = disposer.Add(gpFactoryClass.CreateReportingEngine());
-                    var reportDocument =
-                        disposer.Add(gpFactoryReportingEngine.GenerateRsopReport(
-                            (uint) (int) (format == RsopFormat.Html ? constants.ReportTypeHtml : constants.ReportTypeGpmcXml), rsop));
-                    return reportDocument.Report;
+                        var gpFactoryReportingEngine = disposer.Add(gpFactoryClass.CreateReportingEngine());
+                        var reportDocument =
+                            disposer.Add(gpFactoryReportingEngine.GenerateRsopReport(
+                                (uint) (int) (format == RsopFormat.Html ? constants.ReportTypeHtml : constants.ReportTypeGpmcXml), rsop));
+                        return reportDocument.Report;
                     }
                     finally
                     {
