@@ -418,18 +418,7 @@ namespace Obrotro.Console.CommonControls.ListControls
                 myGridView.Columns.CollectionChanged += ColumnsCollectionChanged;
             }
 
-            ScrollViewer scrollViewer = lv.FindVisualChild<ScrollViewer>();
-            if (scrollViewer != null)
-            {
-                DependencyPropertyDescriptor desc =
-                    DependencyPropertyDescriptor.FromProperty(ScrollViewer.ComputedVerticalScrollBarVisibilityProperty,
-                                                              typeof (ScrollViewer));
-                // The scroll bar showing or hiding changes the usable width without changing the
-                // list's size, so it does not raise SizeChanged.
-                UnwatchScrollBar();
-                desc.AddValueChanged(scrollViewer, _scrollBarVisibilityChanged);
-                _watchedScrollViewer = scrollViewer;
-            }
+            WatchScrollBar(lv);
             lv.Unloaded -= LvUnloaded;
             lv.Unloaded += LvUnloaded;
             ResizeColumnsInProportion(lv);
@@ -451,12 +440,21 @@ namespace Obrotro.Console.CommonControls.ListControls
         {
             var lv = (ListView)sender;
             lv.Loaded -= LvReloaded;
+            WatchScrollBar(lv);
+        }
+
+        private void WatchScrollBar(ListView lv)
+        {
             ScrollViewer scrollViewer = lv.FindVisualChild<ScrollViewer>();
             if (scrollViewer != null)
             {
+                DependencyPropertyDescriptor desc =
+                    DependencyPropertyDescriptor.FromProperty(ScrollViewer.ComputedVerticalScrollBarVisibilityProperty,
+                                                              typeof (ScrollViewer));
+                // The scroll bar showing or hiding changes the usable width without changing the
+                // list's size, so it does not raise SizeChanged.
                 UnwatchScrollBar();
-                DependencyPropertyDescriptor.FromProperty(ScrollViewer.ComputedVerticalScrollBarVisibilityProperty,
-                                                          typeof (ScrollViewer)).AddValueChanged(scrollViewer, _scrollBarVisibilityChanged);
+                desc.AddValueChanged(scrollViewer, _scrollBarVisibilityChanged);
                 _watchedScrollViewer = scrollViewer;
             }
         }
