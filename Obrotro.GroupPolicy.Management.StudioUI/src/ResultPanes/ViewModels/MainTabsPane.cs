@@ -226,7 +226,7 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.ResultPanes.ViewModels
                                 {
                                     RefreshCurrentView();
                                 },
-                                    // This is a work around to solve issue of Delivering 82. Dirty data, refresh button enablement need further improvement future.
+                                    // This is a work around. Dirty data, refresh button enablement need further improvement future.
                                 o => IsPoliciesVisible || IsTemplatesVisible || IsBadData);
         }
 
