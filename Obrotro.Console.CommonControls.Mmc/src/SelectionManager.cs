@@ -227,7 +227,7 @@ namespace Obrotro.Console.CommonControls.Mmc
          }
 
          var commands = _selectionCommandProvider.GetCommands()
-            .Where(x => (bool)x.Command.CanExecute(null))
+            .Where(x => x.Command.CanExecute(null))
             .ToList();
 
          if (commands.Count > 0)

@@ -802,7 +802,7 @@ namespace Obrotro.GroupPolicy.PowerShellProvider
             var node = target as FilterNode;
             if (node != null)
             {
-                ((TransactionalCollection<FilterNode>)((FilterType)parent).ParentCollection).Remove(node);
+                ((FilterType)parent).ParentCollection.Remove(node);
                 return;
             }
 
