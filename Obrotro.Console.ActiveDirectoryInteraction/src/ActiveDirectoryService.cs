@@ -58,8 +58,7 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         public ADDomainModel GetComputerDomain()
         {
             var domain = System.DirectoryServices.ActiveDirectory.Domain.GetComputerDomain();
-            var domainModel = CreateDomainModel(domain);
-            return domainModel;
+            return CreateDomainModel(domain);
         }
 
         /// <summary>
@@ -70,8 +69,7 @@ namespace Obrotro.Console.ActiveDirectoryInteraction
         public ADDomainModel LookupDomain(string domainName)
         {
             var context = new DirectoryContext(DirectoryContextType.Domain, domainName);
-            ADDomainModel domain = CreateDomainModel(System.DirectoryServices.ActiveDirectory.Domain.GetDomain(context));
-            return domain;
+            return CreateDomainModel(System.DirectoryServices.ActiveDirectory.Domain.GetDomain(context));
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace Obrotro.Console.Common
         {
             // Uses the current culture's formats, so the text differs between machines and is for
             // display only.
-            string text = String.Format("{0} : {1}", dateTime.ToShortDateString(), dateTime.ToLongTimeString());
-            return text;
+            return String.Format("{0} : {1}", dateTime.ToShortDateString(), dateTime.ToLongTimeString());
         }
 
         /// <summary>

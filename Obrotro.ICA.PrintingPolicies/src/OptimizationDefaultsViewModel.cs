@@ -40,8 +40,7 @@ namespace Obrotro.ICA.PrintingPolicies
             {
                 // The summary is built from the snapshot taken in the constructor, not from the
                 // live data object.
-                string _defaultsToolTip = _optimizationDefaults.BuildOptimizationDefaultsViewString();
-                return _defaultsToolTip;
+                return _optimizationDefaults.BuildOptimizationDefaultsViewString();
             }
         }
     }

@@ -108,8 +108,7 @@ namespace Obrotro.Console.CommonControls.ListControls
         {
             if (_allColumns == null)
             {
-                IList<ColumnInformation> blankList = new  List<ColumnInformation>();
-                return blankList;
+                return new List<ColumnInformation>();
             }
 
             return _allColumns.Where(x => x.IsDisplayed).ToList().AsReadOnly();

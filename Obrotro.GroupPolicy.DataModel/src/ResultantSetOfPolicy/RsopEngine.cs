@@ -527,8 +527,7 @@ namespace Obrotro.GroupPolicy.DataModel.ResultantSetOfPolicy
             var rootNameSpace = @"\root\RSOP";
             var rsopScope = new ManagementScope(RsopNamespace.Append(nameSpace, rootNameSpace), connection);
             var managementPath = new ManagementPath(providerName);
-            var managementClass = new ManagementClass(rsopScope, managementPath, new ObjectGetOptions());
-            return managementClass;
+            return new ManagementClass(rsopScope, managementPath, new ObjectGetOptions());
         }
 
         #endregion

@@ -162,8 +162,7 @@ namespace Obrotro.IconConverter.Internal
                 // Restores the position after the group directory once the images have been
                 // copied.
                 reader.BaseStream.Position = resourceStart;
-                byte[] result = stream.ToArray();
-                return result;
+                return stream.ToArray();
             }
         }
     }

@@ -16,8 +16,7 @@ namespace Obrotro.IconConverter.Internal
             using (var stream = new MemoryStream())
             {
                 iconDir.ConvertToIco(stream);
-                var result = new List<byte[]> { stream.ToArray() };
-                return result;
+                return new List<byte[]> { stream.ToArray() };
             }
         }
     }
