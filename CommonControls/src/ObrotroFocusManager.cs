@@ -23,21 +23,7 @@ namespace Obrotro.Console.CommonControls
                     // the screen reader state has no effect here.
                     if (ScreenReader.Enabled)
                     {
-                        if (!(bool)e.NewValue)
-                        {
-                            fe.IsVisibleChanged -= SetFocus;
-                            fe.Loaded -= FrameworkElementLoaded;
-                            return;
-                        }
-                        fe.IsVisibleChanged += SetFocus;
-                        if (fe.IsLoaded)
-                        {
-                            Focus(fe);
-                        }
-                        else
-                        {
-                            fe.Loaded += FrameworkElementLoaded;
-                        }
+                        FollowFocusValue(fe, (bool)e.NewValue);
                     }
                 }));
 
@@ -55,23 +41,30 @@ namespace Obrotro.Console.CommonControls
                         throw new InvalidOperationException("This DependencyProperty must be added to a framework element");
                     }
 
-                    // The handlers are attached only when the new value is true.
-                    if (!(bool)e.NewValue)
-                    {
-                        fe.IsVisibleChanged -= SetFocus;
-                        fe.Loaded -= FrameworkElementLoaded;
-                        return;
-                    }
-                    fe.IsVisibleChanged += SetFocus;
-                    if (fe.IsLoaded)
-                    {
-                        Focus(fe);
-                    }
-                    else
-                    {
-                        fe.Loaded += FrameworkElementLoaded;
-                    }
+                    FollowFocusValue(fe, (bool)e.NewValue);
                 }));
+
+        /// <summary>
+        /// The handlers are attached only when the new value is true, and detached when it is false.
+        /// </summary>
+        private static void FollowFocusValue(FrameworkElement fe, bool value)
+        {
+            if (!value)
+            {
+                fe.IsVisibleChanged -= SetFocus;
+                fe.Loaded -= FrameworkElementLoaded;
+                return;
+            }
+            fe.IsVisibleChanged += SetFocus;
+            if (fe.IsLoaded)
+            {
+                Focus(fe);
+            }
+            else
+            {
+                fe.Loaded += FrameworkElementLoaded;
+            }
+        }
 
         public static bool GetScreenReaderFocusedElement(DependencyObject obj)
         {
@@ -105,21 +98,7 @@ namespace Obrotro.Console.CommonControls
 
                     if (!ScreenReader.Enabled)
                     {
-                        if (!(bool)e.NewValue)
-                        {
-                            fe.IsVisibleChanged -= SetFocus;
-                            fe.Loaded -= FrameworkElementLoaded;
-                            return;
-                        }
-                        fe.IsVisibleChanged += SetFocus;
-                        if (fe.IsLoaded)
-                        {
-                            Focus(fe);
-                        }
-                        else
-                        {
-                            fe.Loaded += FrameworkElementLoaded;
-                        }
+                        FollowFocusValue(fe, (bool)e.NewValue);
                     }
                 }));
 
