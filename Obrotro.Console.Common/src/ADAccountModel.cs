@@ -12,7 +12,7 @@ namespace Obrotro.Console.Common
     public class ADAccountModel : ICloneable
     {
         /// <summary>
-        /// Cleared whenever Sid or SamName is set.
+        /// Cleared whenever Sid is set.
         /// </summary>
         private int? _cachedHashCode;
         private string _sid;
@@ -97,13 +97,9 @@ namespace Obrotro.Console.Common
         public string SamName
         {
             // Falls back to Sid, so this is null only when neither SamName nor Sid is set. Equals
-            // and GetHashCode rely on this fallback.
+            // relies on this fallback.
             get { return _samName ?? Sid; }
-            set
-            {
-                _samName = value;
-                _cachedHashCode = null;
-            }
+            set { _samName = value; }
         }
 
         /// <summary>
