@@ -174,13 +174,11 @@ namespace Obrotro.ICAPolicies
                             break;
 
                     }
-                    // If a conversion throws, the finally block below turns mirroring of Values
-                    // changes back on.
-                    this.enableValuesChangedHandler = true;
                 }
             }
             catch (Exception ex)
             { System.Diagnostics.Trace.WriteLine(ex.Message + ": " + ex.Source); }
+            // Mirroring of Values changes is turned back on, also when a conversion throws.
             finally
             { this.enableValuesChangedHandler = true; }
         }
