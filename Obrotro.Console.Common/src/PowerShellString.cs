@@ -19,29 +19,21 @@ namespace Obrotro.Console.Common
             {
                 switch (c)
                 {
+                    // Inside single quotes PowerShell takes spaces, control characters, double
+                    // quotes, backticks and brackets literally, so they pass through unchanged,
+                    // as do all other characters.
                     case ' ':
-                        sb.Append(c);
-                        break;
                     case '\n':
-                        sb.Append("`n");
-                        break;
                     case '\r':
-                        sb.Append("`r");
-                        break;
                     case '\t':
-                        sb.Append("`t");
-                        break;
                     case '\a':
-                        sb.Append("`a");
-                        break;
                     case '\b':
-                        sb.Append("`b");
-                        break;
                     case '"':
-                        sb.Append("`\"");
-                        break;
                     case '\0':
-                        sb.Append("`0");
+                    case '`':
+                    case '[':
+                    case ']':
+                        sb.Append(c);
                         break;
                     case '\'':
                     case '\u2018':
@@ -49,18 +41,6 @@ namespace Obrotro.Console.Common
                     case '\u201A':
                     case '\u201B':
                         sb.Append(c).Append(c);
-                        break;
-                    // Backticks, brackets, double quotes and the listed control characters get
-                    // backtick forms. All other characters, spaces included, pass through
-                    // unchanged.
-                    case '`':
-                        sb.Append("``");
-                        break;
-                    case '[':
-                        sb.Append("`[");
-                        break;
-                    case ']':
-                        sb.Append("`]");
                         break;
                     default:
                         sb.Append(c);

@@ -79,5 +79,12 @@ namespace Obrotro.Console.Common.Tests
             Assert.Equal("The column headers are incorrect.", ex.Message);
             Assert.Throws<DuplicateRowException>(() => table.AddRow(row));
         }
+
+        [Fact]
+        public void PowerShellStringDoublesOnlySingleQuotes()
+        {
+            // Inside single quotes PowerShell reads everything else literally.
+            Assert.Equal("'it''s \"a\"\t`[1]\n'", PowerShellString.Escape("it's \"a\"\t`[1]\n"));
+        }
     }
 }
