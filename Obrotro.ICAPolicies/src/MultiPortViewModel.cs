@@ -45,11 +45,15 @@ namespace Obrotro.ICAPolicies
             CGPPort1PriorityOptions.Add(new PortPriority(medium, MultiPortPolicyPriority.Medium));
             CGPPort1PriorityOptions.Add(new PortPriority(low, MultiPortPolicyPriority.Low));
 
+            // Stored priorities that are among the options stay selected; selecting port 2 resets
+            // port 3, so port 3's stored priority is put back before it is looked up.
+            var cgpPort3Priority = _dataObject.CgpPort3Priority;
             InitCgpPriorityOptions(CGPPort2PriorityOptions, CGPPort1PriorityOptions, CGPPort1PrioritySelected);
-            CGPPort2PrioritySelected = CGPPort2PriorityOptions.FirstOrDefault();
+            CGPPort2PrioritySelected = CGPPort2PrioritySelected ?? CGPPort2PriorityOptions.FirstOrDefault();
+            _dataObject.CgpPort3Priority = cgpPort3Priority;
 
             InitCgpPriorityOptions(CGPPort3PriorityOptions, CGPPort2PriorityOptions, CGPPort2PrioritySelected);
-            CGPPort3PrioritySelected = CGPPort3PriorityOptions.FirstOrDefault();
+            CGPPort3PrioritySelected = CGPPort3PrioritySelected ?? CGPPort3PriorityOptions.FirstOrDefault();
 
             // These are recomputed from the stored priorities after the selections above. Those
             // selections also set the port 2 and port 3 flags through their setters, and these

@@ -287,6 +287,12 @@ namespace PolicySettings.Tests
             Assert.Equal(new[] { Ica.MultiPortPolicyPriority.Medium, Ica.MultiPortPolicyPriority.Low }, viewModel.CGPPort2PriorityOptions.Select(p => p.Value).ToArray());
             Assert.Equal(Ica.MultiPortPolicyPriority.Medium, policy.CgpPort2Priority);
             Assert.Equal(Ica.MultiPortPolicyPriority.Low, policy.CgpPort3Priority);
+
+            // Opening the editor on stored priorities keeps them.
+            policy = new Ica.MultiPortPolicy { CgpPort1Priority = Ica.MultiPortPolicyPriority.VeryHigh, CgpPort2Priority = Ica.MultiPortPolicyPriority.Low, CgpPort3Priority = Ica.MultiPortPolicyPriority.Medium };
+            viewModel = new Ica.MultiPortViewModel(policy);
+            Assert.Equal(Ica.MultiPortPolicyPriority.Low, viewModel.CGPPort2PrioritySelected.Value);
+            Assert.Equal(Ica.MultiPortPolicyPriority.Medium, policy.CgpPort3Priority);
         }
     }
 }
