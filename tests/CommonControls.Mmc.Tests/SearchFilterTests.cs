@@ -79,7 +79,8 @@ namespace Obrotro.Console.CommonControls.Mmc.Tests
             var filter = new SearchFilterModel();
             var row = new SearchFilterViewModel(container, fields, filter);
             int changes = 0;
-            row.SearchFilterChanged += (s, e) => changes++;
+            SearchOperator seen = SearchOperator.Like;
+            row.SearchFilterChanged += (s, e) => { changes++; seen = filter.SearchFilterTerm.Operator; };
 
             // A new term's operator (Like) is not offered, so the first offered one is used.
             var name = (TextCondition)row.SelectedSearchField.SearchCondition;
@@ -88,6 +89,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Tests
             Assert.Equal(SearchOperator.Equals, filter.SearchFilterTerm.Operator);
 
             name.SelectedPrepositionIndex = 1;
+            Assert.Equal(SearchOperator.StartsWith, seen);
             name.Text = "web";
             Assert.Equal(SearchOperator.StartsWith, filter.SearchFilterTerm.Operator);
             Assert.Equal("web", ((StringSearchFilterTerm)filter.SearchFilterTerm).Value);

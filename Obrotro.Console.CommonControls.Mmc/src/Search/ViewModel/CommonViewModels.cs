@@ -124,9 +124,9 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
 
         private void SelectedPrepositionIndexChanged(SearchFilterTermModel searchFilterTerm)
         {
+            searchFilterTerm.Operator = PossibleSearchOperators[SelectedPrepositionIndex];            
             OnPropertyChanged(() => SearchOperator);
             FireEvent(SearchConditionChanged);
-            searchFilterTerm.Operator = PossibleSearchOperators[SelectedPrepositionIndex];            
         }
 
         /// <summary>

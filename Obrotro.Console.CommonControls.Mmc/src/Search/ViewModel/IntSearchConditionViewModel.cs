@@ -39,13 +39,13 @@ namespace Obrotro.Console.CommonControls.Mmc.Search.ViewModel
         {
             _intSearchFilterTerm = intSearchFilterTerm;
 
-            // Listeners are told of the change before the term is updated, so a handler reading
-            // the term sees the old value.
+            // The term is updated before listeners are told of the change, so a handler reading
+            // the term sees the new value.
             RegisterOnPropertyChangedHandler(() => SearchValue, () =>
             {
-                SearchValuesChanged();
-
                 _intSearchFilterTerm.Value = SearchValue;
+
+                SearchValuesChanged();
             });
         }
 
