@@ -300,9 +300,9 @@ namespace Obrotro.Console.CommonControls.ListControls
                 viewModelBase.IsEnabledChanged += ItemIsEnabledChanged;
                 _viewModelChangeListenedTo.Add(viewModelBase);
 
-                //if the new viewmodelbase is already checked it gets added to checkeditems
+                //if the new viewmodelbase is already checked and enabled it gets added to checkeditems
                 bool isChecked = viewModelBase.IsChecked ?? false;
-                if (isChecked)
+                if (isChecked && viewModelBase.IsEnabled)
                 {
                     AddItemToCheckedItems(viewModelBase);
                 }
@@ -387,8 +387,8 @@ namespace Obrotro.Console.CommonControls.ListControls
                     // Rebuilt in bulk under the flag; AddListeners then adds nothing twice because
                     // AddItemToCheckedItems skips contained items.
                     _listControl.CheckedItems.Clear();
-                    // Unlike the item handlers, disabled checked items are included here.
-                    IEnumerable<ViewModelBase> viewModelBases = newValue.OfType<ViewModelBase>().Where(vm => vm.IsChecked ?? false);
+                    // As in the item handlers, only enabled checked items are included.
+                    IEnumerable<ViewModelBase> viewModelBases = newValue.OfType<ViewModelBase>().Where(vm => vm.IsEnabled && (vm.IsChecked ?? false));
                     foreach (ViewModelBase viewModelBase in viewModelBases)
                     {
                         _listControl.CheckedItems.Add(viewModelBase);
