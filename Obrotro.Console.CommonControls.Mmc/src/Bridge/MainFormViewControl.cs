@@ -138,7 +138,7 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 		/// </summary>
 		protected override void Select(bool directed, bool forward)
 		{
-			// With no ElementHost, base.Select is never called at all.
+			// With no ElementHost, the hosted Windows Forms control or label is selected as usual.
 			if (_elementHost != null)
 			{
 				if (ActiveControl == _elementHost && directed && _lastKeyCode == Keys.Tab)
@@ -151,6 +151,10 @@ namespace Obrotro.Console.CommonControls.Mmc.Bridge
 				}
 
 				_lastKeyCode = Keys.None;
+			}
+			else
+			{
+				base.Select(directed, forward);
 			}
 		}
 
