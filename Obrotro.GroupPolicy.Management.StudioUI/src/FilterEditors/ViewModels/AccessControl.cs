@@ -86,8 +86,8 @@ namespace Obrotro.GroupPolicy.Management.StudioUI.FilterEditors.ViewModels
         }
 
         /// <summary>
-        /// Gateway is index 0 and any other index means any connection; this is the reverse of the
-        /// mode index order.
+        /// Gateway is index 0 and any other index means any connection, the order of the mode
+        /// names, which follow the connection types.
         /// </summary>
         public int ConnectionModeIndex
         {
