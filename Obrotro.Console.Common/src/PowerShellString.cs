@@ -19,22 +19,6 @@ namespace Obrotro.Console.Common
             {
                 switch (c)
                 {
-                    // Inside single quotes PowerShell takes spaces, control characters, double
-                    // quotes, backticks and brackets literally, so they pass through unchanged,
-                    // as do all other characters.
-                    case ' ':
-                    case '\n':
-                    case '\r':
-                    case '\t':
-                    case '\a':
-                    case '\b':
-                    case '"':
-                    case '\0':
-                    case '`':
-                    case '[':
-                    case ']':
-                        sb.Append(c);
-                        break;
                     case '\'':
                     case '\u2018':
                     case '\u2019':
@@ -42,6 +26,9 @@ namespace Obrotro.Console.Common
                     case '\u201B':
                         sb.Append(c).Append(c);
                         break;
+                    // Inside single quotes PowerShell takes every other character literally,
+                    // spaces, control characters, double quotes, backticks and brackets included,
+                    // so they pass through unchanged.
                     default:
                         sb.Append(c);
                         break;
